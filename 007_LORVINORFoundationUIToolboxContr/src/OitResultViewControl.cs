@@ -166,11 +166,13 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
             _processStates = true;
             _collectThread = new Thread(() => ProcessStates());
             _collectThread.Name = "OitResultProcessThread";
+            _collectThread.IsBackground = true;
             _collectThread.Start();
 
             _readTcp = true;
             _tcpThread = new Thread(() => RunTcp());
             _tcpThread.Name = "OitResultViewThread";
+            _tcpThread.IsBackground = true;
             _tcpThread.Start();
 
             return true;

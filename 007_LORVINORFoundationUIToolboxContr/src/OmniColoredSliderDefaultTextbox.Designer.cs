@@ -36,7 +36,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 37F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 42F));
-            this.tableLayoutPanel1.Controls.Add(this.colorSlider, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.colorSlider, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.label_Default, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.textBox1, 2, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;

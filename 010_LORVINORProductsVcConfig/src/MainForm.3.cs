@@ -257,7 +257,7 @@ namespace LORVINOR.Products.VcConfig
             catch (Exception ex)
             {
 				MessageBoxExManager.Show(this, string.Format(Language.getTranslation("fehler_beim_laden_der_datei"), ex.Message),
-					                              Language.getTranslation("fehler"), MessageBoxExButtons.Ok, MessageBoxExIcon.Error);
+					                              Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
             }
         }
 
@@ -280,7 +280,7 @@ namespace LORVINOR.Products.VcConfig
             catch (Exception ex)
             {
 				MessageBoxExManager.Show(this, string.Format(Language.getTranslation("fehler_beim_laden_der_datei"), ex.Message),
-					                              Language.getTranslation("fehler"), MessageBoxExButtons.Ok, MessageBoxExIcon.Error);
+					                              Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
             }
         }
 
@@ -356,7 +356,7 @@ namespace LORVINOR.Products.VcConfig
             catch (Exception ex)
             {
 				MessageBoxExManager.Show(this, string.Format(Language.getTranslation("fehler_beim_anzeigen_der_xml_daten"), ex.Message),
-					                              Language.getTranslation("fehler"), MessageBoxExButtons.Ok, MessageBoxExIcon.Error);
+					                              Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
             }
             // The writer is closed after the catch, so it is also closed when formatting or
             // opening fails.

@@ -165,7 +165,7 @@ namespace LORVINOR.Products.VcConfig
                     }
                 }
             }
-            MessageBoxExManager.Show(this, Language.getTranslation("verbinden_mit_sensor_nicht_moeglich"), Language.getTranslation("fehler"), MessageBoxExButtons.Ok, MessageBoxExIcon.Error);
+            MessageBoxExManager.Show(this, Language.getTranslation("verbinden_mit_sensor_nicht_moeglich"), Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
         }
 	    #endregion
 

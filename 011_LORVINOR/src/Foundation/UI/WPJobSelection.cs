@@ -62,7 +62,7 @@ namespace LORVINOR.Foundation.UI
                 switch (commandType)
                 {
                     case MultiprofileViewControl.ChangeParameters.SAVE: //speichert aktive profil
-                        if ( MessageBoxExManager.Show(this, Language.getTranslation("aktiviertes_parameterset_wirklich_ueberschreiben"), Language.getTranslation("warnung"), MessageBoxExButtons.YesNo, MessageBoxExIcon.WARNING) == DialogResult.Yes)
+                        if ( MessageBoxExManager.Show(this, Language.getTranslation("aktiviertes_parameterset_wirklich_ueberschreiben"), Language.getTranslation("warnung"), MessageBoxExButtons.YesNo, MessageBoxExIcon.Warning) == DialogResult.Yes)
                             loadJob();
                         else
                             return;
@@ -74,7 +74,7 @@ namespace LORVINOR.Foundation.UI
                         renameProfile();
                         break;
                     case MultiprofileViewControl.ChangeParameters.ERASE:
-                        if (MessageBoxExManager.Show(this, Language.getTranslation("aktiviertes_parameterset_wirklich_loeschen"), Language.getTranslation("frage"), MessageBoxExButtons.YesNo, MessageBoxExIcon.QUESTION) == DialogResult.Yes)
+                        if (MessageBoxExManager.Show(this, Language.getTranslation("aktiviertes_parameterset_wirklich_loeschen"), Language.getTranslation("frage"), MessageBoxExButtons.YesNo, MessageBoxExIcon.Question) == DialogResult.Yes)
                             deleteProfile();
                         else
                             return;

@@ -188,14 +188,14 @@ namespace LORVINOR.Foundation.UI
         {
             if (_ignoreCalling == false)
             {
-                MessageBoxExManager.Show(this, Language.getTranslation("einstellungen_gespeichert"), Language.getTranslation("hinweis"), MessageBoxExButtons.OK, MessageBoxExIcon.Info);
+                MessageBoxExManager.Show(this, Language.getTranslation("einstellungen_gespeichert"), Language.getTranslation("hinweis"), MessageBoxExButtons.OK, MessageBoxExIcon.Information);
             }
         }
         private void _smartRunnerObj_SaveDataOnHddReceived()
         {
             if (_ignoreCalling == false)
             {
-                MessageBoxExManager.Show(this, Language.getTranslation("job_gespeichert"), Language.getTranslation("hinweis"), MessageBoxExButtons.OK, MessageBoxExIcon.Info);
+                MessageBoxExManager.Show(this, Language.getTranslation("job_gespeichert"), Language.getTranslation("hinweis"), MessageBoxExButtons.OK, MessageBoxExIcon.Information);
             }
         }
 

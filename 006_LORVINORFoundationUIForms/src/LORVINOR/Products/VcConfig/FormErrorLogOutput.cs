@@ -81,7 +81,7 @@ namespace LORVINOR.Products.VcConfig
 					// view text unchanged.
 					if (MessageBoxExManager.Show(this, 
 						Language.getTranslation("fehlerspeicher_wirklich_loeschen"),
-						Language.getTranslation("frage"), MessageBoxExButtons.YESNO, MessageBoxExIcon.QUESTION) == DialogResult.Yes)
+						Language.getTranslation("frage"), MessageBoxExButtons.YesNo, MessageBoxExIcon.Question) == DialogResult.Yes)
 					{
 						buttonClicked(EventType.DELETE, e);
 					}

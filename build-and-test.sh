@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the solution and runs the tests under Mono; needs an X display (DISPLAY) for the forms.
+# Prints the closing line "N passed, N failed" and exits non-zero on a failed build or test.
+set -eu
+cd "$(dirname "$0")"
+dotnet build LORVINOR.sln -c Debug
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+status=0
+mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('test-results.xml').getroot().find('assembly')
+print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
+PY
+exit $status

@@ -1,0 +1,102 @@
+using System;
+using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LORVINOR.Foundation.UI.ToolboxControls;
+using Xunit;
+
+namespace LORVINOR.Tests
+{
+    public class ToolboxControlsTests
+    {
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Slider_rounds_to_its_decimal_places_applies_a_default_in_range_and_keeps_limits_only_while_shown()
+        {
+            using (Form form = new Form())
+            {
+                OmniColoredSliderDefaultTextbox slider = new OmniColoredSliderDefaultTextbox();
+                form.Controls.Add(slider);
+                slider.DecimalPlaces = 2;
+                slider.Minimum = 0;
+                slider.Maximum = 50;
+                slider.Value = 12.347;
+                Assert.Equal(12.35, slider.Value);
+
+                int commits = 0;
+                slider.ValueChangeCommitted += delegate { commits++; };
+                Label defaultLabel = (Label)Field(slider, "label_Default");
+                slider.DefaultValue = 10;
+                Click(defaultLabel);
+                Assert.Equal(10, slider.Value);
+                Assert.Equal(1, commits);
+
+                slider.DefaultValue = 60;
+                Click(defaultLabel);
+                Assert.Equal(10, slider.Value);
+                Assert.Equal(1, commits);
+
+                slider.MaxValue = 40;
+                Assert.Equal(-1, slider.MaxValue);
+                form.Show();
+                slider.MaxValue = 40;
+                Assert.Equal(40, slider.MaxValue);
+                slider.Enabled = false;
+                Assert.Equal(-1, slider.MaxValue);
+            }
+        }
+
+        [Fact]
+        public void Oit_view_shows_the_warnings_and_the_state_of_a_telegram_from_the_sensor()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                using (Form form = new Form())
+                {
+                    OitResultViewControl view = new OitResultViewControl();
+                    form.Controls.Add(view);
+                    form.Show();
+                    Assert.True(view.StartConnection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+                    using (TcpClient sensor = listener.AcceptTcpClient())
+                    {
+                        byte[] telegram = new byte[34];
+                        telegram[0x1D] = 0x05;
+                        telegram[0x1E] = 0x07;
+                        sensor.GetStream().Write(telegram, 0, telegram.Length);
+
+                        Label state = (Label)Field(view, "label_StatusAusgabe");
+                        DateTime until = DateTime.Now.AddSeconds(10);
+                        while (state.Text != "0x07" && DateTime.Now < until)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(10);
+                        }
+                        Assert.Equal("0x07", state.Text);
+                        LedBulb[] leds = (LedBulb[])Field(view, "_leds");
+                        Assert.Equal(Color.IndianRed, leds[0].Color);
+                        Assert.Equal(Color.FromArgb(128, 128, 128), leds[1].Color);
+                        Assert.Equal(Color.IndianRed, leds[2].Color);
+                    }
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
