@@ -328,7 +328,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                                 // the element unregistered and it is tried again on the next pass.
                                 _currentSettingControls.Add(Element.Id + "/" + settingConfiguration.Id, ModelControl);
                             }
-                            else if (LORVINOR.Foundation.Protocol.Xml.Vsx.SensorXmlVersion > 1)
+                            else if (LORVINOR.Foundation.Protocol.Xml.Vsx.VsxProtocol.SensorXmlVersion > 1)
                             {
                                 LORVINOR.Foundation.UI.ToolboxControls.MessageBoxExManager.Show("Element with id = '" + Element.Id + "' in configuration '" + Element.AbsoluteLocation + "' has unknown element type or missing type.", "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                             }
@@ -338,7 +338,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                             MessageBoxExManager.Show("Error creating element " + Element.AbsoluteLocation + "/" + Element.Id + ", " + ex.Message, "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                         }
                     }
-                    else if (LORVINOR.Foundation.Protocol.Xml.Vsx.SensorXmlVersion > 1)
+                    else if (LORVINOR.Foundation.Protocol.Xml.Vsx.VsxProtocol.SensorXmlVersion > 1)
                     {
                         MessageBoxExManager.Show("Location from element with id = '" + Element.Id + "' not found. Location is '" + Element.AbsoluteLocation + "'", "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                     }
@@ -569,7 +569,7 @@ namespace LORVINOR.Foundation.Controls.Xml
 
 
                             }
-                            else if (LORVINOR.Foundation.Protocol.Xml.Vsx.SensorXmlVersion > 1)
+                            else if (LORVINOR.Foundation.Protocol.Xml.Vsx.VsxProtocol.SensorXmlVersion > 1)
                             {
                                 MessageBoxExManager.Show("Unknown element type: " + Element.Type, "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                             }
@@ -672,7 +672,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                             _currentPositionControls.Add(id, ModelControl);
 
                         }
-                        else if (LORVINOR.Foundation.Protocol.Xml.Vsx.SensorXmlVersion > 1)
+                        else if (LORVINOR.Foundation.Protocol.Xml.Vsx.VsxProtocol.SensorXmlVersion > 1)
                         {
                             MessageBoxExManager.Show("Unknown element type: " + Element.Type, "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                         }

@@ -21,6 +21,7 @@ using LORVINOR.Foundation.Controls.Xml;
 using LORVINOR.Foundation.Controls.Xml.Viskosensor;
 using LORVINOR.Foundation.Localization;
 using LORVINOR.Foundation.Protocol.Xml;
+using Vsx = LORVINOR.Foundation.Protocol.Xml.Vsx;
 using LORVINOR.Foundation.Protocol.Xml.Factory;
 using LORVINOR.Foundation.ReflectionExtender;
 using LORVINOR.Foundation.UI.Factory;
@@ -543,7 +544,7 @@ namespace LORVINOR.Products.VcConfig
                         // An output result whose value type is "OK" triggers the
                         // connect/disconnect button's click handler, the same one used to
                         // disconnect on version errors.
-                        if (res is IViewControl && Vsx.GetEnumFromString<Vsx.ConstantValues>(((IViewControl)(res)).Model.Id) == Vsx.ConstantValues.CONFIG_RESULT_OUTPUT)
+                        if (res is IViewControl && Vsx.VsxProtocol.GetEnumFromString<Vsx.ConstantValues>(((IViewControl)(res)).Model.Id) == Vsx.ConstantValues.CONFIG_RESULT_OUTPUT)
                         {
                             if ((((IViewControl)(res)).Model as ElementBase).ValueType == "OK")
                             {

@@ -14,6 +14,7 @@ namespace LORVINOR.Products.VcConfig
     using LORVINOR.Types;
     using Features = LORVINOR.Foundation.Protocol.Xml.Vsx.Features;
     using SensorErrors = LORVINOR.Foundation.Protocol.Xml.Vsx.SensorErrors;
+    using Vsx = LORVINOR.Foundation.Protocol.Xml.Vsx;
 
     public partial class MainForm : Form
     {
@@ -565,7 +566,7 @@ namespace LORVINOR.Products.VcConfig
               // set above.
               try
               {
-                sensorErrors = Vsx.GetEnumFromString<SensorErrors>(id);
+                sensorErrors = Vsx.VsxProtocol.GetEnumFromString<SensorErrors>(id);
               }
               catch {}
 

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 
 using LORVINOR.Foundation.Protocol.Xml;
+using Vsx = LORVINOR.Foundation.Protocol.Xml.Vsx;
 using LORVINOR.Foundation.UI.Forms;
 using LORVINOR.Foundation.VsxFactory;
 using System.Windows.Forms;

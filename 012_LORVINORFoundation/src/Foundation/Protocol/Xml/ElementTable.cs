@@ -1,0 +1,9 @@
+namespace LORVINOR.Foundation.Protocol.Xml
+{
+    /// <summary>
+    /// Table.
+    /// </summary>
+    public class ElementTable : ElementBase
+    {
+    }
+}
