@@ -3,10 +3,12 @@
 # Prints the closing line "N passed, N failed" and exits non-zero on a failed build or test.
 set -eu
 cd "$(dirname "$0")"
+gcc -shared -fPIC -O2 -Wl,-z,nodelete -o stubs/CodeUtil/libCodeUtil.so stubs/CodeUtil/codeutil.c -lpthread
+gcc -shared -fPIC -o stubs/PtyModemLines/libptymodemlines.so stubs/PtyModemLines/ptymodemlines.c -ldl
 dotnet build LORVINOR.sln -c Debug
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
+LD_PRELOAD="$PWD/stubs/PtyModemLines/libptymodemlines.so" mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('test-results.xml').getroot().find('assembly')

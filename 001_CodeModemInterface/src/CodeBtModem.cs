@@ -5,6 +5,15 @@ namespace CodeModemInterface
     public class CodeBtModem : IDisposable
     {
         unsafe RecordBlock* _devicePath;
+
+        /// <summary>
+        /// Opens the base station the modem library finds; without one the handle stays null.
+        /// </summary>
+        public unsafe CodeBtModem()
+        {
+            _devicePath = Module1.OpenStation();
+        }
+
         /// <summary>
         /// Returns false without touching the station when no handle is held; true only means the
         /// request was sent, since the native call's result is not checked.

@@ -130,9 +130,9 @@ namespace LORVINOR.SensorDevice
                 //Disconnected
                 try
                 {
-                    // The handle is destroyed but _currentDevice keeps its old value, so later
-                    // calls that only test it against zero do not rebuild it.
+                    // The handle is cleared with the device, so the next call rebuilds it.
                     errCode = Code_DestroyDevice(_currentDevice);
+                    _currentDevice = 0;
                 }
                 catch
                 {
@@ -175,11 +175,11 @@ namespace LORVINOR.SensorDevice
             // If the detected device cannot be opened, the serial port on
             // Connection.CurrentPortName is tried; if that fails too, no connection event is
             // raised.
-            if (_currentDevice.ToInt32() == 0)
+            if (_currentDevice == 0)
             {
                 StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                 _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
 
                     return; 
@@ -203,11 +203,11 @@ namespace LORVINOR.SensorDevice
 
             #region LibCodeUtil
             //Image
-            if (_currentDevice.ToInt32() == 0)
+            if (_currentDevice == 0)
             {
                 StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                 _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
 
                     return false;
@@ -278,11 +278,11 @@ namespace LORVINOR.SensorDevice
             int uploadRes = 0;
             try
             {
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
                     StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                     _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
-                    if (_currentDevice.ToInt32() == 0)
+                    if (_currentDevice == 0)
                     {
 
                         return false;
@@ -325,13 +325,13 @@ namespace LORVINOR.SensorDevice
             int uploadRes = 0;
             try
             {
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
 
                     StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                     _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
 
-                    if (_currentDevice.ToInt32() == 0)
+                    if (_currentDevice == 0)
                     {
 
                         return false;
@@ -404,7 +404,7 @@ namespace LORVINOR.SensorDevice
         public int DataReceivedCallback(nint handle, StringBuilder data, int dataLength)
         {
 
-            if (_currentDevice.ToInt32() != 0)
+            if (_currentDevice != 0)
             {
                 Code_TerminalStop(_currentDevice);
             }
@@ -428,11 +428,11 @@ namespace LORVINOR.SensorDevice
 
         public bool SwitchToKeyboardMode()
         {
-            if (_currentDevice.ToInt32() == 0)
+            if (_currentDevice == 0)
             {
                 StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                 _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
 
                     return false;
@@ -465,11 +465,11 @@ namespace LORVINOR.SensorDevice
             {
                 // A device handle is created here as a side effect; if none can be made, no
                 // message is returned even when errCode is set.
-                if (_currentDevice.ToInt32() == 0)
+                if (_currentDevice == 0)
                 {
                     StringBuilder comdevice = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
                     _currentDevice = Code_CreateDevice(comdevice, comdevice.Length);
-                    if (_currentDevice.ToInt32() == 0)
+                    if (_currentDevice == 0)
                     {
 
                         return string.Empty;

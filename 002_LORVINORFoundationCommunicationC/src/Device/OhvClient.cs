@@ -74,8 +74,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             if (serialPort == null)
             {
-                // The argument name passed here does not match the parameter name serialPort.
-                throw new ArgumentNullException("tcpClient");
+                throw new ArgumentNullException("serialPort");
             }
 
             return CreateDevice(new SerialPortAdapter(serialPort));
@@ -124,6 +123,31 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
             _doThreadRun = false;
 
             this.Transport.Disconnect();
+        }
+
+        /// <summary>
+        /// Not supported by this client.
+        /// </summary>
+        public void SendXmlCommand(string data)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Not supported by this client.
+        /// </summary>
+        /// <param name="data">firmwarefilename.hox</param>
+        public void SendFirmwareDsp(string data)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Not supported by this client.
+        /// </summary>
+        public void SendImage(System.Drawing.Image image)
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>
@@ -340,10 +364,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                 }
 
                 // Polls in 4000 ms slices for up to 12000 ms, which gives three tries. Packets of
-                // other types are consumed and dropped. _currentMessage is cleared only on
-                // success.
+                // other types are consumed and dropped. _currentMessage is cleared on both paths.
                 if (ReceiveAcceptData(4000, 12000, answerType, out receivedData) == false)
                 {
+                    _currentMessage = null;
                     return false;
                 }
 
@@ -435,8 +459,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
                 if (cyririoDataSent != null)
                 {
-                    // The event reports command '^' although 'L' was sent.
-                    cyririoDataSent(new CyririoDataSent('^', string.Empty));
+                    cyririoDataSent(new CyririoDataSent('L', string.Empty));
                 }
 
                 if (ReceiveFileList(out files) == false)
@@ -808,7 +831,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                     }
                     return false;
 
-                // Unlisted commands, including 't' from SendRawDataBlocking, never match.
+                // Raw text from SendRawDataBlocking: the caller names the answer type, which
+                // ReceiveAcceptData has already compared.
+                case 't':
+                    return true;
+
+                // Other unlisted commands never match.
                 default:
                     return false;
             }

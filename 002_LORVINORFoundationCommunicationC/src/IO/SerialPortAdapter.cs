@@ -91,11 +91,57 @@ namespace LORVINOR.Foundation.Communication.Cyririo.IO
                 {
                     // Open failures are swallowed; check Connected afterwards.
                     _serialPort.Open();
+                    StartDataWatcher();
                 }
             }
             catch(Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived. There a watcher thread raises
+        /// serialDataReceived while bytes wait in the input buffer, one call at a time as the
+        /// event does on .NET Framework. A reopen starts a new watcher and the old one ends.
+        /// </summary>
+        Thread _dataWatcher;
+
+        private void StartDataWatcher()
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            _dataWatcher = new Thread(WatchData);
+            _dataWatcher.Name = "SerialPortAdapter";
+            _dataWatcher.IsBackground = true;
+            _dataWatcher.Start();
+        }
+
+        private void WatchData()
+        {
+            while (_dataWatcher == Thread.CurrentThread && _serialPort.IsOpen)
+            {
+                try
+                {
+                    if (_serialPort.BytesToRead > 0)
+                    {
+                        _serialPort_DataReceived(_serialPort, null);
+                        continue;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                Thread.Sleep(5);
+            }
+        }
+
+        void ICyririoStreamResource.Disconnect()
+        {
+            Disconnect();
         }
 
         public bool Disconnect()

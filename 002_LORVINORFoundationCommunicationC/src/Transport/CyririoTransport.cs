@@ -469,11 +469,15 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 		}
 
 		/// <summary>
-		/// Wird aufgerufen, wenn neue Daten am Port auflaufen.
+		/// Wird aufgerufen, wenn neue Daten am Port auflaufen. Liest so lange, bis nichts mehr
+		/// ansteht, denn Frames, die direkt hintereinander kommen, melden sich nur einmal.
 		/// </summary>
 		private void CyririoTransport_serialDataReceived()
 		{
-			ReadDataPair();
+			do
+			{
+				ReadDataPair();
+			} while (StreamResource.Connected && StreamResource.DataAvailable > 0);
 		}
 
 		/// <summary>
