@@ -20,6 +20,20 @@ namespace LORVINOR.Foundation.Controls.Xml
 
         public override PointF[] WorldCoordinates { get => _worldCoordPts; }
 
+        /// <summary>
+        /// A new element (the factory's update) replaces the world coordinates.
+        /// </summary>
+        public override IElement Model
+        {
+            get { return base.Model; }
+            set
+            {
+                base.Model = value;
+                if (value is ElementDiagramQuad)
+                    _worldCoordPts = ((ElementDiagramQuad)value).WorldCoordinates;
+            }
+        }
+
         private PointF getValidValueOUTConstrain(PointF coordinate, int idx)
         {
             return coordinate;
@@ -51,9 +65,8 @@ namespace LORVINOR.Foundation.Controls.Xml
             get
             {
                 string tmp = "";
-                // Unlike the base class, this uses the world coordinates captured from the model
-                // when the control was built, not the screen corners, and every value is separated
-                // by ';', e.g. "1;2;3;4".
+                // Unlike the base class, this uses the world coordinates of the model, not the
+                // screen corners, and every value is separated by ';', e.g. "1;2;3;4".
                 foreach (PointF pt in _worldCoordPts)
                 {
                     tmp += pt.X.ToString() + ";" + pt.Y.ToString() + ";";

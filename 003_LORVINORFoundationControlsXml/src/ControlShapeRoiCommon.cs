@@ -327,6 +327,26 @@ namespace LORVINOR.Foundation.Controls.Xml
         #region Properties
 
         /// <summary>
+        /// A new element (the factory's update) moves the stored corners and limits to it.
+        /// </summary>
+        public override LORVINOR.Foundation.Protocol.Xml.IElement Model
+        {
+            get { return base.Model; }
+            set
+            {
+                base.Model = value;
+                Protocol.Xml.ElementDiagramRoi model = value as Protocol.Xml.ElementDiagramRoi;
+                if (model != null)
+                {
+                    this._constrainInRec = model.ConstrainInRectangle;
+                    this._constrainOutRec = model.ConstrainOutRectangle;
+                    this.SetWorldCoordinate(_indexLeftUpperPt, model.ShapeLocation);
+                    this.SetWorldCoordinate(_indexRightLowerPt, new PointF(model.ShapeLocation.X + model.Size.Width, model.ShapeLocation.Y - model.Size.Height));
+                }
+            }
+        }
+
+        /// <summary>
         /// Rebuilds all four corners from the two stored ones, so later changes to the stored
         /// corners are reflected.
         /// </summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LORVINOR.Foundation.Protocol.Xml;
 using LORVINOR.Foundation.UI.ToolboxControls;
 using LORVINOR.Foundation.Localization;
+using enumType = LORVINOR.Foundation.UI.ToolboxControls.enumType;
 
 namespace LORVINOR.Foundation.Controls.Xml
 {
@@ -171,7 +172,7 @@ namespace LORVINOR.Foundation.Controls.Xml
             // 
             // tableLayoutPanel
             // 
-            this.tableLayoutPanel.AutoSize = true;
+            this.tableLayoutPanel.AutoSize = false;
             this.tableLayoutPanel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel.ColumnCount = 4;
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));

@@ -44,6 +44,7 @@ namespace LORVINOR.Foundation.Controls.Xml
         private static Hashtable _currentResultControls = new Hashtable();
         private static Hashtable _currentPositionControls = new Hashtable();
         private static List<ControlTab> newControls = new List<ControlTab>();
+        private static List<ControlShapePolyLine> _displayedLines = new List<ControlShapePolyLine>();
 
         #endregion
 
@@ -642,7 +643,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                         {
                             // Controls whose Tag starts with "Sharpness" go to the sharpness view;
                             // all others go to the position view or the panel.
-                            if (ModelControl.Tag.ToString().StartsWith("Sharpness"))
+                            if (Convert.ToString(ModelControl.Tag).StartsWith("Sharpness"))
                             {
                                 _sharpnessControl.AddLabel(Element.Id, ModelControl);
                             }
@@ -655,7 +656,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                                 if (ModelControl is ControlLabel)
                                 {
                                     ((ControlLabel)ModelControl).TextAutoSize = true;
-                                    if (ModelControl.Tag.ToString().StartsWith("Measurement"))
+                                    if (Convert.ToString(ModelControl.Tag).StartsWith("Measurement"))
                                     {
                                         _positionViewControl.AddLabel(Element.Id, ModelControl);
                                     }
@@ -663,7 +664,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                                 else if (ModelControl is ControlSignal)
                                 {
                                     ((ControlSignal)ModelControl).TextAutoSize = true;
-                                    if (ModelControl.Tag.ToString().StartsWith("Measurement"))
+                                    if (Convert.ToString(ModelControl.Tag).StartsWith("Measurement"))
                                     {
                                         positionPanel.Controls.Add(ModelControl);
                                     }
@@ -732,7 +733,12 @@ namespace LORVINOR.Foundation.Controls.Xml
         public static void DisplayLine(LineMulti lines, ref PictureResultViewControl scalablePictureBox_Main, ref DiagramViewControl diagramViewControl)
         {
             diagramViewControl.DisplayLine(lines);
-            scalablePictureBox_Main.ClearShapes();
+            // Only the lines of the last call are removed; the result shapes stay.
+            foreach (ControlShapePolyLine line in _displayedLines)
+            {
+                scalablePictureBox_Main.ImageControl.RemoveShape(line);
+            }
+            _displayedLines.Clear();
             for (int i = 0; i < lines.Lines.Count; i++)
             { 
 
@@ -758,6 +764,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                 }
             }
             scalablePictureBox_Main.AddShape(_linePolyLine);
+            _displayedLines.Add(_linePolyLine);
                 scalablePictureBox_Main.checkImageShapeCounter();
             }
             // Assigning Origin to itself appears to make the image control redraw with the new

@@ -125,9 +125,8 @@ namespace LORVINOR.Foundation.UI.Forms
 
             BackColor = DefaultColors.pfLightGray;
 
-            // The CheckedChanged handler is what creates _controlCode, so one of these three must
-            // end up checked before GetEnableCommand below. Index 0 selects PCV/PGV, 1 SMARTRUNNER
-            // and 2 OPX.
+            // The CheckedChanged handler is what creates _controlCode and its cards, so one of
+            // these three must end up checked. Index 0 selects PCV/PGV, 1 SMARTRUNNER and 2 OPX.
             omniRadioButton_PcvPgv.Checked = index == 0;
             omniRadioButton_Smartrunner.Checked = index == 1;
             omniRadioButton_Opx.Checked = index == 2;
@@ -140,14 +139,6 @@ namespace LORVINOR.Foundation.UI.Forms
             // the same button, so Close runs first and then Hide. The settings reach storage only
             // through OnClosing.
             omniButton_Schliessen.Click += new System.EventHandler((s, e) => { this.Hide(); });
-
-            string command = _controlCode.GetEnableCommand();
-            // The enable and save cards are filled once here; the middle card is filled through
-            // CodeTextChanged from the function control.
-            createDmCodes(command, 0);
-
-            command = _controlCode.GetSaveCommand();
-            createDmCodes(command, 2);
         }
 
         private void FormShowControlCode_Shown(object sender, System.EventArgs e)
@@ -635,6 +626,11 @@ namespace LORVINOR.Foundation.UI.Forms
             _controlCode.Name = "ControlCode";
 
             omniGroupBox_FunktionAuswaehlenAll.Controls.Add(_controlCode);
+
+            // The enable and save cards follow the chosen type; the middle card is filled through
+            // CodeTextChanged from the function control.
+            createDmCodes(_controlCode.GetEnableCommand(), 0);
+            createDmCodes(_controlCode.GetSaveCommand(), 2);
         }
 
         private void omniLinkLabel_EnglischeVersionAnzeigen_Click(object sender, EventArgs e)

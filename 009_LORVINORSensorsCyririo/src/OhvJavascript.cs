@@ -1702,7 +1702,7 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         private void omniButton_SonderzeichenEinfuegen_Click(object sender, EventArgs e)
         {
-            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.SERIAL,
+            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial,
                 Application.OpenForms.Count == 0 ? 100 : Application.OpenForms[0].Height - 50);
             _formSpecialSigns.OnInsertClicked += new FormSpecialSigns.OnInsertClickedEventHandler(formSpecialSigns_OnInsertClicked);
             _formSpecialSigns.CurrentTableContent = FormSpecialSigns.TableContent.Unicode;
@@ -1715,7 +1715,7 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         private void omniButton_CodesymbologieEinfuegen_Click(object sender, EventArgs e)
         {
-            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.SERIAL,
+            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial,
                 Application.OpenForms.Count == 0 ? 100 : Application.OpenForms[0].Height - 50);
             _formSpecialSigns.OnInsertClicked += new FormSpecialSigns.OnInsertClickedEventHandler(formSpecialSigns_OnInsertClicked);
             _formSpecialSigns.CurrentTableContent = FormSpecialSigns.TableContent.Symbology;
@@ -2013,7 +2013,7 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         private void omniButton_SonderzeichenTasten_Click(object sender, EventArgs e)
         {
-            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.SERIAL,
+            _formSpecialSigns = new FormSpecialSigns(true, TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial,
                 Application.OpenForms.Count == 0 ? 100 : Application.OpenForms[0].Height - 50);
             _formSpecialSigns.OnInsertClicked += new FormSpecialSigns.OnInsertClickedEventHandler(_formSpecialSigns_OnInsertClickedButtons);
             _formSpecialSigns.CurrentTableContent = FormSpecialSigns.TableContent.Unicode;

@@ -40,9 +40,9 @@ namespace LORVINOR.Sensors.Cyririo
             omniButton_SuffixLoeschen.Enabled = textBox_Suffix.Text != string.Empty;
 
             //Je nach Typ Buttons anzeigen oder nicht
-            omniGroupBox_SonderzeichenSeriell.Visible = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.RS232;
+            omniGroupBox_SonderzeichenSeriell.Visible = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial;
             // A connection type that is neither RS232 nor USB hides both groups.
-            omniGroupBox_SonderzeichenUsb.Visible = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.USB;
+            omniGroupBox_SonderzeichenUsb.Visible = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb;
         }
 
 
@@ -203,7 +203,7 @@ namespace LORVINOR.Sensors.Cyririo
         private void formSpecialSigns_OnInsertClicked(string value)
         {
             //Wenn KeyboardMode Sonderzeichen anders verändern
-            value = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.USB ? "%01X%1ean/" + value + "%04" : value.Replace("\\x", "%");
+            value = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb ? "%01X%1ean/" + value + "%04" : value.Replace("\\x", "%");
 
             // In serial mode a value written as \xNN arrives here as %NN, which TextChanged then
             // stores as one character. In USB mode the value is wrapped in the same leading and

@@ -182,7 +182,7 @@ namespace LORVINOR.Products.VcConfig
 
             // Parameter speichern auf Feldbus-Verbindung umschalten
             omniToolStripMenuItem_AlleParameterSaetzeSpeichern.DefaultText = TheSensor.Instance.CurrentConnectionType ==
-                                                                             TheSensor.ConnectionType.CanOpen ||
+                                                                             TheSensor.ConnectionType.Canopen ||
                                                                              TheSensor.Instance.CurrentConnectionType ==
                                                                              TheSensor.ConnectionType.Profinet ||
                                                                              TheSensor.Instance.CurrentConnectionType ==
@@ -440,7 +440,7 @@ namespace LORVINOR.Products.VcConfig
                                                                                      ToString()
                                                                                : "0");
                 }
-                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbSsi)
+                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbSSI)
                 {
                     //SSI gibt es nicht!!! Nehmen wir aber für die AK Library mit usb bis wir es ändern im Vc Plugin!
                     (_vsxFactory as PFVsxFactoryVC).SetUsbSsiPluginSettings(omniComboBox_ComPort.Items.Count > 0
@@ -462,14 +462,14 @@ namespace LORVINOR.Products.VcConfig
                                                                                         ToString()
                                                                                   : string.Empty, nBaudrate);
                 }
-                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.EthernetIp)
+                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Ethernetip)
                 {
                     (_vsxFactory as PFVsxFactoryVC).SetEthernetIpPluginSettings(omniComboBox_ComPort.Items.Count > 0
                                                                                     ? omniComboBox_ComPort.SelectedItem.
                                                                                           ToString()
                                                                                     : string.Empty, nBaudrate);
                 }
-                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.CanOpen)
+                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Canopen)
                 {
                     (_vsxFactory as PFVsxFactoryVC).SetCanOpenPluginSettings(omniComboBox_ComPort.Items.Count > 0
                                                                                  ? omniComboBox_ComPort.SelectedItem.
@@ -656,11 +656,11 @@ namespace LORVINOR.Products.VcConfig
                     // Titel entsprechend anpassen
                     if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial ||
-                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbSsi ||
+                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbSSI ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Profibus ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Profinet ||
-                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.EthernetIp ||
-                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.CanOpen ||
+                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Ethernetip ||
+                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Canopen ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.USBAdapter)
                     {
                         // For serial, USB and fieldbus links, the title shows element 4 of the

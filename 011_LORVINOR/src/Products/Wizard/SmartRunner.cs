@@ -114,10 +114,10 @@ namespace LORVINOR.Products.Wizard
             _sensorName = args[3];
             // The RS485 plugin settings are set only when args[4] names the RS485 connection type;
             // otherwise comPort and headaddress stay null.
-            if (args[4] == TheSensor.ConnectionType.RS485.ToString())
+            if (args[4] == TheSensor.ConnectionType.Rs485.ToString())
             {
                 //Just to be sure - set type here.
-                TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.RS485;
+                TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.Rs485;
 
                 _comPort = args[7];
                 _headAdress = args[9];

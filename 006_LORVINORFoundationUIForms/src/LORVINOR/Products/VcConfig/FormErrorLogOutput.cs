@@ -23,8 +23,8 @@ namespace LORVINOR.Products.VcConfig
 		
         public enum EventType
         {
-            REFRESH = 0,
-            DELETE = 1
+            DisplayAll = 0,
+            ClearAll = 1
         }
 
         public delegate void ButtonClickedEvent(EventType eventType, EventArgs e);
@@ -73,17 +73,17 @@ namespace LORVINOR.Products.VcConfig
                 // so the sender decides which event fires; any other sender does nothing.
                 if (sender.Equals(omniButton_Aktualisieren))
                 {
-                    buttonClicked(EventType.REFRESH, e);
+                    buttonClicked(EventType.DisplayAll, e);
                 }
                 else if (sender.Equals(omniButton_SpeicherLoeschen))
                 {
-					// DELETE is raised only after the user answers Yes; this handler leaves the
+					// ClearAll is raised only after the user answers Yes; this handler leaves the
 					// view text unchanged.
 					if (MessageBoxExManager.Show(this, 
 						Language.getTranslation("fehlerspeicher_wirklich_loeschen"),
 						Language.getTranslation("frage"), MessageBoxExButtons.YesNo, MessageBoxExIcon.Question) == DialogResult.Yes)
 					{
-						buttonClicked(EventType.DELETE, e);
+						buttonClicked(EventType.ClearAll, e);
 					}
 				}
 			}
