@@ -197,8 +197,8 @@ namespace LORVINOR.Sensors.Cyririo
             System.Windows.Forms.DataGridViewCheckBoxCell wert = dataGridView_Codes[1, e.RowIndex] as DataGridViewCheckBoxCell;
             if (e.ColumnIndex == 1)
             {
-                // The checkbox value is compared as the lowercase string "true", so a cell whose
-                // value renders as "True" counts as off here and in every case below.
+                // The checkbox value is compared as the lowercase string "true"; the column's
+                // TrueValue/FalseValue make a user toggle commit "true"/"false" as well.
                 if (dataGridView_Codes[1, e.RowIndex].Value.ToString() == "true")
                     dataGridView_Codes[0, e.RowIndex].Value = Resources.OK;
                 else

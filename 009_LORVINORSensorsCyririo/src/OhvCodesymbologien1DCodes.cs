@@ -140,6 +140,7 @@ namespace LORVINOR.Sensors.Cyririo {
         public OhvCodesymbologien1DCodes() {
             this.InitializeComponent();
         tableLayoutPanel1.Dock = DockStyle.Fill;
+            FillTable();
     }
     #endregion
 

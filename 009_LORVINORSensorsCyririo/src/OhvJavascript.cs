@@ -13,6 +13,7 @@ using System.Xml;
 
 using LORVINOR.Foundation.Localization;
 using LORVINOR.Foundation.UI.ToolboxControls;
+using enumType = LORVINOR.Foundation.UI.ToolboxControls.enumType;
 using LORVINOR.Foundation.UI.Forms;
 using LORVINOR.Foundation.Common;
 using LORVINOR.Foundation.Communication.Cyririo;
@@ -199,6 +200,16 @@ namespace LORVINOR.Sensors.Cyririo
             fillDictionary();
             createBindingSource();
             createJavascriptText();
+            // Mono keeps no value set on the grid's new row and stores the first value typed into
+            // it only after CellEndEdit; it raises UserAddedRow once that value is in, so the row's
+            // symbology is preset and the script rebuilt then.
+            dataGridView_Javascript.UserAddedRow += delegate
+            {
+                foreach (DataGridViewRow row in dataGridView_Javascript.Rows)
+                    if (!row.IsNewRow && row.Cells[JavascriptColumns.Symbology.ToString()].Value == null)
+                        row.Cells[JavascriptColumns.Symbology.ToString()].Value = OhvJavascriptCommands.Codesymbologies.none;
+                createJavascriptText();
+            };
 
             // Row 0 of tableLayoutPanel3 holds the button-assignment group. Any sensor type other
             // than the three listed hides it by collapsing the row to height 0.
@@ -1561,6 +1572,7 @@ namespace LORVINOR.Sensors.Cyririo
 
                     foreach (DataGridViewRow row in dataGridView_Javascript.Rows)
                     {
+                        if (row.IsNewRow) continue;
                         if (row.Cells[JavascriptColumns.Symbology.ToString()].Value.ToString() != OhvJavascriptCommands.Codesymbologies.none.ToString() ||
                             row.Cells[JavascriptColumns.Prefix.ToString()].Value != null ||
                             row.Cells[JavascriptColumns.CurrentPrefix.ToString()].Value != null ||
@@ -1585,7 +1597,6 @@ namespace LORVINOR.Sensors.Cyririo
                 catch (Exception ex)
                 {
                     MessageBoxExManager.Show(this, "Error saving file: " + ex.Message, Brandlabels.SoftwareName, MessageBoxExButtons.OK, MessageBoxExIcon.Error);
-                    return;
                 }
 
                 if (xmlFile != null)
@@ -1837,12 +1848,13 @@ namespace LORVINOR.Sensors.Cyririo
 
         /// <summary>
         /// Colours the Description text by OhvJavascriptCommands.CheckCommandString: green when it
-        /// passes, red otherwise.
+        /// passes, red otherwise. Under Mono cells are formatted while InitializeComponent still
+        /// runs, before the column is named Description; then there is nothing to colour.
         /// </summary>
         private void dataGridView_Javascript_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex >= 0 && 
-                e.ColumnIndex == dataGridView_Javascript.Columns[JavascriptColumns.Description.ToString()].Index &&
+                e.ColumnIndex == dataGridView_Javascript.Columns[JavascriptColumns.Description.ToString()]?.Index &&
                 dataGridView_Javascript[e.ColumnIndex, e.RowIndex].Value != null)
             {
                 e.CellStyle.ForeColor = OhvJavascriptCommands.CheckCommandString(dataGridView_Javascript[e.ColumnIndex, e.RowIndex].Value.ToString()) ? DefaultColors.pfDarkGreen : System.Drawing.Color.Red;

@@ -26,19 +26,20 @@ namespace LORVINOR.Sensors.Cyririo
                 string execAssemblyName = assemblyName.Replace(" ", "");
                 string[] execAssemblyFullNameSplitted = execAssemblyName.Split(',');
                 string versionX = execAssemblyFullNameSplitted[1].Replace("Version=", "");
-                version = versionX.Split('.');
+                string[] parts = versionX.Split('.');
 
-                if (version.Length != 4)
+                if (parts.Length != 4)
                 {
                     throw new Exception();
                 }
+                version = parts;
             }
             catch
             {
                 // 과거 이력이 있어서 version을 사용하면 안됨..
                 var assembly = System.Reflection.Assembly.GetExecutingAssembly();
                 var fileVersionInfo = FileVersionInfo.GetVersionInfo(assembly.Location);
-                version[3] = fileVersionInfo.FileVersion;
+                version[3] = fileVersionInfo.FilePrivatePart.ToString();
             }
 
             int curVersion = 0;
@@ -47,7 +48,7 @@ namespace LORVINOR.Sensors.Cyririo
             this.ParameterVersion = curVersion;
 
             // The following line of code returns the type.
-            type = Type.GetType(version[3]);
+            type = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
 
             return type;
         }
