@@ -5,6 +5,7 @@ set -eu
 cd "$(dirname "$0")"
 gcc -shared -fPIC -O2 -Wl,-z,nodelete -o stubs/CodeUtil/libCodeUtil.so stubs/CodeUtil/codeutil.c -lpthread
 gcc -shared -fPIC -o stubs/PtyModemLines/libptymodemlines.so stubs/PtyModemLines/ptymodemlines.c -ldl
+gcc -shared -fPIC -O2 -o stubs/User32/libuser32.so stubs/User32/user32.c -lpthread
 dotnet build LORVINOR.sln -c Debug
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0

@@ -28,6 +28,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         private LineMulti _lines;
         private List<ControlShapeBase> _rois = new List<ControlShapeBase>();
         /// <summary>
+        /// Drawings of the sensor's drawing results: closed polygons of world points (x, z).
+        /// </summary>
+        private List<List<Point3D>> _drawings = new List<List<Point3D>>();
+        /// <summary>
         /// The world area shown: X from Left to Right, Z from Top (lowest) to Bottom (highest).
         /// </summary>
         private RectangleF _view = new RectangleF(0, 0, 100, 100);
@@ -159,6 +163,27 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         }
 
         /// <summary>
+        /// Removes the drawings of the drawing results.
+        /// </summary>
+        public void clearDraws()
+        {
+            _drawings.Clear();
+            _plot.Invalidate();
+        }
+
+        /// <summary>
+        /// Adds a drawing: a closed polygon through the points (world x and z).
+        /// </summary>
+        public void AddDrawingShape(List<Point3D> points)
+        {
+            if (points != null && points.Count > 1)
+            {
+                _drawings.Add(points);
+                _plot.Invalidate();
+            }
+        }
+
+        /// <summary>
         /// Removes lines and ROIs.
         /// </summary>
         public void clearAll()
@@ -275,6 +300,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 foreach (LineSingle line in _lines.Lines)
                 {
                     drawLine(g, line);
+                }
+            }
+
+            using (Pen drawingPen = new Pen(Color.Orange, 2f))
+            {
+                foreach (List<Point3D> drawing in _drawings)
+                {
+                    g.DrawPolygon(drawingPen, drawing.ConvertAll(p => toBoard((float)p.X, (float)p.Z)).ToArray());
                 }
             }
 

@@ -57,6 +57,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         }
 
         /// <summary>
+        /// Shows a text with an OK button, without owner and caption
+        /// </summary>
+        public static DialogResult Show(string text)
+        {
+            return Show(null, text, string.Empty, MessageBoxExButtons.OK, MessageBoxExIcon.Information);
+        }
+
+        /// <summary>
         /// Creates the named message box, replacing one of the same name
         /// </summary>
         public static void CreateMessageBox(string name, string text, string caption, MessageBoxExButtons buttons, MessageBoxExIcon icon)

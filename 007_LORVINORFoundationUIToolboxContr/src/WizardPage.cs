@@ -23,6 +23,16 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         public event WizardButtonClickedHandler WizardButtonClickedEvent;
 
         /// <summary>
+        /// A Normal page of no wizard yet (for the designer)
+        /// </summary>
+        public WizardPage()
+        {
+            WizardPageType = WizardPageType.Normal;
+            Title = string.Empty;
+            Subtitle = string.Empty;
+        }
+
+        /// <summary>
         /// A Normal page of the given wizard
         /// </summary>
         public WizardPage(WizardFormBase parent)
@@ -48,9 +58,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         public WizardFormBase ParentWizardForm { get; private set; }
 
         /// <summary>
-        /// Kind of the page
+        /// Kind of the page; a wizard marks its first page StartPage and its last StopPage once
+        /// it has put them in order
         /// </summary>
-        public WizardPageType WizardPageType { get; private set; }
+        public WizardPageType WizardPageType { get; set; }
 
         /// <summary>
         /// Title the wizard shows above the page

@@ -9,6 +9,7 @@ namespace LORVINOR.Products.VcConfig
     using System.Drawing;
     using System.Text;
     using PF.Types;
+    using LORVINOR.Types;
     using LORVINOR.Foundation.Common;
     using LORVINOR.Foundation.Common.Configuration;
     using LORVINOR.Foundation.Controls.Xml;
@@ -133,7 +134,7 @@ namespace LORVINOR.Products.VcConfig
                 {
                     // Navigation firmware mode is used only for TCP, UDP, USB and serial
                     // connections.
-                    bool naviFw = TheSensor.Instance.CurrentConnectionType == ConnectionType.B_TCP || TheSensor.Instance.CurrentConnectionType == ConnectionType.USB || TheSensor.Instance.CurrentConnectionType == ConnectionType.B_UDP || TheSensor.Instance.CurrentConnectionType == ConnectionType.B_SERIAL;
+                    bool naviFw = TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Ethernet || TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbVCP || TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb || TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485;
                     _wizardFirmwareUpdate = new WizardFirmwareUpdate(naviFw);
                     _wizardFirmwareUpdate.WizardButtonClickedEvent += new WizardButtonClickedHandler(Wfu_WizardButtonClickedEvent);
                     _wizardFirmwareUpdate.FormClosed += new FormClosedEventHandler(_wizardFirmwareUpdate_FormClosed);
@@ -402,7 +403,7 @@ namespace LORVINOR.Products.VcConfig
 
             // Parameters are refreshed only when a sensor is connected; offline, the dialog uses
             // the values already loaded.
-            if (TheSensor.Instance.CurrentConnectionType != ConnectionType.OFFLINE)
+            if (TheSensor.Instance.CurrentConnectionType != TheSensor.ConnectionType.None)
             {
                 _vsxFactory.GetAllParametersFromSensor();
                 _statusbarMng.showStatusBar(StatusDataType.OperationOK, false);

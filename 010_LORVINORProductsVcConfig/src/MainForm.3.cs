@@ -99,6 +99,7 @@ namespace LORVINOR.Products.VcConfig
                 {
                     args[3] = "PGV SIL";
                 }
+                TheSensor.Instance.Sensortype = args[3];
 
 
                 if (args[4] == TheSensor.ConnectionType.Ethernet.ToString())
@@ -177,7 +178,7 @@ namespace LORVINOR.Products.VcConfig
                     }
 
 
-                    this.SetGui(args[0]);
+                    this.SetGui(args[3]);
                     omniLabel_Sensordata_MacAdresse.DefaultText = "serial_number";
                     omniComboBox_Headadresse.Items.AddRange(new object[] {"Address 0",
                                                                              "Address 1",
@@ -229,6 +230,10 @@ namespace LORVINOR.Products.VcConfig
                 else if (args[4] == TheSensor.ConnectionType.Safety.ToString())
                 {
                     TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.Safety;
+                    this.SetGui(string.Empty);
+                }
+                else
+                {
                     this.SetGui(string.Empty);
                 }
             }

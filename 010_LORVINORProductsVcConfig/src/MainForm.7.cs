@@ -117,6 +117,7 @@ namespace LORVINOR.Products.VcConfig
             }
 
             label_Sensortyp.Text = sensorType;
+            TheSensor.Instance.Sensorname = sensorType;
             label_Firmwareversion.Text = firmwareVersion;
             // ToUpper is called without a null check, so macAddress must not be null.
             label_MacAdresse.Text = macAddress.ToUpper();
@@ -267,7 +268,7 @@ namespace LORVINOR.Products.VcConfig
                 Polygon3DSingle polygon = drawingResult.ContainerList[i] as Polygon3DSingle;
                 if(polygon != null)
                 {
-                    diagramView.AddDrawingShape(polygon);
+                    diagramView.AddDrawingShape(polygon.Points);
                 }
             }
 
@@ -345,7 +346,9 @@ namespace LORVINOR.Products.VcConfig
             // declaration node is what gets passed.
             List<IConfiguration> configurationList = xmlParser.LoadParameter(xmlDoc.FirstChild);
 
-            TabControlFactory.setDrawControls(configurationList, ref pictureView, ref shapeViewControl);
+            foreach (IConfiguration configuration in configurationList)
+                foreach (IElement drawElement in configuration.ElementList)
+                    TabControlFactory.setDrawControls(drawElement, ref pictureView, ref shapeViewControl);
 
         }
 

@@ -114,7 +114,7 @@ namespace LORVINOR.Products.VcConfig
         /// modally if it is not already open. When it opens, this call does not return until the
         /// panel closes.
         /// </summary>
-        public void showStatusBar(StatusDataType statusType, bool slowSensor, params object[] args)
+        public void showStatusBar(StatusDataType statusType, bool slowSensor = false, params object[] args)
         {
             _statusTimer.Stop();
             _statusTimer.Start();
@@ -126,18 +126,29 @@ namespace LORVINOR.Products.VcConfig
             // key.
             switch (statusType)
             {
+                case StatusDataType.ConnectionStatus:
+                    label1 = "verbinden";
+                    label2 = "lade_sensoreinstellungen";
+                break;
+
                 case StatusDataType.RETRIEVE_CFG:
+                case StatusDataType.StatusVsxLoad:
+                case StatusDataType.ParameterIndexRW:
+                case StatusDataType.MessageForStatusBar_Progressbar:
                     label1 = "lade_sensoreinstellungen";
                     label2 = "lade_sensoreinstellungen";
                 break;
 
                 case StatusDataType.LOAD:
                 case StatusDataType.LOAD_MATCHCODE:
+                case StatusDataType.StatusVsxParameterset:
+                case StatusDataType.LoadParameter:
                     label1 =  "lade_datei";
                     label2 = "lade_datei";
                 break;
 
                 case StatusDataType.LOAD_FIRMWARE:
+                case StatusDataType.FirmwareUpdateDSP:
                     label1 = "firmware_update_wird_durchgefuehrt";
                     label2 = "firmware_update_wird_durchgefuehrt";
                 break;
@@ -149,6 +160,9 @@ namespace LORVINOR.Products.VcConfig
 
                 case StatusDataType.SAVE_INIT:
                 case StatusDataType.SAVE_CFG:
+                case StatusDataType.StatusVsxSave:
+                case StatusDataType.StatusVsxSaveParaset:
+                case StatusDataType.SaveParameter:
                     label1 = "speichere_sensoreinstellungen";
                     label2 = "speichere_sensoreinstellungen";
                 break;

@@ -78,5 +78,35 @@ namespace LORVINOR.Types
         /// Picture of the sensor, or null
         /// </summary>
         public Image Image { get; set; }
+
+        /// <summary>
+        /// Protocol the sensor speaks.
+        /// </summary>
+        public enum ProtocolType
+        {
+            /// <summary>the VSX XML protocol (PCV, PGV, PXV, SmartRunner)</summary>
+            Vsx,
+            /// <summary>the R2000 protocol</summary>
+            R2000,
+            /// <summary>plain XML</summary>
+            XML,
+            /// <summary>LAN protocol</summary>
+            Lan,
+            /// <summary>PFCam2000 camera protocol</summary>
+            PFCam2000,
+            /// <summary>protocol port of the sensor</summary>
+            PfProtocolPort,
+        }
+
+        /// <summary>
+        /// Protocol the sensor speaks now
+        /// </summary>
+        public ProtocolType CurrentProtocolType { get; set; } = ProtocolType.Vsx;
+
+        /// <summary>
+        /// Connection settings as given at start: [0] baud rate, [3] IP address, [4] TCP port or
+        /// COM port ([1], [2] unused)
+        /// </summary>
+        public string[] ConnectionSettings { get; } = new string[] { string.Empty, string.Empty, string.Empty, string.Empty, string.Empty };
     }
 }

@@ -133,8 +133,8 @@ namespace LORVINOR.Foundation.UI
                 var PFControl = _omniControlList[element.Id] as ControlBase;
                 if (PFControl != null)
                 {
-                    // The handler is added again on every call, so binding the same configuration
-                    // more than once raises the change event repeatedly.
+                    // Removed first, so binding the same configuration again keeps one handler.
+                    element.ValueChanged -= Raise_ElementValueChanged;
                     element.ValueChanged += Raise_ElementValueChanged;
                     PFControl.Model = element;
                 }

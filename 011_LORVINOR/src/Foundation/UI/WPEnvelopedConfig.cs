@@ -25,8 +25,7 @@ namespace LORVINOR.Foundation.UI
             // been added yet.
             createOmniControlHashTable(Controls);
 
-            controlToleranceObject.LostFocus += controlToleranceObject_LostFocus;
-            this.controlToleranceObject.CursorChanged += new System.EventHandler(this.controlToleranceObject_CursorChanged);
+            controlToleranceObject.MouseClick += controlToleranceObject_MouseClick;
         }
 
         #endregion

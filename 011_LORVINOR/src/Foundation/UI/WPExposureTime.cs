@@ -5,7 +5,7 @@ using LORVINOR.Foundation.UI.ToolboxControls.enumType;
 using LORVINOR.Products.Wizard;
 using LORVINOR.Products.Wizard.Properties;
 using LORVINOR.Products.Wizard.Templates;
-using PF.Types;
+using LORVINOR.Types;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -9,10 +9,12 @@ using LORVINOR.Foundation.Localization;
 using LORVINOR.Foundation.VsxFactory;
 using LORVINOR.Foundation.Common;
 using LORVINOR.Foundation.Protocol;
+using LORVINOR.Foundation.Protocol.Xml;
 using LORVINOR.Foundation.UI.ToolboxControls;
 using LORVINOR.VC_PxV_Plugin;
 using LORVINOR.Foundation.UI.Forms;
 using LORVINOR.Types;
+using StatusBar = LORVINOR.Products.Wizard.StatusBar;
 
 namespace LORVINOR.Foundation.UI
 {
@@ -74,12 +76,11 @@ namespace LORVINOR.Foundation.UI
 
             // Reads all data from the sensor before the snapshot below is written.
             _smartRunnerObj.GetAllDataFromSensor();
+            // Snapshot of the sensor's settings at startup. Cancel and ResetSensor restore from
+            // this file. It is only written when connected.
+            _tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), _smartRunnerObj.SensorType + ".pfc");
             if (_smartRunnerObj.Connected)
             {
-                // Snapshot of the sensor's settings at startup. Cancel and ResetSensor restore
-                // from this file. It is only written when connected; otherwise the path stays
-                // null.
-                _tempFilePath = System.IO.Path.GetTempPath() + "\\" + _smartRunnerObj.SensorType + ".pfc";
                 _smartRunnerObj.saveToFile(_tempFilePath);
             }
 
@@ -205,7 +206,7 @@ namespace LORVINOR.Foundation.UI
             // Invoke before touching controls.
             if (this.InvokeRequired) { Invoke(new EventHandler<ConfigurationEventArgs>(_smartRunnerObj_ConfigReceived), new object[] { sender, e }); return; }
 
-            if ((e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.ConfigData) || (e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.DefaultConfigData))
+            if (e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.ConfigData)
             {
                 try
                 {

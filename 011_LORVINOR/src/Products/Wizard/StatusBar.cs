@@ -37,6 +37,9 @@ namespace LORVINOR.Products.Wizard
         public StatusBar(Form parent)
         {
             _parent = parent;
+            // The device's events are posted to the parent, which needs its handle for that even
+            // before it is shown (the connection runs from the wizard's constructor).
+            IntPtr parentHandle = _parent.Handle;
             backgroundWorker_LongOperation.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker_Connect_RunWorkerCompleted);
             backgroundWorker_LongOperation.DoWork += new DoWorkEventHandler(backgroundWorker_Connect_DoWork);
             _statusTimer.Enabled = true;
@@ -96,6 +99,9 @@ namespace LORVINOR.Products.Wizard
                     break;
                 case StatusDataType.loadFile:
                 case StatusDataType.loadFilter:
+                case StatusDataType.LoadJobOnSensor:
+                case StatusDataType.LoadMultiProfileOnSenor:
+                case StatusDataType.SetMultiprofile:
                     transHeadline = "lade_datei";
                     transText = "lade_datei";
                     break;
@@ -109,18 +115,24 @@ namespace LORVINOR.Products.Wizard
                     break;
                 case StatusDataType.saveFilterToDevice:
                 case StatusDataType.saveSettings:
+                case StatusDataType.SaveDataOnSensor:
+                case StatusDataType.SaveJobAndClose:
                     transHeadline = "speichere_sensoreinstellungen";
                     transText = "speichere_sensoreinstellungen";
                     break;
                 case StatusDataType.resetToDefault:
+                case StatusDataType.ResetedJob:
                     transHeadline = "setze_sensor_zurueck";
                     transText = "setze_sensor_zurueck";
                     break;
                 case StatusDataType.loadData:
+                case StatusDataType.GetAllData:
                     transHeadline = "empfange_daten";
                     transText = "empfange_daten";
                     break;
                 case StatusDataType.saveData:
+                case StatusDataType.SaveJobOnSensor:
+                case StatusDataType.SaveDataOnHdd:
                     transHeadline = "empfange_daten";
                     transText = "speichere_datensatz";
                     break;
@@ -193,9 +205,9 @@ namespace LORVINOR.Products.Wizard
 
         private void DataEndReceived()
         {
-            // Invoke waits for the UI thread to close the panel before the device's event returns,
-            // unlike the begin and progress handlers.
-            _parent.Invoke(new EventHandler(delegate(object q, EventArgs w)
+            // Posted like the begin and progress handlers, so it runs after a panel they opened,
+            // also when the end is raised on the UI thread itself.
+            _parent.BeginInvoke(new EventHandler(delegate(object q, EventArgs w)
             {
                 if (_formStatusPanel.Visible)
                 {

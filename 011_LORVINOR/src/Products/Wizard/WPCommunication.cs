@@ -23,7 +23,7 @@ namespace LORVINOR.Products.Wizard {
 		private LORVINOR.Foundation.Controls.Xml.ControlCombobox controlComboboxBusTermination;
 		private LORVINOR.Foundation.Controls.Xml.ControlCombobox controlComboboxBaudRate;
 		private LORVINOR.Foundation.UI.ToolboxControls.OmniGroupBox omniGroupBox3;
-		private LORVINOR.Foundation.UI.OmniRichTextBox lblMain;
+		private LORVINOR.Products.Wizard.OmniRichTextBox lblMain;
 		private ControlFunctionCall controlTrigger;
 		private LORVINOR.Foundation.UI.ToolboxControls.OmniPanel.OmniPanel omniPanel1;
 		private ControlTextboxWizard controlComport;
@@ -120,7 +120,7 @@ namespace LORVINOR.Products.Wizard {
 			this.omniButtonRefresh = new LORVINOR.Foundation.UI.ToolboxControls.OmniButton();
 			this.omniButtonTestConnection = new LORVINOR.Foundation.UI.ToolboxControls.OmniButton();
 			this.ledConnected = new LORVINOR.Foundation.UI.ToolboxControls.LedBulb();
-			this.lblMain = new LORVINOR.Foundation.UI.OmniRichTextBox();
+			this.lblMain = new LORVINOR.Products.Wizard.OmniRichTextBox();
 			this.panelInvisible.SuspendLayout();
 			this.tableLayoutPanel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();

@@ -107,6 +107,9 @@ namespace LORVINOR.Products.Wizard
         {
 
             var pages = getWizardPages(wpBase);
+            // The first page starts the chain and the last one ends it (no Back; Next finishes).
+            pages[0].WizardPageType = WizardPageType.StartPage;
+            pages[pages.Length - 1].WizardPageType = WizardPageType.StopPage;
 
             // Pages must exist before their change events can be wired to the parent form.
             registerChangeEvent(wpBase as WizardSmartRunnerConfig, pages);

@@ -172,5 +172,111 @@ namespace LORVINOR.Foundation.Common
         /// Code reader script panel: position of its splitter
         /// </summary>
         public int ParameterJavascriptSplitterPos { get; set; } = 300;
+
+        /// <summary>
+        /// Folder of the program's logs and data files ("Vision Configurator" in the user's
+        /// application data)
+        /// </summary>
+        private static string DataFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vision Configurator"); }
+        }
+
+        /// <summary>
+        /// Configurator: log of the program's unhandled exceptions
+        /// </summary>
+        public string PF_GLOBAL_ERROR_LOG_VSX
+        {
+            get { return Path.Combine(DataFolder, "Log", "ErrorLogVsx.txt"); }
+        }
+
+        /// <summary>
+        /// Configurator: the last XML messages exchanged with the sensor ("show current XML data")
+        /// </summary>
+        public string PF_VSX_DATA_LOG
+        {
+            get { return Path.Combine(DataFolder, "Log", "VsxData.txt"); }
+        }
+
+        /// <summary>
+        /// Configurator: XML messages of the sensor that were not valid VSX
+        /// </summary>
+        public string PF_VSX_ERROR_LOG
+        {
+            get { return Path.Combine(DataFolder, "Log", "VsxError.txt"); }
+        }
+
+        /// <summary>
+        /// Configurator: folder of the parameter backups made before a firmware update
+        /// </summary>
+        public string PF_GLOBAL_PARAMETERSET_FOLDER
+        {
+            get { return Path.Combine(DataFolder, "Parameterset"); }
+        }
+
+        /// <summary>
+        /// Configurator: language chosen in the language menu (culture name)
+        /// </summary>
+        public string MainUserLanguage { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Configurator: folder of the last image loaded or saved
+        /// </summary>
+        public string ImagePath { get; set; } = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        /// <summary>
+        /// Configurator: folder of the last firmware file
+        /// </summary>
+        public string FirmwarePath { get; set; } = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        /// <summary>
+        /// Configurator: graphics drawn over the image
+        /// </summary>
+        public bool PictureBoxShowGraphic { get; set; } = true;
+
+        /// <summary>
+        /// Configurator: the default buttons (load, save, reset) are shown
+        /// </summary>
+        public bool MainShowDefaultButtons { get; set; } = true;
+
+        /// <summary>
+        /// Configurator: the sensor data panel (type, firmware, MAC) is shown
+        /// </summary>
+        public bool MainShowSensorData { get; set; } = true;
+
+        /// <summary>
+        /// Configurator: the diagram shows only valid points
+        /// </summary>
+        public bool ShowOnlyValidPoints { get; set; }
+
+        /// <summary>
+        /// Configurator: the result view shows the image
+        /// </summary>
+        public bool ShowImage { get; set; } = true;
+
+        /// <summary>
+        /// Configurator: the result view shows the results
+        /// </summary>
+        public bool ShowResults { get; set; } = true;
+
+        /// <summary>
+        /// Configurator: width of the image part of the result view
+        /// </summary>
+        public int ImageRangeWidth { get; set; }
+
+        /// <summary>
+        /// Configurator: position of the splitter between parameters and results
+        /// </summary>
+        public int ParameterMainSplitterPos { get; set; } = 420;
+
+        /// <summary>
+        /// Configurator: main window state (a FormWindowState as number)
+        /// </summary>
+        public int WindowState { get; set; }
+
+        /// <summary>
+        /// Configurator: main window bounds; empty until the window was closed once
+        /// </summary>
+        public System.Drawing.Rectangle WindowPosition { get; set; } = System.Drawing.Rectangle.Empty;
     }
 }
