@@ -23,7 +23,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         /// </summary>
         public enum ChangeParameters
         {
-            /// <summary>make the active parameter set the one the sensor works with</summary>
+            /// <summary>save the sensor's settings into the active parameter set</summary>
             SAVE,
             /// <summary>save the sensor's settings into the selected parameter set</summary>
             SAVE2,
@@ -145,7 +145,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 dataGridViewProfiles.Rows.Add(i, string.Empty, string.Empty);
             flowLayoutPanelButtons.Dock = DockStyle.Bottom;
             flowLayoutPanelButtons.AutoSize = true;
-            addCommandButton("aktivieren", ChangeParameters.SAVE);
+            addCommandButton("aktuellen_parametersatz_speichern", ChangeParameters.SAVE);
             addCommandButton("speichern", ChangeParameters.SAVE2);
             addCommandButton("umbenennen", ChangeParameters.INFORMATION);
             addCommandButton("loeschen", ChangeParameters.ERASE);

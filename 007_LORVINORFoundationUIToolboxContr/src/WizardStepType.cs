@@ -10,11 +10,11 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         FirstStep,
         /// <summary>the user went on with Next</summary>
         MiddleStep,
-        /// <summary>the page runs its work by itself</summary>
-        Autostep,
-        /// <summary>a step forward</summary>
-        StepForward,
-        /// <summary>the first step of a page's work</summary>
-        Step_First,
+        /// <summary>the page runs its work by itself: it was reached with Next</summary>
+        Autostep = MiddleStep,
+        /// <summary>a step forward, with Next</summary>
+        StepForward = MiddleStep,
+        /// <summary>the first step of a page's work: it was reached with Next</summary>
+        Step_First = MiddleStep,
     }
 }

@@ -242,6 +242,7 @@ namespace LORVINOR.Products.VcConfig
                             {
                                 string tmp3 = "<STATUS Type=\"UPDATE_ALL\" State=\"BUSY\">Sending file to device... Please do not switch off or disconnect device.</STATUS>";
                                 _formFirmwareUpdate.AddStatusLine(tmp3);
+                                _formFirmwareUpdate.Show(this);
                             }
                         }
                         catch (Exception efu)
@@ -261,6 +262,7 @@ namespace LORVINOR.Products.VcConfig
         private void omniToolStripMenuItem_SensorstatusAnzeigen_Click(object sender, EventArgs e)
         {
             _formFirmwareUpdate.Title = Language.getTranslation("sensor_version");
+            _formFirmwareUpdate.Show(this);
             (_vsxFactory as PFVsxFactoryVC).getSensorState();
         }
 
@@ -507,11 +509,13 @@ namespace LORVINOR.Products.VcConfig
                     {
                         (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).OriginalImage = bmp;
                         (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Image = ImageFormats.CalculateBayerImage(bmp);
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ImageType = (ushort)ImageBitDepth.img;
                     }
                     else
                     {
                         (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Image = bmp;
                         (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).OriginalImage = null;
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ImageType = (ushort)ImageBitDepth.None;
                     }
                     reader.Close();
                 }
@@ -619,7 +623,7 @@ namespace LORVINOR.Products.VcConfig
                         // Example: C:\pics\a.bmp also produces C:\pics\a.view.bmp. Replace removes
                         // every occurrence of the extension text from the name, not only the last
                         // one.
-                        string viewPath = fi.DirectoryName + "\\" + fileName + ".view" + fi.Extension;
+                        string viewPath = Path.Combine(fi.DirectoryName, fileName + ".view" + fi.Extension);
                         Stream strmView = File.Create(viewPath);
                         // Filter index 2 is "bitmap with graphics"; it only exists when shapes are
                         // present, because the single-entry filter is used otherwise.

@@ -696,6 +696,11 @@ namespace LORVINOR.Products.VcConfig
                 return ImageBitDepth.None;
             }
             XmlElement root = xmlDoc.DocumentElement;
+            // the marker the image save writes after a raw image: <vdr bitdepth="img"/>
+            if (root.Name == Elements.vdr.ToString() && root.GetAttribute(Attributes.bitdepth.ToString()) == ImageBitDepth.img.ToString())
+            {
+                return ImageBitDepth.img;
+            }
             if (root.Name == Elements.Image.ToString())
             {
                 var attribute = string.Empty;

@@ -201,8 +201,8 @@ namespace LORVINOR.Products.VcConfig
                 // adapter and serial, and 28 s for every other type, including None.
                 _statusbarMng.MaxIntervallToWaitinMs = 14000;
             }
-            else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.USBAdapter ||
-                     TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial)
+            else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbVCP ||
+                     TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485)
             {
                 _statusbarMng.MaxIntervallToWaitinMs = 20000;
             }
@@ -430,7 +430,7 @@ namespace LORVINOR.Products.VcConfig
                     }
                     (_vsxFactory as PFVsxFactoryVC).SetEthernetConnectionSettings(omniIpTextBox_Ip.Text, port);
                 }
-                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial)
+                else if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485)
                 {
                     (_vsxFactory as PFVsxFactoryVC).SetRs485PluginSettings(omniComboBox_ComPort.Items.Count > 0
                                                                                ? omniComboBox_ComPort.SelectedItem.ToString()
@@ -578,9 +578,9 @@ namespace LORVINOR.Products.VcConfig
                          TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb ||
                          TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.None) ? 0f : 125f * dpi;
                     tableLayoutPanel1.ColumnStyles[10].Width =
-                        (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial) ? 84f * dpi : 0f;
+                        (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485) ? 84f * dpi : 0f;
                     tableLayoutPanel1.ColumnStyles[11].Width =
-                        (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial) ? 125f * dpi : 0f;
+                        (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485) ? 125f * dpi : 0f;
                 }
                 // Verbindungsstatus über Button und Statusleiste ändern
                 omniButton_Verbinden.DefaultText = "verbinden";
@@ -655,13 +655,13 @@ namespace LORVINOR.Products.VcConfig
 
                     // Titel entsprechend anpassen
                     if (TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Usb ||
-                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Serial ||
+                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Rs485 ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbSSI ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Profibus ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Profinet ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Ethernetip ||
                         TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Canopen ||
-                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.USBAdapter)
+                        TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.UsbVCP)
                     {
                         // For serial, USB and fieldbus links, the title shows element 4 of the
                         // sensor connection settings. For other types it shows the IP text box.

@@ -491,6 +491,7 @@ namespace LORVINOR.Products.VcConfig
             this.omniToolStripMenuItem_Sensor,
             this.omniToolStripMenuItem_Bild,
             this.omniToolStripMenuItem_Verwaltung,
+            this.omniToolStripMenuItem_Sprache,
             this.omniToolStripMenuItem_Hilfe});
             this.omniMenuStrip_Main.Name = "omniMenuStrip_Main";
             // 
@@ -1313,6 +1314,15 @@ namespace LORVINOR.Products.VcConfig
             this.omniToolStripMenuItem_Sprache.DefaultText = "sprache";
             this.omniToolStripMenuItem_Sprache.Name = "omniToolStripMenuItem_Sprache";
             resources.ApplyResources(this.omniToolStripMenuItem_Sprache, "omniToolStripMenuItem_Sprache");
+            // one entry per language of the texts (languageStrings: English neutral, German)
+            foreach (string culture in new string[] { "de", "en" })
+            {
+                OmniToolStripMenuItem languageMenuItem = new OmniToolStripMenuItem();
+                languageMenuItem.Tag = culture;
+                languageMenuItem.DefaultText = new System.Globalization.CultureInfo(culture).DisplayName;
+                languageMenuItem.Click += new System.EventHandler(this.languageMenuItem_Click);
+                this.omniToolStripMenuItem_Sprache.DropDownItems.Add(languageMenuItem);
+            }
             // 
             // omniContextMenuStrip_Bild
             // 

@@ -542,20 +542,6 @@ namespace LORVINOR.Products.VcConfig
                
                 if(TabControlFactory.setResultControls(xmlParser.GetXmlSettings(resultNode).ConfigurationList, ref pictureView))
                 {
-                    foreach (Control res in pictureView.Results)
-                    {
-                        // An output result whose value type is "OK" triggers the
-                        // connect/disconnect button's click handler, the same one used to
-                        // disconnect on version errors.
-                        if (res is IViewControl && Vsx.VsxProtocol.GetEnumFromString<Vsx.ConstantValues>(((IViewControl)(res)).Model.Id) == Vsx.ConstantValues.CONFIG_RESULT_OUTPUT)
-                        {
-                            if ((((IViewControl)(res)).Model as ElementBase).ValueType == "OK")
-                            {
-                                omniButton_Verbinden_Click(this, EventArgs.Empty);
-                            }
-                        }
-
-                    }
                     // The result counter is only updated when result controls were set. The shape
                     // counter is likewise updated only when shape controls were set.
                     pictureView.ResultFrameCounter = frameCounter;
@@ -670,6 +656,10 @@ namespace LORVINOR.Products.VcConfig
             // The event is reset before the request is sent, so a signal left over from an earlier
             // reply cannot be taken as the answer to this one.
             _getSingleParamResetEvent.Reset();
+            lock (_singleDataNodeLockObject)
+            {
+                _currentSingleDataNode = null;
+            }
 
             (_vsxFactory as PFVsxFactoryVC).GetSpecificSingleParameter(version, configId, paramId, subParamId);
 

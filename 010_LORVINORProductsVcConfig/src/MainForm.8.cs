@@ -166,15 +166,15 @@ namespace LORVINOR.Products.VcConfig
 
         private void _vsxFactory_VersionReceived(float xmlVersion, Hashtable featureList)
         {
+            // Any version reply, old or new, signals the waiting stop request on the receiving
+            // thread, because the UI thread may be the one waiting for it.
+            _pgvStopRequest.Set();
             if (InvokeRequired)
             {
                 Invoke(new VersionReceivedEventHandler(_vsxFactory_VersionReceived), new object[] { xmlVersion, featureList });
             }
             else
             {
-                // Any version reply, old or new, signals the waiting stop request before the UI is
-                // adjusted.
-                _pgvStopRequest.Set();
                 // Protocol versions above 1 carry a feature list. First everything is hidden, then
                 // each reported feature shows or enables its own controls. Features missing from
                 // the list stay hidden.

@@ -434,7 +434,7 @@ namespace LORVINOR.Products.VcConfig
             {
                 System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
                 // The launcher is expected one folder above the startup path.
-                procStartInfo.FileName = Application.StartupPath + @"\..\Vision Configurator.exe";
+                procStartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "..", "Vision Configurator.exe");
 
                 using (System.Diagnostics.Process proc = new System.Diagnostics.Process())
                 {

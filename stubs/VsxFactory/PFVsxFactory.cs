@@ -208,7 +208,7 @@ namespace LORVINOR.Foundation.VsxFactory
 
         /// <summary>
         /// Loads a job file (_pfc) of this sensor type into the sensor; its values become the
-        /// current settings. Answers DataBegin (LOAD), progress, DataEnd and AcceptData. Returns
+        /// current settings. Answers DataBegin (LOAD_DATA), progress, DataEnd and AcceptData. Returns
         /// false (and raises InternalError BadXMLFile) when not connected or the file is no job
         /// file of this sensor type.
         /// </summary>
@@ -231,7 +231,7 @@ namespace LORVINOR.Foundation.VsxFactory
             }
             Request("<SET_ALL File=\"" + Path.GetFileName(file) + "\"/>", () =>
             {
-                DataBeginReceived?.Invoke(StatusDataType.LOAD);
+                DataBeginReceived?.Invoke(StatusDataType.LOAD_DATA);
                 DataProgressReceived?.Invoke(0, 1, 1);
                 DataEndReceived?.Invoke();
                 AcceptDataReceived?.Invoke();
@@ -319,7 +319,12 @@ namespace LORVINOR.Foundation.VsxFactory
             }
             Interlocked.Increment(ref _session);
             _connected = true;
+            _oitListener?.Stop();
+            _oitListener = OitListener.Start(_sensor, _sensorLock);
         }
+
+        /// <summary>the extended-state (OIT) telegram listener of the open session, if any</summary>
+        private OitListener _oitListener;
 
         /// <summary>
         /// Ends the session; DisconnectReceived follows.
@@ -327,6 +332,8 @@ namespace LORVINOR.Foundation.VsxFactory
         internal void EndSession()
         {
             _connected = false;
+            _oitListener?.Stop();
+            _oitListener = null;
             Interlocked.Increment(ref _session);
             _answers.Add(() =>
             {

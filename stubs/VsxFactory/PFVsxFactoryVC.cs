@@ -337,8 +337,19 @@ namespace LORVINOR.Foundation.VsxFactory
             {
                 case "Trigger":
                 case "TriggerLed":
-                case "Teach":
                     lock (_sensorLock) { _sensor.Trigger(action == "TriggerLed"); }
+                    break;
+                case "Teach":
+                    {
+                        // a teach takes a frame and sets the auto exposure for the object in it
+                        XmlElement taught;
+                        lock (_sensorLock)
+                        {
+                            _sensor.Trigger(false);
+                            taught = _sensor.Single(new XmlDocument(), _sensor.AutoExposure());
+                        }
+                        SendSingle(taught);
+                    }
                     break;
                 case "GetImage":
                     {

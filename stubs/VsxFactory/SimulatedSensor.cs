@@ -698,6 +698,12 @@ namespace LORVINOR.Foundation.VsxFactory
             get { return !double.IsNaN(_frameExposure); }
         }
 
+        /// <summary>the contrast threshold (the Contrast parameter; 20 without one)</summary>
+        public double ContrastThreshold
+        {
+            get { return Number(Simulation("Contrast"), 20); }
+        }
+
         /// <summary>
         /// Uses an image (grey values as reflectance) as the scene from now on.
         /// </summary>

@@ -38,7 +38,7 @@ namespace LORVINOR.Tests
                 Directory.Delete(_configHome, true);
         }
 
-        private static string[] Arguments(string connectionType)
+        internal static string[] Arguments(string connectionType)
         {
             return new[] { "Admin", "Administrator", "-", "PGV100", connectionType, "127.0.0.1", "10001", "/dev/ttyS0", "115200", "Address 0", "en", "sensor.png", "38400;57600;115200" };
         }
@@ -47,7 +47,7 @@ namespace LORVINOR.Tests
         /// Runs MainForm(args) on an STA thread until the condition holds on the UI thread (or the
         /// timeout passes), then closes every form of that thread and returns whether it held.
         /// </summary>
-        private static bool RunMainForm(string[] args, Func<MainForm, bool> condition)
+        internal static bool RunMainForm(string[] args, Func<MainForm, bool> condition)
         {
             MainForm form = null;
             Exception error = null;
@@ -138,7 +138,7 @@ namespace LORVINOR.Tests
             }
         }
 
-        private static IEnumerable<Control> All(Control owner)
+        internal static IEnumerable<Control> All(Control owner)
         {
             foreach (Control child in owner.Controls)
             {

@@ -36,7 +36,7 @@ namespace LORVINOR.Tests
         /// The 13 start arguments: user, level, -, sensor type, connection type, IP, port, COM
         /// port, baud rate, head address, culture, picture, baud rates.
         /// </summary>
-        private static string[] Arguments(string connectionType)
+        internal static string[] Arguments(string connectionType)
         {
             return new[] { "Admin", "Administrator", "-", "SMARTRUNNER", connectionType, "127.0.0.1", "10001", "COM1", "115200", "0", "de", "sensor.png", "38400;57600;115200" };
         }
@@ -44,7 +44,7 @@ namespace LORVINOR.Tests
         /// <summary>
         /// Handles the wizard's messages until the condition holds; false after 20 s.
         /// </summary>
-        private static bool PumpUntil(Func<bool> condition)
+        internal static bool PumpUntil(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             while (!condition() && DateTime.Now < end)
@@ -59,7 +59,7 @@ namespace LORVINOR.Tests
         /// Runs the action while closing the message boxes it opens (the wizard reports a failed
         /// connection with one, from its worker thread); returns their number.
         /// </summary>
-        private static int ClosingMessageBoxes(Action action)
+        internal static int ClosingMessageBoxes(Action action)
         {
             int closed = 0;
             bool running = true;
@@ -96,7 +96,7 @@ namespace LORVINOR.Tests
             return closed;
         }
 
-        private static List<WizardPage> Chain(WizardFormBase wizard)
+        internal static List<WizardPage> Chain(WizardFormBase wizard)
         {
             List<WizardPage> pages = new List<WizardPage>();
             for (WizardPage page = wizard.PageChain.GoFirst(); page != null; page = page.GetNextPage())
@@ -104,7 +104,7 @@ namespace LORVINOR.Tests
             return pages;
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }

@@ -149,10 +149,10 @@ namespace LORVINOR.Foundation.UI
         {
             foreach (var picture in _pictures)
             {
-                // Rotation happens in place, once per picture control. With two controls the image
-                // is flipped twice, and every control shows the same bitmap object.
-                image.RotateFlip(RotateFlipType.Rotate90FlipX);
-                picture.Image = image;
+                // Each control turns its own copy, so the image every page gets stays as it came.
+                Bitmap rotated = (Bitmap)image.Clone();
+                rotated.RotateFlip(RotateFlipType.Rotate90FlipX);
+                picture.Image = rotated;
             }
         }
 

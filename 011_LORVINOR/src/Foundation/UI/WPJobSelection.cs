@@ -63,7 +63,7 @@ namespace LORVINOR.Foundation.UI
                 {
                     case MultiprofileViewControl.ChangeParameters.SAVE: //speichert aktive profil
                         if ( MessageBoxExManager.Show(this, Language.getTranslation("aktiviertes_parameterset_wirklich_ueberschreiben"), Language.getTranslation("warnung"), MessageBoxExButtons.YesNo, MessageBoxExIcon.Warning) == DialogResult.Yes)
-                            loadJob();
+                            saveJob(multiprofileViewControl1.SelectedIndex);
                         else
                             return;
                         break;
@@ -120,7 +120,15 @@ namespace LORVINOR.Foundation.UI
         {
             // Name and info fields are written before the save command, so they go out first.
             renameProfile();
-            int set = multiprofileViewControl1.SelectedRowIndex * 256 + 19;//SMART_RUNNER_SAVE API_TF_SAVE_CONFIG 
+            saveJob(multiprofileViewControl1.SelectedRowIndex);
+        }
+
+        /// <summary>
+        /// Sichert die eingestellten Daten im Profil mit der Nummer profile (1 bis 32).
+        /// </summary>
+        private void saveJob(int profile)
+        {
+            int set = profile * 256 + 19;//SMART_RUNNER_SAVE API_TF_SAVE_CONFIG 
             ControlTBSave.Value = set.ToString();
             ControlTBSave.UpdateValue();
         }

@@ -89,7 +89,7 @@ namespace LORVINOR.Products.Wizard
 					{
                         smallestImageY = imageVector.Point2D.Y;
 					}
-					else if (imageVector.Point2D.Y > biggestImageY)
+					if (imageVector.Point2D.Y > biggestImageY)
 					{
 						biggestImageY = imageVector.Point2D.Y;
 					}
