@@ -23,7 +23,7 @@ namespace LORVINOR.Foundation.VsxFactory
     /// in the order of the requests, on a background thread of the factory (handlers that touch
     /// controls must marshal to their UI thread).
     /// </summary>
-    public abstract class PFVsxFactory
+    public abstract partial class PFVsxFactory
     {
         #region Constants
         /// <summary>

@@ -18,7 +18,7 @@ namespace LORVINOR.Foundation.VsxFactory
     /// Factory for VC sensors. Give connection settings (Ethernet, USB VCP or one of the
     /// plugins), then StartConnection; requests are answered by events (see PFVsxFactory).
     /// </summary>
-    public class PFVsxFactoryVC : PFVsxFactory
+    public partial class PFVsxFactoryVC : PFVsxFactory
     {
         #region Members
         /// <summary>how the sensor is reached ("Ethernet 127.0.0.1:10001", "Rs485 COM1 ..."); null: not set</summary>

@@ -28,7 +28,7 @@ namespace LORVINOR.Foundation.VsxFactory
     /// ';'-separated; Gain, Width, Height, MmPerPixel, ObjectHeight: numbers) and ACTION children
     /// (Key, Does) that name what a function-call parameter does.</para>
     /// </summary>
-    internal class SimulatedSensor
+    internal partial class SimulatedSensor
     {
         #region Constants
         /// <summary>number of profiles (jobs 1..32)</summary>
