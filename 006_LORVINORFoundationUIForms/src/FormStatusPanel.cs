@@ -1,17 +1,19 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using LORVINOR.Foundation.Localization;
 
-namespace LORVINOR.Products.Wizard
+namespace LORVINOR.Foundation.UI.Forms
 {
     /// <summary>
-    /// Modal busy panel of the wizard, shown while the sensor works: the headline as its caption,
-    /// the sensor's picture, a text and a progress bar. StatusBar opens and closes it.
+    /// Modal busy panel shown while the sensor works: caption, a text, the sensor's picture, an
+    /// optional progress bar and an optional cancel button. The StatusBar of the configurator and
+    /// of the wizard opens and closes it.
     /// </summary>
     public class FormStatusPanel : Form
     {
         /// <summary>
-        /// Outcome of the operation the panel is shown for.
+        /// Outcome of the operation the panel was shown for.
         /// </summary>
         public enum Result
         {
@@ -19,9 +21,23 @@ namespace LORVINOR.Products.Wizard
             None,
             /// <summary>finished without errors</summary>
             OK,
-            /// <summary>finished with errors</summary>
+            /// <summary>finished with errors or timed out</summary>
             ERRORS_OCCURED,
+            /// <summary>cancelled by the user</summary>
+            OperationAborted,
+            /// <summary>cancelled by the user (short name)</summary>
+            Aborted = OperationAborted,
         }
+
+        /// <summary>
+        /// Raised when the user clicks cancel.
+        /// </summary>
+        public delegate void CancelClickedEventHandler();
+
+        /// <summary>
+        /// Raised when the user clicks cancel.
+        /// </summary>
+        public event CancelClickedEventHandler CancelClicked;
 
         private PictureBox pictureBox_Sensor = new PictureBox();
         private Label label_Text = new Label();
@@ -33,28 +49,28 @@ namespace LORVINOR.Products.Wizard
         /// </summary>
         public FormStatusPanel()
         {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlBox = false;
-            ShowInTaskbar = false;
-            ClientSize = new Size(420, 130);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.ControlBox = false;
+            this.ShowInTaskbar = false;
+            this.ClientSize = new Size(420, 130);
             pictureBox_Sensor.SetBounds(10, 10, 100, 100);
             pictureBox_Sensor.SizeMode = PictureBoxSizeMode.Zoom;
             label_Text.SetBounds(120, 15, 290, 40);
             progressBar_Score.SetBounds(120, 60, 290, 20);
             button_Cancel.SetBounds(320, 92, 90, 28);
-            button_Cancel.Text = LORVINOR.Foundation.Localization.Language.getTranslation("abbrechen");
+            button_Cancel.Text = Language.getTranslation("abbrechen");
             button_Cancel.Click += new EventHandler(button_Cancel_Click);
-            Controls.AddRange(new Control[] { pictureBox_Sensor, label_Text, progressBar_Score, button_Cancel });
+            this.Controls.AddRange(new Control[] { pictureBox_Sensor, label_Text, progressBar_Score, button_Cancel });
         }
 
         /// <summary>
-        /// Outcome of the operation
+        /// Outcome of the operation; StatusBar sets it when it closes the panel.
         /// </summary>
         public Result OperationResult { get; set; }
 
         /// <summary>
-        /// Headline, shown as the caption
+        /// Headline, shown as the caption.
         /// </summary>
         public string Headline
         {
@@ -63,7 +79,7 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
-        /// Text of the panel
+        /// Text below the caption.
         /// </summary>
         public string LabelText
         {
@@ -86,7 +102,7 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
-        /// Progress in percent (0-100)
+        /// Progress in percent (0..100).
         /// </summary>
         public int CurrentScore
         {
@@ -95,7 +111,7 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
-        /// Picture of the sensor
+        /// Picture of the sensor.
         /// </summary>
         public Image SensorImage
         {
@@ -104,7 +120,7 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
-        /// True: the progress bar is shown.
+        /// Shows the progress bar.
         /// </summary>
         public bool ProgressbarVisible
         {
@@ -113,7 +129,7 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
-        /// True: the cancel button is shown.
+        /// Shows the cancel button.
         /// </summary>
         public bool CancelVisible
         {
@@ -123,6 +139,11 @@ namespace LORVINOR.Products.Wizard
 
         private void button_Cancel_Click(object sender, EventArgs e)
         {
+            OperationResult = Result.OperationAborted;
+            if (CancelClicked != null)
+            {
+                CancelClicked();
+            }
             Close();
         }
     }
