@@ -24,7 +24,8 @@ namespace LORVINOR.Foundation.VsxFactory
     /// every parameter completely (Type, Name, limits, UserLevel, Value). Its SENSOR element carries
     /// TYPE, EQUIPMENT_ID, VSX_VERSION, FIRMWARE_VERSION and MAC_ADDRESS, FEATURE children
     /// (Id a Features name, UserLevel), one SIMULATION element (Exposure, AutoExposure, Contrast,
-    /// ErrorCount, ErrorEntry, ActiveJob: parameter keys; Job: the configurations a profile holds,
+    /// ErrorCount, ErrorEntry, ActiveJob, and the limits of a good part MinObjectSize, MinQuality,
+    /// MaxXPosition, MaxZPosition: parameter keys; Job: the configurations a profile holds,
     /// ';'-separated; Gain, Width, Height, MmPerPixel, ObjectHeight: numbers) and ACTION children
     /// (Key, Does) that name what a function-call parameter does.</para>
     /// </summary>
@@ -781,7 +782,7 @@ namespace LORVINOR.Foundation.VsxFactory
         /// The line profile of the last frame: a laser line across the scene, raised by
         /// ObjectHeight over the object. A point is valid when the line's brightness there
         /// (reflectance × exposure × Gain × 2.5) reaches the contrast threshold and is not
-        /// saturated (below 255).
+        /// saturated (below 255); a point that is not valid has no height (Z 0).
         /// </summary>
         public LineMulti Lines()
         {
@@ -797,8 +798,10 @@ namespace LORVINOR.Foundation.VsxFactory
                 double z = onObject ? objectHeight : 0;
                 int row = (int)Math.Round(height / 2 - z / mmPerPixel / 4);
                 double brightness = Reflectance(x, height / 2, scene) * FrameGain * LASER;
-                Coordinate point = new Coordinate(new Point2D(x, row), new Point3D((x - width / 2) * mmPerPixel, 0, z));
-                point.Valid = brightness >= threshold && brightness < 255;
+                bool seen = brightness >= threshold && brightness < 255;
+                // a point the sensor does not see has no measured height
+                Coordinate point = new Coordinate(new Point2D(x, row), new Point3D((x - width / 2) * mmPerPixel, 0, seen ? z : 0));
+                point.Valid = seen;
                 line.Points.Add(point);
             }
             LineMulti lines = new LineMulti();
@@ -809,7 +812,7 @@ namespace LORVINOR.Foundation.VsxFactory
         /// <summary>
         /// Measures the last frame's line profile: QualityGood the percentage of valid points,
         /// XPosition the mean X and ZPosition the greatest Z (0.1 mm) of the valid points on the
-        /// object, Counter the frame count; the values go into the Measurement parameters the
+        /// object, Counter the frame count, Result the judgement of the part (see IsGood); the values go into the Measurement parameters the
         /// sensor has. Returns the object's outline in world coordinates (empty when no point of
         /// the object is valid).
         /// </summary>
@@ -824,6 +827,7 @@ namespace LORVINOR.Foundation.VsxFactory
             SetResult(measurementConfiguration + "/XPosition", Math.Round(xPosition * 10));
             SetResult(measurementConfiguration + "/ZPosition", Math.Round(zPosition * 10));
             SetResult(measurementConfiguration + "/Counter", FrameCounter);
+            SetResult(measurementConfiguration + "/Result", IsGood(onObject, Math.Round(quality), Math.Round(xPosition * 10), Math.Round(zPosition * 10)) ? 1 : 0);
             if (onObject.Count == 0)
             {
                 AddError("measure error: no object in frame " + FrameCounter);
