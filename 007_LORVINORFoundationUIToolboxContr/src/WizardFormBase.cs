@@ -212,7 +212,11 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
             buttonBack.Enabled = page.WizardPageType != WizardPageType.StartPage;
 
             if ((state & WizardButtonState.EnabledAndDefaultAndExecute) == WizardButtonState.EnabledAndDefaultAndExecute && buttonNext.Enabled)
+            {
+                // pressed once: shown again (Back), the page stays with Next as its default button
+                page.ButtonStateNext = WizardButtonState.EnabledAndDefault;
                 buttonNext.PerformClick();
+            }
         }
 
         /// <summary>

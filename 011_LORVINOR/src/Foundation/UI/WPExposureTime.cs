@@ -297,8 +297,8 @@ namespace LORVINOR.Foundation.UI
 		/// <summary>
 		/// Works in place on the passed object and returns that same instance. Every point's image
 		/// coordinate is overwritten with the calibration matrix applied to its world coordinate,
-		/// so any image coordinate already on the point is lost. Every point is also marked valid,
-		/// whatever it was before.
+		/// so any image coordinate already on the point is lost. The points keep their validity: the
+		/// same line goes to every page, whose diagrams show the points the sensor did not see.
 		/// </summary>
 		private LineMulti extendWithImageLine(LineMulti lines)
 		{
@@ -308,7 +308,6 @@ namespace LORVINOR.Foundation.UI
 				{
 					PFVector3x1 pFVector3x = this._threeDto2DMatrix.Multiply<PFVector3x1>(new PFVector3x1(current.WorldCoordinate));
 					current.ImageCoordinate = new Point2D(pFVector3x.Point2D.X, (double)pFVector3x.Point2D.Y);
-					current.Valid = true;
 				}
 			}
 			return lines;

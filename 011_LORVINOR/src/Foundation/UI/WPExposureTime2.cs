@@ -413,7 +413,8 @@ namespace LORVINOR.Foundation.UI
         /// <summary>
         /// Modifies the given line in place and returns the same instance. Every point's
         /// ImageCoordinate is overwritten by the calibration matrix applied to its WorldCoordinate.
-        /// Every point is also marked Valid, replacing whatever validity the point had before.
+        /// The points keep their validity: the same line goes to every page, whose diagrams show
+        /// the points the sensor did not see.
         /// </summary>
         private LORVINOR.Types.LineMulti extendWithImageLine(LORVINOR.Types.LineMulti lines)
         {
@@ -423,7 +424,6 @@ namespace LORVINOR.Foundation.UI
                 {
                     var tmp = _threeDto2DMatrix.Multiply(new LORVINOR.Products.Wizard.PFVector3x1(coord.WorldCoordinate));
                     coord.ImageCoordinate = new Point2D(tmp.Point2D.X , tmp.Point2D.Y);
-                    coord.Valid = true;
                 }
             }
 
