@@ -37,7 +37,7 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>types the text into a text box control and ends it with Enter, as the user does</summary>
-        private static void Type(ControlTextbox control, string text)
+        private static void TypeInto(ControlTextbox control, string text)
         {
             ((TextBox)typeof(ControlTextbox).GetField("textBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Text = text;
             typeof(ControlTextbox).GetMethod("textBox_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, new KeyEventArgs(Keys.Enter) });
@@ -159,8 +159,8 @@ namespace LORVINOR.Tests
                 ControlTextboxWizard maxX = Field<ControlTextboxWizard>(page, "controlMaxXPos");
                 ControlTextboxWizard maxZ = Field<ControlTextboxWizard>(page, "controlMaxZPos");
                 Assert.True(PumpUntil(() => maxX.Model != null && maxX.Model.Id == "AbsMaxXPos" && maxZ.Model != null && maxZ.Model.Id == "AbsMaxZPos"));
-                Type(maxX, "25");
-                Type(maxZ, "300");
+                TypeInto(maxX, "25");
+                TypeInto(maxZ, "300");
                 Assert.True(PumpUntil(() => OnSensor(wizard, "General/AbsMaxXPos") == "25" && OnSensor(wizard, "General/AbsMaxZPos") == "300"));
                 wizard.Close();
             }
@@ -381,7 +381,8 @@ namespace LORVINOR.Tests
             PointF pixel = calibration.Multiply(new PFVector3x1(new Point3D(-24, 7, 20))).Point2D;
             Assert.Equal(new PointF(112, 110), pixel);
 
-            // the product turns a point as the two matrices one after the other
+            // the product turns a point as the two matrices one after the other: the pixel of
+            // the picture turned (transposed) for display
             PFMatrix3x3 turn = new PFMatrix3x3();
             turn[1, 0] = -1;
             turn[0, 1] = -1;
@@ -391,7 +392,7 @@ namespace LORVINOR.Tests
             PFVector3x1 twice = turn.Multiply(calibration.Multiply(world));
             for (int row = 0; row < 3; row++)
                 Assert.Equal(twice[row], once[row]);
-            Assert.Equal(new[] { -110.0, -112.0, -1.0 }, new[] { once[0], once[1], once[2] });
+            Assert.Equal(new PointF(110, 112), once.Point2D);
         }
     }
 }
