@@ -283,11 +283,12 @@ namespace LORVINOR.Foundation.VsxFactory
         /// function-call parameter acts as the ACTION elements of the description say: Trigger,
         /// TriggerLed and Teach take a frame, GetImage sends it as an image, GetLines sends its
         /// line profile, StartMeasurement measures a new frame (Measurement configuration, result
-        /// and drawing), AutoExposure computes the exposure, Command runs a parameter-set command
-        /// word, SendProfile checks a profile request (base64 {1, profile}), ClearErrors clears
-        /// the error memory, LoadImage takes an image file as the scene, Reboot ends the session
-        /// with the stored set; StopMeasurement and Calibrate are acknowledged only. A value the
-        /// sensor does not take is reported with ErrorReceived.
+        /// and drawing, then the live results: image, result XML, drawings and positions) and
+        /// every trigger after it until StopMeasurement, AutoExposure computes the exposure,
+        /// Command runs a parameter-set command word, SendProfile checks a profile request
+        /// (base64 {1, profile}), ClearErrors clears the error memory, LoadImage takes an image
+        /// file as the scene, Reboot ends the session with the stored set; Calibrate is
+        /// acknowledged only. A value the sensor does not take is reported with ErrorReceived.
         /// </summary>
         public void setSingleData(string settingsVersion, string configurationVersion, string configurationId, string parameterId, string value)
         {
@@ -337,7 +338,15 @@ namespace LORVINOR.Foundation.VsxFactory
             {
                 case "Trigger":
                 case "TriggerLed":
-                    lock (_sensorLock) { _sensor.Trigger(action == "TriggerLed"); }
+                    lock (_sensorLock)
+                    {
+                        if (_sensor.Measuring)
+                        {
+                            // while measuring, each trigger is measured
+                            goto case "StartMeasurement";
+                        }
+                        _sensor.Trigger(action == "TriggerLed");
+                    }
                     break;
                 case "Teach":
                     {
@@ -382,10 +391,12 @@ namespace LORVINOR.Foundation.VsxFactory
                     {
                         DrawingResultContainer drawing = new DrawingResultContainer { DataVersion = 1 };
                         XmlElement measurement;
+                        Polygon3DSingle outline;
                         lock (_sensorLock)
                         {
+                            _sensor.Measuring = true;
                             _sensor.Trigger(false);
-                            Polygon3DSingle outline = _sensor.Measure(ConstantMeasurement);
+                            outline = _sensor.Measure(ConstantMeasurement);
                             drawing.FrameCounter = _sensor.FrameCounter;
                             drawing.Lines = _sensor.Lines();
                             drawing.Status = (ushort)(outline.Points.Count > 0 ? 0 : 1);
@@ -396,11 +407,15 @@ namespace LORVINOR.Foundation.VsxFactory
                             measurement = _sensor.Settings(new XmlDocument(), new[] { ConstantMeasurement });
                         }
                         SendResult(measurement, drawing);
+                        SendLiveResults(ConstantMeasurement, outline);
                         if (drawing.Status != 0)
                         {
                             SendError(SensorErrors.CurrentObjectMeasureError, "no object in frame " + drawing.FrameCounter);
                         }
                     }
+                    break;
+                case "StopMeasurement":
+                    lock (_sensorLock) { _sensor.Measuring = false; }
                     break;
                 case "AutoExposure":
                     {

@@ -40,13 +40,13 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>one user action and the result it must end in</summary>
-        private sealed class Step
+        internal sealed class Step
         {
             public Action<MainForm> Act;
             public Func<MainForm, bool> Done;
         }
 
-        private static Step Do(Action<MainForm> act, Func<MainForm, bool> done)
+        internal static Step Do(Action<MainForm> act, Func<MainForm, bool> done)
         {
             return new Step { Act = act, Done = done };
         }
@@ -56,7 +56,7 @@ namespace LORVINOR.Tests
         /// runs the steps in turn; returns the index of the first step whose result did not come
         /// (steps.Length when all did).
         /// </summary>
-        private static int Run(string[] args, params Step[] steps)
+        internal static int Run(string[] args, params Step[] steps)
         {
             int step = -1;
             int held = 0;
@@ -84,9 +84,9 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>the step and the open windows when the last result was awaited</summary>
-        private static string State;
+        internal static string State;
 
-        private static int Run(params Step[] steps)
+        internal static int Run(params Step[] steps)
         {
             return Run(VcConfigTests.Arguments("Ethernet"), steps);
         }
@@ -100,7 +100,7 @@ namespace LORVINOR.Tests
             return args;
         }
 
-        private static bool Idle(MainForm form)
+        internal static bool Idle(MainForm form)
         {
             return Application.OpenForms.Count == 1;
         }
@@ -112,13 +112,13 @@ namespace LORVINOR.Tests
                 && parameters != null && parameters.Panel.Any(b => (string)b.Tag == "Main");
         }
 
-        private static Control Button(MainForm form, string name)
+        internal static Control Button(MainForm form, string name)
         {
             return form.Controls.Find(name, true).Single();
         }
 
         /// <summary>the menu item of the main menu with the name, at any depth</summary>
-        private static ToolStripMenuItem Menu(MainForm form, string name)
+        internal static ToolStripMenuItem Menu(MainForm form, string name)
         {
             MenuStrip menu = VcConfigTests.All(form).OfType<MenuStrip>().First();
             return Items(menu.Items).First(i => i.Name == name);
@@ -135,13 +135,13 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>the open window of the type, or null</summary>
-        private static T Open<T>() where T : Form
+        internal static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
         /// <summary>the text box of the parameter control showing the value</summary>
-        private static TextBox ParameterTextBox(string value)
+        internal static TextBox ParameterTextBox(string value)
         {
             return VcConfigTests.All(TabControlFactory.ParameterControl).OfType<TextBox>().FirstOrDefault(t => t.Text == value);
         }
@@ -231,7 +231,7 @@ namespace LORVINOR.Tests
         /// Answers the message box with the title, if one is open, with its button of the result,
         /// as the user does; true once such a box was answered in this test.
         /// </summary>
-        private static bool Answered(string title, DialogResult result)
+        internal static bool Answered(string title, DialogResult result)
         {
             Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == title);
             if (box != null)
@@ -395,7 +395,7 @@ namespace LORVINOR.Tests
         /// Chooses the file in the open file dialog, if one is open, as the user does (types the
         /// name, presses the accept button); true once a file was chosen in this test step.
         /// </summary>
-        private static bool Chosen(string file)
+        internal static bool Chosen(string file)
         {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
             if (dialog != null)
@@ -529,7 +529,7 @@ namespace LORVINOR.Tests
             Assert.EndsWith("<vdr bitdepth=\"img\" />", File.ReadAllText(savedFile));
         }
 
-        private static PictureResultViewControl ResultView(MainForm f)
+        internal static PictureResultViewControl ResultView(MainForm f)
         {
             return VcConfigTests.All(f).OfType<PictureResultViewControl>().First();
         }
