@@ -365,6 +365,14 @@ namespace LORVINOR.Foundation.Controls.Xml
             {
                 _diagramViewer.Refresh();
             }
+
+            // The multiprofile view is shown in the sub-tab of the multiprofile configuration.
+            if (settingConfiguration.Id == ParameterTypes.Multiprofile.ToString() && settingConfiguration.ElementList.Count > 0
+                && settingConfiguration.ElementList[0].AbsoluteLocation != null
+                && _multiprofileViewControl.Parent == null && _currentStructureConfigurations[settingConfiguration.ElementList[0].AbsoluteLocation] is ControlSubtab)
+            {
+                ((ControlSubtab)_currentStructureConfigurations[settingConfiguration.ElementList[0].AbsoluteLocation]).AddControl(_multiprofileViewControl);
+            }
         }
 
 

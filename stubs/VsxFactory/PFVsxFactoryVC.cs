@@ -285,10 +285,10 @@ namespace LORVINOR.Foundation.VsxFactory
         /// line profile, StartMeasurement measures a new frame (Measurement configuration, result
         /// and drawing, then the live results: image, result XML, drawings and positions) and
         /// every trigger after it until StopMeasurement, AutoExposure computes the exposure,
-        /// Command runs a parameter-set command word, SendProfile checks a profile request
-        /// (base64 {1, profile}), ClearErrors clears the error memory, LoadImage takes an image
-        /// file as the scene, Reboot ends the session with the stored set; Calibrate is
-        /// acknowledged only. A value the sensor does not take is reported with ErrorReceived.
+        /// Command runs a parameter-set command word, SendProfile selects the profile that
+        /// name and information are kept for (base64 {1, profile}), ClearErrors clears the error
+        /// memory, LoadImage takes an image file as the scene, Reboot ends the session with the
+        /// stored set; Calibrate is acknowledged only. A value the sensor does not take is reported with ErrorReceived.
         /// </summary>
         public void setSingleData(string settingsVersion, string configurationVersion, string configurationId, string parameterId, string value)
         {
@@ -448,6 +448,10 @@ namespace LORVINOR.Foundation.VsxFactory
                         if (data.Length != 2 || data[0] != 1 || data[1] < 1 || data[1] > SimulatedSensor.PROFILES)
                         {
                             SendError(SensorErrors.InternalWorkbenchError, "no profile request: " + value);
+                        }
+                        else
+                        {
+                            lock (_sensorLock) { _sensor.SelectedProfile = data[1]; }
                         }
                     }
                     break;

@@ -24,8 +24,8 @@ namespace LORVINOR.Foundation.VsxFactory
     /// every parameter completely (Type, Name, limits, UserLevel, Value). Its SENSOR element carries
     /// TYPE, EQUIPMENT_ID, VSX_VERSION, FIRMWARE_VERSION and MAC_ADDRESS, FEATURE children
     /// (Id a Features name, UserLevel), one SIMULATION element (Exposure, AutoExposure, Contrast,
-    /// ErrorCount, ErrorEntry, ActiveJob: parameter keys; Job: the configurations a profile holds,
-    /// ';'-separated; Gain, Width, Height, MmPerPixel, ObjectHeight: numbers) and ACTION children
+    /// ErrorCount, ErrorEntry, ActiveJob, ProfileName, ProfileInformation, ParameterSets: parameter
+    /// keys; Job: the configurations a profile holds, ';'-separated; Gain, Width, Height, MmPerPixel, ObjectHeight: numbers) and ACTION children
     /// (Key, Does) that name what a function-call parameter does.</para>
     /// </summary>
     internal partial class SimulatedSensor
@@ -243,6 +243,10 @@ namespace LORVINOR.Foundation.VsxFactory
                 int entry;
                 return int.TryParse(index, out entry) && entry >= 1 && entry <= _errors.Count ? _errors[entry - 1] : string.Empty;
             }
+            if (key == Simulation("ParameterSets"))
+            {
+                return ParameterSets();
+            }
             string value;
             return _values.TryGetValue(key, out value) ? value : string.Empty;
         }
@@ -289,6 +293,7 @@ namespace LORVINOR.Foundation.VsxFactory
                 }
             }
             _values[key] = value;
+            KeepProfileText(key, value);
             return null;
         }
 

@@ -169,5 +169,37 @@ namespace LORVINOR.Tests
             Assert.True(2 == reached, State);
             Assert.Contains("<VSX><SETTINGS>broken", File.ReadAllText(log));
         }
+        /// <summary>
+        /// Multiprofile view: a name and information given to a profile there and renamed are
+        /// kept by the sensor; after synchronising, the view shows them from the sensor.
+        /// </summary>
+        [Fact]
+        public void MultiprofileView_RenamedProfileIsKeptBySensor()
+        {
+            int reached = Run(
+                Do(delegate (MainForm f)
+                {
+                    TabControlFactory.ParameterControl.Panel.Single(b => (string)b.Tag == "Jobs").PerformClick();
+                    DataGridView grid = Profiles(f);
+                    grid.CurrentCell = grid.Rows[2].Cells[1];
+                    grid.Rows[2].Cells[1].Value = "Line A";
+                    grid.Rows[2].Cells[2].Value = "left part";
+                    VcConfigTests.All(View<MultiprofileViewControl>(f)).OfType<OmniButton>().Single(b => b.DefaultText == "umbenennen").PerformClick();
+                },
+                   f => Idle(f) && View<MultiprofileViewControl>(f).Visible),
+                Do(delegate (MainForm f)
+                {
+                    Profiles(f).Rows[2].Cells[1].Value = string.Empty;
+                    Profiles(f).Rows[2].Cells[2].Value = string.Empty;
+                    Menu(f, "omniToolStripMenuItem_MitSensorSynchronisieren").PerformClick();
+                },
+                   f => Idle(f) && (string)Profiles(f).Rows[2].Cells[1].Value == "Line A" && (string)Profiles(f).Rows[2].Cells[2].Value == "left part"));
+            Assert.True(2 == reached, State);
+        }
+
+        private static DataGridView Profiles(MainForm f)
+        {
+            return VcConfigTests.All(View<MultiprofileViewControl>(f)).OfType<DataGridView>().Single();
+        }
     }
 }
