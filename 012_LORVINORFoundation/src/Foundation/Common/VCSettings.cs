@@ -262,7 +262,7 @@ namespace LORVINOR.Foundation.Common
         /// <summary>
         /// Configurator: width of the image part of the result view
         /// </summary>
-        public int ImageRangeWidth { get; set; }
+        public int ImageRangeWidth { get; set; } = 400;
 
         /// <summary>
         /// Configurator: position of the splitter between parameters and results
