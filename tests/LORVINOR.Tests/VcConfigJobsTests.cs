@@ -92,7 +92,7 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>the arguments of a start over Ethernet by a user of the level</summary>
-        private static string[] As(string userLevel)
+        internal static string[] As(string userLevel)
         {
             string[] args = VcConfigTests.Arguments("Ethernet");
             args[0] = userLevel;

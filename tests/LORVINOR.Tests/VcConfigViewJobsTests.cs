@@ -56,15 +56,17 @@ namespace LORVINOR.Tests
         /// Live results: a measurement shows the result values and the object's box on the
         /// image, the outline in the diagram, the lane, its position, the signals in the position
         /// view and the edge sharpness in the sharpness view; while it runs, each trigger is
-        /// measured and shown with its image.
+        /// measured and shown with its image. (The sensor shows the diagram to an OEM, not to an
+        /// administrator.)
         /// </summary>
         [Fact]
         public void Measurement_ShowsLiveResultsInViews()
         {
             uint frame = 0;
-            int reached = Run(
+            int reached = Run(As("OEM"),
                 Do(f => Labelled(f, "Measure").PerformClick(),
                    f => Idle(f) && ResultView(f).ShapeCount > 0 && ResultView(f).Results.Count > 0
+                        && VcConfigTests.All(f).OfType<OmniTabControl>().SelectMany(t => t.Panel).Single(b => (string)b.Tag == "DiagramView").Visible
                         && ((System.Collections.IList)Field(View<DiagramViewControl>(f), typeof(DiagramViewControl), "_drawings")).Count > 0
                         && ((System.Collections.IDictionary)Field(View<PositionViewControl>(f), typeof(MeasurementViewControl), "_shapes")).Contains("Lane")
                         && VcConfigTests.All(View<PositionViewControl>(f)).OfType<ControlPositionView>().Any()
