@@ -22,6 +22,9 @@ namespace LORVINOR.Tests
     {
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "VcConfigViewJobsTests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // the folders the jobs remember in the settings, which outlive this test's folder
+        private readonly string _oldFilePath = VCSettings.Instance.FilePath;
+        private readonly string _oldImagePath = VCSettings.Instance.ImagePath;
 
         public VcConfigViewJobsTests()
         {
@@ -33,6 +36,8 @@ namespace LORVINOR.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
+            VCSettings.Instance.FilePath = _oldFilePath;
+            VCSettings.Instance.ImagePath = _oldImagePath;
             if (Directory.Exists(_configHome))
                 Directory.Delete(_configHome, true);
         }
