@@ -24,9 +24,10 @@ namespace LORVINOR.Foundation.VsxFactory
     /// every parameter completely (Type, Name, limits, UserLevel, Value). Its SENSOR element carries
     /// TYPE, EQUIPMENT_ID, VSX_VERSION, FIRMWARE_VERSION and MAC_ADDRESS, FEATURE children
     /// (Id a Features name, UserLevel), one SIMULATION element (Exposure, AutoExposure, Contrast,
-    /// ErrorCount, ErrorEntry, ActiveJob, and the limits of a good part MinObjectSize, MinQuality,
-    /// MaxXPosition, MaxZPosition: parameter keys; Job: the configurations a profile holds,
-    /// ';'-separated; Gain, Width, Height, MmPerPixel, ObjectHeight: numbers) and ACTION children
+    /// ErrorCount, ErrorEntry, ActiveJob, ProfileName, ProfileInformation, ParameterSets, and the
+    /// limits of a good part MinObjectSize, MinQuality, MaxXPosition, MaxZPosition: parameter keys;
+    /// Job: the configurations a profile holds, ';'-separated; Gain, Width, Height, MmPerPixel,
+    /// ObjectHeight: numbers) and ACTION children
     /// (Key, Does) that name what a function-call parameter does.</para>
     /// </summary>
     internal partial class SimulatedSensor
@@ -244,6 +245,10 @@ namespace LORVINOR.Foundation.VsxFactory
                 int entry;
                 return int.TryParse(index, out entry) && entry >= 1 && entry <= _errors.Count ? _errors[entry - 1] : string.Empty;
             }
+            if (key == Simulation("ParameterSets"))
+            {
+                return ParameterSets();
+            }
             string value;
             return _values.TryGetValue(key, out value) ? value : string.Empty;
         }
@@ -290,6 +295,7 @@ namespace LORVINOR.Foundation.VsxFactory
                 }
             }
             _values[key] = value;
+            KeepProfileText(key, value);
             return null;
         }
 
