@@ -442,7 +442,7 @@ namespace LORVINOR.Products.VcConfig
                 Directory.CreateDirectory(VCSettings.Instance.PF_GLOBAL_PARAMETERSET_FOLDER);
             }
 
-            (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(VCSettings.Instance.PF_GLOBAL_PARAMETERSET_FOLDER + "\\" + _firmwareParameterFilename, 4);
+            (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(Path.Combine(VCSettings.Instance.PF_GLOBAL_PARAMETERSET_FOLDER, _firmwareParameterFilename), 4);
 
             // OperationResult is read after the status panel returns, so it reflects this save.
             this._statusbarMng.showStatusBar(StatusDataType.SaveParameter, false);
@@ -493,13 +493,13 @@ namespace LORVINOR.Products.VcConfig
                     if (fbd.ShowDialog(this) == DialogResult.OK)
                     {
                         this.CurrentFilePath = fbd.SelectedPath;
-                        (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(this.CurrentFilePath + "\\" + _firmwareParameterFilename, 4);
+                        (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(Path.Combine(this.CurrentFilePath, _firmwareParameterFilename), 4);
 
                         this._statusbarMng.showStatusBar(StatusDataType.SaveParameter, false);
                         if (this._statusbarMng.OperationResult != FormStatusPanel.Result.OperationAborted)
                         {
                             _wizardFirmwareUpdate.NextEnabled = true;
-                            _wizardFirmwareUpdate.SetFilename(this.CurrentFilePath + "\\" + _firmwareParameterFilename, 0);
+                            _wizardFirmwareUpdate.SetFilename(Path.Combine(this.CurrentFilePath, _firmwareParameterFilename), 0);
                         }
                     }
                     break;
@@ -552,7 +552,7 @@ namespace LORVINOR.Products.VcConfig
                     // This restores the backup written on page 0 from whatever folder
                     // CurrentFilePath holds now. If another dialog has changed that folder in the
                     // meantime, the file is looked for in the new place.
-                    _vsxFactory.SetAllParameters(this.CurrentFilePath + "\\" + _firmwareParameterFilename);
+                    _vsxFactory.SetAllParameters(Path.Combine(this.CurrentFilePath, _firmwareParameterFilename));
 
                     this._statusbarMng.showStatusBar(StatusDataType.LoadParameter, false);
                     _wizardFirmwareUpdate.NextEnabled = (this._statusbarMng.OperationResult != FormStatusPanel.Result.OperationAborted);
@@ -602,13 +602,13 @@ namespace LORVINOR.Products.VcConfig
                         {
                             (_vsxFactory as PFVsxFactoryVC).StartConnection();
                         }
-                        (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(this.CurrentFilePath + "\\" + Path.GetFileNameWithoutExtension(_firmwareParameterFilename) + "_new" + Path.GetExtension(_firmwareParameterFilename), 4);
+                        (_vsxFactory as PFVsxFactoryVC).SaveSettingsRestrictedToFile(Path.Combine(this.CurrentFilePath, Path.GetFileNameWithoutExtension(_firmwareParameterFilename) + "_new" + Path.GetExtension(_firmwareParameterFilename)), 4);
 
                         this._statusbarMng.showStatusBar(StatusDataType.SaveParameter, false);
                         if (this._statusbarMng.OperationResult != FormStatusPanel.Result.OperationAborted)
                         {
                             _wizardFirmwareUpdate.NextEnabled = true;
-                            _wizardFirmwareUpdate.SetFilename(this.CurrentFilePath + "\\" + Path.GetFileNameWithoutExtension(_firmwareParameterFilename) + "_new" + Path.GetExtension(_firmwareParameterFilename), 5);
+                            _wizardFirmwareUpdate.SetFilename(Path.Combine(this.CurrentFilePath, Path.GetFileNameWithoutExtension(_firmwareParameterFilename) + "_new" + Path.GetExtension(_firmwareParameterFilename)), 5);
                         }
                     }
                     break;

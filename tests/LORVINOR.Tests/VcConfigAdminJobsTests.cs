@@ -1,0 +1,618 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LORVINOR.Foundation.Common;
+using LORVINOR.Foundation.Controls.Xml;
+using LORVINOR.Foundation.Protocol.Xml;
+using LORVINOR.Foundation.UI.Forms;
+using LORVINOR.Foundation.UI.Forms.FormFirmwareupdatePxV;
+using LORVINOR.Foundation.UI.ToolboxControls;
+using LORVINOR.Foundation.VsxFactory;
+using LORVINOR.Products.VcConfig;
+using LORVINOR.Types;
+using Xunit;
+
+namespace LORVINOR.Tests
+{
+    /// <summary>
+    /// The administration jobs of the configurator (010) as a user runs them from the main
+    /// window against the sensor stand-in (stubs/VsxFactory): new job / change sensor (launcher),
+    /// firmware update, COM-port list, calibrations, keep-alive, measurement gating, sensor
+    /// errors, crash logging, user administration and the password gates. Like
+    /// VcConfigJobsTests, each step clicks a menu item or button (posted, as it may open a modal
+    /// window) and waits for its result; the windows left open are closed at the end.
+    /// </summary>
+    public class VcConfigAdminJobsTests : IDisposable
+    {
+        private const int TIMEOUT = 20000;
+        private readonly string _configHome = Path.Combine(Path.GetTempPath(), "VcConfigAdminJobsTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+        public VcConfigAdminJobsTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _configHome);
+            Directory.CreateDirectory(_configHome);
+            TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.None;
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, null);
+            if (Directory.Exists(_configHome))
+                Directory.Delete(_configHome, true);
+        }
+
+        #region Helpers
+
+        /// <summary>one user action and the result it must end in</summary>
+        private sealed class Step
+        {
+            public Action<MainForm> Act;
+            public Func<MainForm, bool> Done;
+        }
+
+        private static Step Do(Action<MainForm> act, Func<MainForm, bool> done)
+        {
+            return new Step { Act = act, Done = done };
+        }
+
+        /// <summary>the step and the open windows when the last result was awaited</summary>
+        private static string State;
+
+        /// <summary>titles of the windows answered in this test</summary>
+        private static readonly List<string> _answered = new List<string>();
+
+        /// <summary>
+        /// Starts the configurator with the arguments on its own UI thread, waits until it is
+        /// connected and idle, then runs the steps in turn (each next one once the result of the
+        /// last held on two polls); returns the number of steps whose result came. A step without
+        /// result (Done null) is one that closes the main window. The windows left open are closed.
+        /// </summary>
+        private static int Run(string[] args, params Step[] steps)
+        {
+            int step = -1;
+            int held = 0;
+            State = string.Empty;
+            _answered.Clear();
+            MainForm form = null;
+            Exception error = null;
+            ManualResetEvent created = new ManualResetEvent(false);
+            Thread ui = new Thread(delegate ()
+            {
+                try
+                {
+                    // as in VcConfigTests.RunMainForm: Mono posts through a control of this thread
+                    Control marshal = new Control();
+                    marshal.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new ControlContext(marshal));
+                    form = new MainForm(args);
+                    created.Set();
+                    Application.Run(form);
+                    marshal.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    created.Set();
+                }
+            });
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+
+            DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT * 2);
+            if (created.WaitOne(TIMEOUT) && error == null)
+            {
+                while (step < steps.Length && DateTime.Now < end && !ui.Join(200))
+                {
+                    try
+                    {
+                        form.Invoke(new MethodInvoker(delegate
+                        {
+                            State = "step " + step + "; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"))
+                                + "; last: " + string.Join("|", VcConfigTests.All(Application.OpenForms.Cast<Form>().Last()).Select(c => c.Text).Where(t => t != string.Empty).Take(6));
+                            bool done = step < 0 ? Idle(form) && Connected(form) : steps[step].Done != null && steps[step].Done(form);
+                            held = done ? held + 1 : 0;
+                            if (held == 2 && ++step < steps.Length)
+                            {
+                                Step next = steps[step];
+                                form.BeginInvoke(new MethodInvoker(() => next.Act(form)));
+                                held = 0;
+                            }
+                        }));
+                    }
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is ObjectDisposedException)
+                    {
+                        // the main window closed
+                        break;
+                    }
+                }
+                // a step without result (Done null) is one that ends the program
+                if (step >= 0 && step < steps.Length && steps[step].Done == null && form.IsDisposed)
+                    step++;
+            }
+            DateTime closeEnd = DateTime.Now.AddMilliseconds(TIMEOUT);
+            while (form != null && !ui.Join(200) && DateTime.Now < closeEnd)
+            {
+                try
+                {
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        Form last = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired);
+                        if (last != null)
+                            last.Close();
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the main window is gone already; the thread is ending
+                }
+            }
+            bool closed = ui.Join(TIMEOUT);
+            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            Assert.True(closed, "the main window did not close; " + State);
+            Assert.Null(error);
+            return Math.Max(step, 0);
+        }
+
+        /// <summary>
+        /// Posts to the thread of a control.
+        /// </summary>
+        private sealed class ControlContext : SynchronizationContext
+        {
+            private readonly Control _control;
+
+            public ControlContext(Control control)
+            {
+                _control = control;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                _control.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                _control.Invoke(d, state);
+            }
+        }
+
+        /// <summary>the arguments of a start over Ethernet by a user of the level</summary>
+        private static string[] As(string userLevel)
+        {
+            string[] args = VcConfigTests.Arguments("Ethernet");
+            args[0] = userLevel;
+            args[1] = userLevel;
+            return args;
+        }
+
+        private static bool Idle(MainForm form)
+        {
+            return Application.OpenForms.Count == 1;
+        }
+
+        private static bool Connected(MainForm form)
+        {
+            OmniTabControl parameters = TabControlFactory.ParameterControl;
+            return Button(form, "omniButton_Verbinden").Text == "Disconnect"
+                && parameters != null && parameters.Panel.Any(b => (string)b.Tag == "Main");
+        }
+
+        private static Control Button(MainForm form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>the menu item of the main menu with the name, at any depth</summary>
+        private static ToolStripMenuItem Menu(MainForm form, string name)
+        {
+            MenuStrip menu = VcConfigTests.All(form).OfType<MenuStrip>().First();
+            return Items(menu.Items).First(i => i.Name == name);
+        }
+
+        private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem child in Items(item.DropDownItems))
+                    yield return child;
+            }
+        }
+
+        /// <summary>the open window of the type, or null</summary>
+        private static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>
+        /// Answers the window with the title, if one is open, with its button of the result (or
+        /// closes it); true once such a window was answered in this test.
+        /// </summary>
+        private static bool Answered(string title, DialogResult result)
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == title);
+            if (box != null)
+            {
+                _answered.Add(title);
+                Button button = VcConfigTests.All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
+                if (button != null)
+                    button.PerformClick();
+                else
+                    box.Close();
+            }
+            return _answered.Contains(title);
+        }
+
+        /// <summary>
+        /// The value of a parameter on the sensor, read as the program reads it (one round trip,
+        /// its own getSingleParameter); null when no answer came.
+        /// </summary>
+        private static string SensorValue(MainForm form, string configurationId, string parameterId)
+        {
+            MethodInfo read = typeof(MainForm).GetMethod("getSingleParameter", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new[] { typeof(ushort), typeof(string), typeof(string), typeof(string).MakeByRefType() }, null);
+            object[] arguments = { (ushort)1, configurationId, parameterId, null };
+            return (bool)read.Invoke(form, arguments) ? (string)arguments[3] : null;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Change sensor: the configurator starts the launcher one folder above its program
+        /// folder, without arguments, and closes. Under the test runner the program folder is
+        /// the runner's, so the test puts the launcher stand-in there for the run.
+        /// </summary>
+        [Fact]
+        public void ChangeSensor_StartsLauncherAndCloses()
+        {
+            string launcher = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "Vision Configurator.exe"));
+            string built = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "..", "..", "..", "..", "..", "Programs", "VcConfig", "bin", "Debug", "Vision Configurator.exe");
+            string log = Path.Combine(_configHome, "started.txt");
+            bool placed = !File.Exists(launcher);
+            if (placed)
+                File.Copy(built, launcher);
+            Environment.SetEnvironmentVariable("VC_LAUNCHER_LOG", log);
+            try
+            {
+                int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                    Do(f => Menu(f, "omniToolStripMenuItem_SensorWechseln").PerformClick(), null));
+                Assert.True(1 == reached, State);
+                DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT);
+                while (!File.Exists(log) && DateTime.Now < end)
+                    Thread.Sleep(100);
+                Assert.Contains("with 0 arguments", File.ReadAllText(log));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("VC_LAUNCHER_LOG", null);
+                if (placed)
+                    File.Delete(launcher);
+            }
+        }
+
+        /// <summary>
+        /// Refresh COM ports: a serial port that appears (a pty linked as /dev/ttyUSB…, as a USB
+        /// adapter shows) is offered in the COM-port list after the refresh button.
+        /// </summary>
+        [Fact]
+        public void RefreshComPorts_ListsNewPort()
+        {
+            string port = "/dev/ttyUSB" + (90 + new Random().Next(9));
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0") { UseShellExecute = false });
+            try
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(5000);
+                while (!File.Exists(port) && DateTime.Now < end)
+                    Thread.Sleep(50);
+                string[] args = VcConfigTests.Arguments("Rs485");
+                int reached = Run(args,
+                    Do(f => ((Button)Button(f, "omniButton1")).PerformClick(),
+                       f => ((ComboBox)Button(f, "omniComboBox_ComPort")).Items.Contains(port)));
+                Assert.True(1 == reached, State);
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit(5000);
+                socat.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Calibrations: white balance and sensor calibration, chosen in the sensor menu, reach
+        /// the sensor (its function parameters were called when read next).
+        /// </summary>
+        [Fact]
+        public void Calibrations_ReachSensor()
+        {
+            string whiteBalance = null, calibration = null;
+            int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                Do(f => Menu(f, "omniToolStripMenuItem_Weissabgleich").PerformClick(), f => Idle(f)),
+                Do(f => Menu(f, "omniToolStripMenuItem_Sensorkalibrierung").PerformClick(), f => Idle(f)),
+                Do(delegate (MainForm f)
+                {
+                    whiteBalance = SensorValue(f, "Toolbar", "Whitebalance");
+                    calibration = SensorValue(f, "Toolbar", "0xF80001");
+                }, f => Idle(f) && calibration != null));
+            Assert.True(3 == reached, State);
+            Assert.Equal("1", whiteBalance);
+            Assert.Equal("1", calibration);
+        }
+
+        /// <summary>
+        /// Password gate: the LED calibration (DPM) asks a user without the OEM role for its
+        /// password; a wrong one sends nothing, the right one sends the calibration.
+        /// </summary>
+        [Fact]
+        public void LedCalibrationDpm_NeedsPassword()
+        {
+            string afterWrong = null, afterRight = null;
+            int reached = Run(As("Service"),
+                Do(f => Menu(f, "omniToolStripMenuItem_LedKalibrierungDpm").PerformClick(), f => Open<FormPasswordInput>() != null),
+                Do(f => TypePassword("wrong"), f => Idle(f)),
+                Do(f => afterWrong = SensorValue(f, "Toolbar", "DacValueDpmDebug"), f => Idle(f) && afterWrong != null),
+                Do(f => Menu(f, "omniToolStripMenuItem_LedKalibrierungDpm").PerformClick(), f => Open<FormPasswordInput>() != null),
+                Do(f => TypePassword("MAN"), f => Idle(f)),
+                Do(f => afterRight = SensorValue(f, "Toolbar", "DacValueDpmDebug"), f => Idle(f) && afterRight != null));
+            Assert.True(6 == reached, State);
+            Assert.Equal("0", afterWrong);
+            Assert.Equal("1", afterRight);
+        }
+
+        /// <summary>types the password into the open password window and confirms it</summary>
+        private static void TypePassword(string password)
+        {
+            Form input = Open<FormPasswordInput>();
+            VcConfigTests.All(input).OfType<TextBox>().Single().Text = password;
+            ((Button)input.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// Change password: the user PFAdmin is told that his password cannot be changed; no
+        /// password window opens.
+        /// </summary>
+        [Fact]
+        public void ChangePassword_RefusedForPFAdmin()
+        {
+            string[] args = As("PF");
+            args[0] = "PFAdmin";
+            int reached = Run(args,
+                Do(f => Menu(f, "omniToolStripMenuItem_PasswortAendern").PerformClick(),
+                   f => Open<FormPassword>() == null && Answered("Information", DialogResult.OK) && Idle(f)));
+            Assert.True(1 == reached, State);
+        }
+
+        /// <summary>
+        /// User administration: the window shows the user and his roles.
+        /// </summary>
+        [Fact]
+        public void UserAdministration_ShowsUserAndRoles()
+        {
+            int reached = Run(As("Service"),
+                Do(f => Menu(f, "omniToolStripMenuItem_Benutzerverwaltung").PerformClick(),
+                   f => Open<FormUserAdministration>() != null
+                        && VcConfigTests.All(Open<FormUserAdministration>()).OfType<ListBox>().Single().Items.Contains("Service (Service)")));
+            Assert.True(1 == reached, State);
+        }
+
+        /// <summary>
+        /// Measure error: a measurement that finds no object makes the sensor report the error;
+        /// the window asks for the distance, which reaches the sensor as its measure distance
+        /// (12 mm: 120 in 0.1 mm, most significant byte first, then the unit block).
+        /// </summary>
+        [Fact]
+        public void MeasureError_AsksDistanceForSensor()
+        {
+            string distance = null;
+            int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                Do(delegate (MainForm f)
+                {
+                    // a contrast threshold above every edge leaves no valid point of the object
+                    IElement contrast = TabControlFactory.SettingsElement.ConfigurationList.SelectMany(c => c.ElementList).First(e => e.Id == "0x9F0001");
+                    contrast.ValueString = "255";
+                    contrast.sendValue();
+                }, f => Idle(f)),
+                Do(f => VcConfigTests.All(f).OfType<Button>().First(b => b.Text == "Measure").PerformClick(),
+                   f => Open<FormDistanceInsert>() != null),
+                Do(delegate (MainForm f)
+                {
+                    Form insert = Open<FormDistanceInsert>();
+                    VcConfigTests.All(insert).OfType<NumericUpDown>().Single().Value = 12;
+                    VcConfigTests.All(insert).OfType<Button>().Single(b => b.Name == "omniButton_Ok").PerformClick();
+                }, f => Idle(f)),
+                Do(f => distance = SensorValue(f, "EssentialMeasureDistance", "0xF80001"), f => Idle(f) && distance != null));
+            Assert.True(4 == reached, State);
+            Assert.Equal("0x0000007800000002", distance);
+        }
+
+        /// <summary>
+        /// Crash logging: the configurator started with a culture that does not exist fails in
+        /// its constructor; the exception is appended to the global error log, and the program
+        /// waits for the user's answer (Abort/Retry/Ignore) instead of ending.
+        /// </summary>
+        [Fact]
+        public void UnhandledException_IsLoggedAndAsked()
+        {
+            string program = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "..", "..", "..", "..", "..", "Programs", "VcConfig", "bin", "Debug", "net48", "VcConfig.exe");
+            string[] args = VcConfigTests.Arguments("Ethernet");
+            args[10] = "xx-nowhere";
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + program + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            {
+                UseShellExecute = false,
+            };
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = _configHome;
+            string log = VCSettings.Instance.PF_GLOBAL_ERROR_LOG_VSX;
+            using (Process configurator = Process.Start(start))
+            {
+                try
+                {
+                    DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT);
+                    while (!(File.Exists(log) && File.ReadAllText(log).Contains("CultureNotFoundException")) && !configurator.HasExited && DateTime.Now < end)
+                        Thread.Sleep(200);
+                    Assert.True(File.Exists(log), "no error log");
+                    Assert.Contains("xx-nowhere", File.ReadAllText(log));
+                    // the question keeps it open
+                    Assert.False(configurator.WaitForExit(1000));
+                }
+                finally
+                {
+                    if (!configurator.HasExited)
+                        configurator.Kill();
+                    configurator.WaitForExit(5000);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Chooses the file in the open file dialog, if one is open, as the user does (types the
+        /// name, presses the accept button); true once the file was chosen in this test.
+        /// </summary>
+        private static bool Chosen(string file)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
+            if (dialog != null)
+            {
+                ComboBox name = VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = file;
+                ((Button)dialog.AcceptButton).PerformClick();
+                _answered.Add(file);
+            }
+            return _answered.Contains(file);
+        }
+
+        /// <summary>
+        /// Accepts the folder the open folder dialog offers, if one is open (the program sets it
+        /// to its current folder first); true once a folder was accepted in this test.
+        /// </summary>
+        private static bool FolderAccepted()
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("Folder"));
+            if (dialog != null)
+            {
+                _answered.Add("folder");
+                Button ok = (Button)dialog.AcceptButton ?? VcConfigTests.All(dialog).OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
+                ok.PerformClick();
+            }
+            return _answered.Contains("folder");
+        }
+
+        /// <summary>the open firmware-update wizard, or null</summary>
+        private static WizardFirmwareUpdate Wizard()
+        {
+            return Open<WizardFirmwareUpdate>();
+        }
+
+        /// <summary>clicks the button with the name on the wizard's page of the type</summary>
+        private static void WizardClick<TPage>(string name) where TPage : Control
+        {
+            VcConfigTests.All(Wizard()).OfType<TPage>().Single().Controls.Find(name, true).OfType<Button>().Single().PerformClick();
+        }
+
+        private static bool WizardShows<TPage>() where TPage : Control
+        {
+            return Wizard() != null && VcConfigTests.All(Wizard()).OfType<TPage>().Any(p => p.Visible);
+        }
+
+        /// <summary>clicks the wizard's Next button</summary>
+        private static void WizardNext()
+        {
+            ((Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard())).PerformClick();
+        }
+
+        /// <summary>
+        /// Firmware update of a PGV over Ethernet (navigation firmware, written by an outside
+        /// tool): the wizard saves the sensor's settings to the chosen folder, lets the user
+        /// disconnect and connect again around the update, and loads the saved settings back,
+        /// which undoes a change made in between.
+        /// </summary>
+        [Fact]
+        public void FirmwareWizard_SavesSettingsAndLoadsThemBack()
+        {
+            string backup = Path.Combine(_configHome, "par_Job 1.PGV100_pfc");
+            string exposure = null;
+            int reached = Run(As("Entwickler"),
+                Do(delegate (MainForm f)
+                {
+                    typeof(MainForm).GetProperty("CurrentFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, _configHome);
+                    Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
+                }, f => Wizard() != null && Wizard().Visible),
+                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"),
+                   f => FolderAccepted() && Application.OpenForms.Count == 2 && File.Exists(backup)),
+                Do(delegate (MainForm f)
+                {
+                    IElement element = TabControlFactory.SettingsElement.ConfigurationList.SelectMany(c => c.ElementList).First(e => e.Id == "0x100001");
+                    element.ValueString = "200";
+                    element.sendValue();
+                }, f => Application.OpenForms.Count == 2),
+                Do(f => WizardNext(), f => WizardShows<WP1ExternalUpdate>()),
+                Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Trennen"),
+                   f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
+                Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Verbinden"),
+                   f => Application.OpenForms.Count == 2 && Connected(f)),
+                Do(f => WizardNext(), f => WizardShows<WP2LoadParameters>()),
+                Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Application.OpenForms.Count == 2),
+                Do(f => exposure = SensorValue(f, "General", "0x100001"), f => exposure != null));
+            Assert.True(9 == reached, State);
+            Assert.Equal("100", exposure);
+        }
+
+        /// <summary>
+        /// Firmware update of a sensor that is no PCV/PGV/PXV: the update file chosen in the file
+        /// dialog is sent to the sensor, which reports in the status window how much it took.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdateFile_IsTakenBySensor()
+        {
+            // a VC sensor: the PGV's description under another type
+            string description = Path.Combine(_configHome, "VC200.xml");
+            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
+            File.WriteAllText(description, File.ReadAllText(pgv).Replace("TYPE=\"PGV100\"", "TYPE=\"VC200\""));
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            string firmware = Path.Combine(_configHome, "main.VC200_update");
+            File.WriteAllBytes(firmware, Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray());
+            string[] args = As("Entwickler");
+            args[3] = "VC200";
+            int reached = Run(args,
+                Do(f => Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick(),
+                   f => Chosen(firmware) && Open<FormFirmwareUpdate>() != null && Open<FormFirmwareUpdate>().Visible
+                        && VcConfigTests.All(Open<FormFirmwareUpdate>()).OfType<TextBox>().Single().Text.Contains("10000 bytes taken")));
+            Assert.True(1 == reached, State);
+        }
+
+        /// <summary>
+        /// Keep-alive: switched off and on again in the administration menu, the factory sends
+        /// keep-alives, which the sensor answers; both are in the XML data log.
+        /// </summary>
+        [Fact]
+        public void KeepAlive_SendsKeepAlivesWhenSwitchedOn()
+        {
+            string log = VCSettings.Instance.PF_VSX_DATA_LOG;
+            DateTime switchedOn = DateTime.MaxValue;
+            int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                Do(f => Menu(f, "omniToolStripMenuItem_KeepAliveVerwenden").PerformClick(), f => !Menu(f, "omniToolStripMenuItem_KeepAliveVerwenden").Checked),
+                Do(delegate (MainForm f)
+                {
+                    Menu(f, "omniToolStripMenuItem_KeepAliveVerwenden").PerformClick();
+                    switchedOn = DateTime.Now;
+                }, f => DateTime.Now > switchedOn.AddMilliseconds(1500)),
+                Do(f => Menu(f, "omniToolStripMenuItem_AktuelleXmlDatenAnzeigen").PerformClick(),
+                   f => File.Exists(log) && (Answered("Error", DialogResult.OK) || Idle(f))));
+            Assert.True(3 == reached, State);
+            string text = File.ReadAllText(log);
+            Assert.Contains("<KEEP_ALIVE/>", text);
+            Assert.Contains("<ECHO/>", text);
+        }
+    }
+}
