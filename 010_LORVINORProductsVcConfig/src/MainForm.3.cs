@@ -577,7 +577,7 @@ namespace LORVINOR.Products.VcConfig
                     }
                     break;
                 case 4: // restart with new settings
-                    (_vsxFactory as PFVsxFactoryVC).setSingleData("1", "1", ParameterTypes.String.ToString(), "0xF30001", "255");
+                    (_vsxFactory as PFVsxFactoryVC).setSingleData("1", "1", ParameterTypes.Toolbar.ToString(), "0xF30001", "255");
                     this._statusbarMng.showStatusBar(StatusDataType.SaveParameter, false);
                     _wizardFirmwareUpdate.NextEnabled = (this._statusbarMng.OperationResult != FormStatusPanel.Result.OperationAborted);
                     break;

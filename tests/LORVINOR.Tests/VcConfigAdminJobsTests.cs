@@ -531,17 +531,34 @@ namespace LORVINOR.Tests
             ((Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard())).PerformClick();
         }
 
+        /// <summary>the sensor's parameter with the id, as the window holds it</summary>
+        private static IElement Parameter(string id)
+        {
+            return TabControlFactory.SettingsElement.ConfigurationList.SelectMany(c => c.ElementList).First(e => e.Id == id);
+        }
+
+        /// <summary>a parameter changed in its control, as the user does, goes to the sensor</summary>
+        private static void Change(string id, string value)
+        {
+            IElement element = Parameter(id);
+            element.ValueString = value;
+            element.sendValue();
+        }
+
         /// <summary>
         /// Firmware update of a PGV over Ethernet (navigation firmware, written by an outside
-        /// tool): the wizard saves the sensor's settings to the chosen folder, lets the user
-        /// disconnect and connect again around the update, and loads the saved settings back,
-        /// which undoes a change made in between.
+        /// tool), page by page: the wizard saves the sensor's settings to the chosen folder, lets
+        /// the user disconnect and connect again around the update, loads the saved settings back
+        /// (which undoes a change made in between), loads the firmware's job file, stores it in
+        /// the sensor (it comes back when the stored settings are loaded later), and after the
+        /// restart (disconnect, connect) saves the new job file beside the saved one.
         /// </summary>
         [Fact]
-        public void FirmwareWizard_SavesSettingsAndLoadsThemBack()
+        public void FirmwareWizard_SavesLoadsAndStoresSettings()
         {
             string backup = Path.Combine(_configHome, "par_Job 1.PGV100_pfc");
-            string exposure = null;
+            string firmwareJob = Path.Combine(_configHome, "firmware.PGV100_pfc");
+            string exposure = null, jobName = null;
             int reached = Run(As("Entwickler"),
                 Do(delegate (MainForm f)
                 {
@@ -550,12 +567,7 @@ namespace LORVINOR.Tests
                 }, f => Wizard() != null && Wizard().Visible),
                 Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"),
                    f => FolderAccepted() && Application.OpenForms.Count == 2 && File.Exists(backup)),
-                Do(delegate (MainForm f)
-                {
-                    IElement element = TabControlFactory.SettingsElement.ConfigurationList.SelectMany(c => c.ElementList).First(e => e.Id == "0x100001");
-                    element.ValueString = "200";
-                    element.sendValue();
-                }, f => Application.OpenForms.Count == 2),
+                Do(f => Change("0x100001", "200"), f => Application.OpenForms.Count == 2),
                 Do(f => WizardNext(), f => WizardShows<WP1ExternalUpdate>()),
                 Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Trennen"),
                    f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
@@ -563,9 +575,61 @@ namespace LORVINOR.Tests
                    f => Application.OpenForms.Count == 2 && Connected(f)),
                 Do(f => WizardNext(), f => WizardShows<WP2LoadParameters>()),
                 Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Application.OpenForms.Count == 2),
-                Do(f => exposure = SensorValue(f, "General", "0x100001"), f => exposure != null));
-            Assert.True(9 == reached, State);
+                Do(f => exposure = SensorValue(f, "General", "0x100001"), f => exposure != null),
+                Do(f => WizardNext(), f => WizardShows<WP3LoadDefault>()),
+                Do(delegate (MainForm f)
+                {
+                    File.WriteAllText(firmwareJob, File.ReadAllText(backup).Replace("Value=\"Job 1\"", "Value=\"Firmware job\""));
+                    WizardClick<WP3LoadDefault>("omniButton_JobOeffnen");
+                }, f => Chosen(firmwareJob) && Application.OpenForms.Count == 2),
+                Do(f => WizardNext(), f => WizardShows<WP4SaveParameters>()),
+                Do(f => WizardClick<WP4SaveParameters>("omniButton_Speichern"), f => Application.OpenForms.Count == 2),
+                Do(f => WizardNext(), f => WizardShows<WP5RestartAndSave>()),
+                Do(f => WizardClick<WP5RestartAndSave>("omniButton_Trennen"),
+                   f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
+                Do(f => WizardClick<WP5RestartAndSave>("omniButton_Verbinden"),
+                   f => Application.OpenForms.Count == 2 && Connected(f)),
+                Do(f => WizardClick<WP5RestartAndSave>("omniButton_Speichern"),
+                   f => Application.OpenForms.Count == 2 && File.Exists(Path.Combine(_configHome, "par_Job 1_new.PGV100_pfc"))),
+                Do(f => Wizard().Close(), f => Idle(f)),
+                Do(f => Change("0x050001", "Other job"), f => Idle(f)),
+                Do(f => ((Button)Button(f, "omniButton_LadenSensor")).PerformClick(), f => Answered("Note", DialogResult.OK) && Idle(f)),
+                Do(f => jobName = SensorValue(f, "General", "0x050001"), f => jobName != null));
+            Assert.True(21 == reached, State);
             Assert.Equal("100", exposure);
+            Assert.Equal("Firmware job", jobName);
+        }
+
+        /// <summary>
+        /// Firmware update of a PGV over a fieldbus: after the settings are saved, the wizard
+        /// sends the chosen update file to the sensor, which reports how much it took.
+        /// </summary>
+        [Fact]
+        public void FirmwareWizard_SendsUpdateFile()
+        {
+            string firmware = Path.Combine(_configHome, "main.PGV100_update");
+            File.WriteAllBytes(firmware, Enumerable.Range(0, 9000).Select(i => (byte)(i * 7)).ToArray());
+            string[] args = VcConfigTests.Arguments("Profibus");
+            args[0] = args[1] = "Entwickler";
+            int reached = Run(args,
+                Do(delegate (MainForm f)
+                {
+                    typeof(MainForm).GetProperty("CurrentFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, _configHome);
+                    Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
+                }, f => Wizard() != null && Wizard().Visible),
+                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"), f => FolderAccepted() && Application.OpenForms.Count == 2),
+                Do(f => WizardNext(), f => WizardShows<WP1SendFile>()),
+                Do(f => WizardClick<WP1SendFile>("omniButton_DateiAuswaehlen"), f => Chosen(firmware) && Application.OpenForms.Count == 2),
+                Do(f => WizardClick<WP1SendFile>("omniButton_Ok"),
+                   f => Answered("Note", DialogResult.OK) && Application.OpenForms.Count == 2 && StatusLines(f).Contains("9000 bytes taken")));
+            Assert.True(5 == reached, State);
+        }
+
+        /// <summary>the lines of the status window (shown or not)</summary>
+        private static string StatusLines(MainForm f)
+        {
+            Form status = (Form)typeof(MainForm).GetField("_formFirmwareUpdate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            return VcConfigTests.All(status).OfType<TextBox>().Single().Text;
         }
 
         /// <summary>
@@ -611,8 +675,34 @@ namespace LORVINOR.Tests
                    f => File.Exists(log) && (Answered("Error", DialogResult.OK) || Idle(f))));
             Assert.True(3 == reached, State);
             string text = File.ReadAllText(log);
-            Assert.Contains("<KEEP_ALIVE/>", text);
-            Assert.Contains("<ECHO/>", text);
+            Assert.Contains("<KEEP_ALIVE />", text);
+            Assert.Contains("<ECHO />", text);
+        }
+
+        /// <summary>
+        /// Measurement gating: while the measurement of the position view runs, synchronising,
+        /// the XML tools and reset are disabled; after stop they are enabled again. (The sensor
+        /// here is the PGV with its measurement controls in the position view.)
+        /// </summary>
+        [Fact]
+        public void PositionMeasurement_GatesSyncXmlAndReset()
+        {
+            string description = Path.Combine(_configHome, "PGV100.xml");
+            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
+            File.WriteAllText(description, File.ReadAllText(pgv)
+                .Replace("Name=\"Results\" Location=\"ID_Toolbar/ResultView\"", "Name=\"Results\" Location=\"ID_Toolbar/PositionView\"")
+                .Replace("Name=\"Stop\" Visible=\"0\"", "Name=\"Stop\""));
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            string[] gated = { "omniToolStripMenuItem_MitSensorSynchronisieren", "omniToolStripMenuItem_XmlDateiLaden", "omniToolStripMenuItem_XmlDateiSenden", "omniToolStripMenuItem_SensorZuruecksetzen" };
+            int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                Do(delegate (MainForm f)
+                {
+                    VcConfigTests.All(f).OfType<OmniTabControl>().SelectMany(t => t.Panel).Single(b => (string)b.Tag == "PositionView").PerformClick();
+                    VcConfigTests.All(VcConfigTests.All(f).OfType<PositionViewControl>().Single()).OfType<Button>().First(b => b.Text == "Measure").PerformClick();
+                }, f => Idle(f) && gated.All(m => !Menu(f, m).Enabled) && !Button(f, "omniButton_ResetSensor").Enabled),
+                Do(f => VcConfigTests.All(VcConfigTests.All(f).OfType<PositionViewControl>().Single()).OfType<Button>().First(b => b.Text == "Stop").PerformClick(),
+                   f => Idle(f) && gated.All(m => Menu(f, m).Enabled) && Button(f, "omniButton_ResetSensor").Enabled));
+            Assert.True(2 == reached, State);
         }
     }
 }
