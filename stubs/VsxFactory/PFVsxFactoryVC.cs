@@ -631,8 +631,9 @@ namespace LORVINOR.Foundation.VsxFactory
         #region Firmware
         /// <summary>
         /// Sends a main firmware file (*.{SensorType}_update): status lines (XmlStatusDataReceived)
-        /// and progress between DataBegin (LOAD_FIRMWARE) and DataEnd. Throws when the file cannot
-        /// be read.
+        /// and progress between DataBegin (LOAD_FIRMWARE) and DataEnd; a file that is not for this
+        /// sensor is refused with a firmware error (ErrorReceived). Throws when the file cannot be
+        /// read.
         /// </summary>
         public void sendFirmwareupdate(string file)
         {
@@ -665,6 +666,7 @@ namespace LORVINOR.Foundation.VsxFactory
                 if (!file.EndsWith("." + sensorType + ending, StringComparison.OrdinalIgnoreCase) || firmware.Length == 0)
                 {
                     SendStatus(statusType, "ERROR", Path.GetFileName(file) + " is no firmware file of " + sensorType);
+                    SendError(SensorErrors.InternalFirmwareMasterError, Path.GetFileName(file) + " refused");
                     SendEnd();
                     return;
                 }

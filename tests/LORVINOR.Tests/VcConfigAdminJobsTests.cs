@@ -331,24 +331,26 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
-        /// Calibrations: white balance and sensor calibration, chosen in the sensor menu, reach
-        /// the sensor (its function parameters were called when read next).
+        /// Calibrations: white balance, LED calibration, delta-near adjust, LED calibration DPM
+        /// and sensor calibration, chosen in the sensor menu by an OEM user (who needs no
+        /// password), reach the sensor (its function parameters were called when read next).
         /// </summary>
         [Fact]
         public void Calibrations_ReachSensor()
         {
-            string whiteBalance = null, calibration = null;
-            int reached = Run(VcConfigTests.Arguments("Ethernet"),
-                Do(f => Menu(f, "omniToolStripMenuItem_Weissabgleich").PerformClick(), f => Idle(f)),
-                Do(f => Menu(f, "omniToolStripMenuItem_Sensorkalibrierung").PerformClick(), f => Idle(f)),
+            string[] items = { "omniToolStripMenuItem_Weissabgleich", "omniToolStripMenuItem_LedCalibration", "omniToolStripMenuItem_DeltaNearAdjust",
+                               "omniToolStripMenuItem_LedKalibrierungDpm", "omniToolStripMenuItem_Sensorkalibrierung" };
+            string[] parameters = { "Whitebalance", "DacValueDebug", "DeltaNearValueDebug", "DacValueDpmDebug", "0xF80001" };
+            string[] values = null;
+            int reached = Run(As("OEM"),
                 Do(delegate (MainForm f)
                 {
-                    whiteBalance = SensorValue(f, "Toolbar", "Whitebalance");
-                    calibration = SensorValue(f, "Toolbar", "0xF80001");
-                }, f => Idle(f) && calibration != null));
-            Assert.True(3 == reached, State);
-            Assert.Equal("1", whiteBalance);
-            Assert.Equal("1", calibration);
+                    foreach (string item in items)
+                        Menu(f, item).PerformClick();
+                }, f => Idle(f)),
+                Do(f => values = parameters.Select(p => SensorValue(f, "Toolbar", p)).ToArray(), f => Idle(f) && values != null));
+            Assert.True(2 == reached, State);
+            Assert.Equal(new[] { "1", "1", "1", "1", "1" }, values);
         }
 
         /// <summary>
@@ -653,6 +655,37 @@ namespace LORVINOR.Tests
                    f => Chosen(firmware) && Open<FormFirmwareUpdate>() != null && Open<FormFirmwareUpdate>().Visible
                         && VcConfigTests.All(Open<FormFirmwareUpdate>()).OfType<TextBox>().Single().Text.Contains("10000 bytes taken")));
             Assert.True(1 == reached, State);
+        }
+
+        /// <summary>
+        /// Firmware error: an update file for another sensor type is refused by the sensor with
+        /// a firmware error; the window tells the user that the update failed and warns with the
+        /// sensor's error, and the status window shows the sensor's error line.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdateFile_OfOtherSensorIsRefused()
+        {
+            string description = Path.Combine(_configHome, "VC200.xml");
+            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
+            File.WriteAllText(description, File.ReadAllText(pgv).Replace("TYPE=\"PGV100\"", "TYPE=\"VC200\""));
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            string firmware = Path.Combine(_configHome, "main.VC100_update");
+            File.WriteAllBytes(firmware, new byte[] { 1, 2, 3 });
+            string[] args = As("Entwickler");
+            args[3] = "VC200";
+            string warning = null;
+            int reached = Run(args,
+                Do(f => Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick(),
+                   delegate (MainForm f)
+                   {
+                       Form box = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Text == "Warning");
+                       if (box != null)
+                           warning = string.Join("|", VcConfigTests.All(box).Select(c => c.Text));
+                       return Chosen(firmware) && Answered("Error", DialogResult.OK) && Answered("Warning", DialogResult.OK) && Open<FormFirmwareUpdate>() != null
+                           && VcConfigTests.All(Open<FormFirmwareUpdate>()).OfType<TextBox>().Single().Text.Contains("no firmware file of VC200");
+                   }));
+            Assert.True(1 == reached, State);
+            Assert.Contains("InternalFirmwareMasterError: main.VC100_update refused", warning);
         }
 
         /// <summary>
