@@ -512,7 +512,8 @@ namespace LORVINOR.Foundation.VsxFactory
         internal void SendInvalid(string text, string data) { InvalidVsxDataReceived?.Invoke(text, data); }
         /// <summary>raises GetAllDataReceived with given nodes</summary>
         internal void SendAll(XmlNode structure, XmlNode settings, DataModifier modifier) { GetAllDataReceived?.Invoke(structure, settings, modifier); }
-        /// <summary>raises VersionReceived and SensorInformationDataReceived</summary>
+        /// <summary>raises VersionReceived and SensorInformationDataReceived (InternalError when the
+        /// SDK does not speak the sensor's VSX version)</summary>
         internal void SendVersion()
         {
             float version;
@@ -527,6 +528,10 @@ namespace LORVINOR.Foundation.VsxFactory
                 mac = _sensor.MacAddress;
             }
             Transmit("<VERSION Vsx=\"" + version.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"/>", true);
+            if (!CheckVsxVersion(version))
+            {
+                return;
+            }
             VersionReceived?.Invoke(version, features);
             SensorInformationDataReceived?.Invoke(type, firmware, mac);
         }

@@ -77,6 +77,14 @@ namespace LORVINOR.Tests
         /// </summary>
         private static int Run(string[] args, params Step[] steps)
         {
+            return RunFrom(args, f => Idle(f) && Connected(f), steps);
+        }
+
+        /// <summary>
+        /// As Run, but the steps begin once the window is ready as the condition says.
+        /// </summary>
+        private static int RunFrom(string[] args, Func<MainForm, bool> ready, params Step[] steps)
+        {
             int step = -1;
             int held = 0;
             State = string.Empty;
@@ -120,7 +128,7 @@ namespace LORVINOR.Tests
                         {
                             State = "step " + step + "; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"))
                                 + "; last: " + string.Join("|", VcConfigTests.All(Application.OpenForms.Cast<Form>().Last()).Select(c => c.Text).Where(t => t != string.Empty).Take(6));
-                            bool done = step < 0 ? Idle(form) && Connected(form) : steps[step].Done != null && steps[step].Done(form);
+                            bool done = step < 0 ? ready(form) : steps[step].Done != null && steps[step].Done(form);
                             held = done ? held + 1 : 0;
                             if (held == 2 && ++step < steps.Length)
                             {
@@ -736,6 +744,31 @@ namespace LORVINOR.Tests
                 Do(f => VcConfigTests.All(VcConfigTests.All(f).OfType<PositionViewControl>().Single()).OfType<Button>().First(b => b.Text == "Stop").PerformClick(),
                    f => Idle(f) && gated.All(m => Menu(f, m).Enabled) && Button(f, "omniButton_ResetSensor").Enabled));
             Assert.True(2 == reached, State);
+        }
+
+        /// <summary>
+        /// VSX version: a sensor that speaks a newer VSX than the program is refused; the user is
+        /// told that the program is outdated, and the window is left disconnected without
+        /// parameters.
+        /// </summary>
+        [Fact]
+        public void NewerVsxVersion_IsRefused()
+        {
+            string description = Path.Combine(_configHome, "PGV100.xml");
+            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
+            File.WriteAllText(description, File.ReadAllText(pgv).Replace("VSX_VERSION=\"1.2\"", "VSX_VERSION=\"2.0\""));
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            string told = null;
+            int reached = RunFrom(VcConfigTests.Arguments("Ethernet"), delegate (MainForm f)
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Text == "Error");
+                if (box != null)
+                    told = string.Join("|", VcConfigTests.All(box).Select(c => c.Text));
+                return Answered("Error", DialogResult.OK) && Idle(f) && Button(f, "omniButton_Verbinden").Text == "Connect"
+                    && TabControlFactory.ParameterControl.Panel.Count == 0;
+            }, Do(f => { }, f => true));
+            Assert.True(1 == reached, State);
+            Assert.Contains("outdated", told);
         }
     }
 }
