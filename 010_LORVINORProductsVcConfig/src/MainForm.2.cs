@@ -218,6 +218,8 @@ namespace LORVINOR.Products.VcConfig
                                 if (tmp2.Length < 3 || tmp2[tmp2.Length - 2].Length > 8)
                                 {
                                     MessageBoxExManager.Show(this, Language.getTranslation("ungueltiger_dateiname"), Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
+                                    openFileDialog_Checks.Filter = tmp;
+                                    return;
                                 }
                                 else
                                 {

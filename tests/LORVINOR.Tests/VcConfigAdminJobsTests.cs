@@ -643,6 +643,67 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
+        /// The stand-in plays a VC sensor (no PCV/PGV/PXV): the PGV's description under the type
+        /// VC200, which also offers the DSP and common firmware updates.
+        /// </summary>
+        private void PlayVcSensor()
+        {
+            string description = Path.Combine(_configHome, "VC200.xml");
+            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
+            File.WriteAllText(description, File.ReadAllText(pgv).Replace("TYPE=\"PGV100\"", "TYPE=\"VC200\"")
+                .Replace("<FEATURE Id=\"UpdateFirmware\" UserLevel=\"NNWWW\"/>",
+                         "<FEATURE Id=\"UpdateFirmware\" UserLevel=\"NNWWW\"/><FEATURE Id=\"UpdateDspFirmware\" UserLevel=\"NNWWW\"/><FEATURE Id=\"UpdateCommonFirmware\" UserLevel=\"NNWWW\"/>"));
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+        }
+
+        /// <summary>
+        /// DSP firmware update of a VC sensor: the file chosen is sent to the sensor while the
+        /// busy panel shows; when the sensor has taken it the user is asked to restart it.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdateDsp_IsTakenBySensor()
+        {
+            PlayVcSensor();
+            string firmware = Path.Combine(_configHome, "dsp.VC200_hex");
+            File.WriteAllBytes(firmware, Enumerable.Range(0, 5000).Select(i => (byte)(i * 3)).ToArray());
+            string[] args = As("Entwickler");
+            args[3] = "VC200";
+            int reached = Run(args,
+                Do(f => Menu(f, "omniToolStripMenuItem_FirmwareupdateDsp").PerformClick(),
+                   f => Chosen(firmware) && Answered("Note", DialogResult.OK) && Idle(f) && StatusLines(f).Contains("5000 bytes taken")));
+            Assert.True(1 == reached, State);
+        }
+
+        /// <summary>
+        /// Common firmware update: a file name whose part before the type is longer than 8
+        /// characters is refused by the window; nothing is sent, and no busy panel waits for an
+        /// update that does not run.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdateCommon_RefusesLongName()
+        {
+            PlayVcSensor();
+            string firmware = Path.Combine(_configHome, "fw.partnumber9.VC200_hex");
+            File.WriteAllBytes(firmware, new byte[] { 1, 2, 3 });
+            string[] args = As("Entwickler");
+            args[3] = "VC200";
+            Stopwatch refused = new Stopwatch();
+            int reached = Run(args,
+                Do(f => Menu(f, "omniToolStripMenuItem_FirmwareupdateCommon").PerformClick(),
+                   delegate (MainForm f)
+                   {
+                       if (!Chosen(firmware) || !Answered("Error", DialogResult.OK))
+                           return false;
+                       if (!refused.IsRunning)
+                           refused.Start();
+                       return Idle(f);
+                   }),
+                Do(f => refused.Stop(), f => StatusLines(f) == string.Empty));
+            Assert.True(2 == reached, State);
+            Assert.True(refused.Elapsed < TimeSpan.FromSeconds(8), "busy for " + refused.Elapsed);
+        }
+
+        /// <summary>
         /// Firmware update of a sensor that is no PCV/PGV/PXV: the update file chosen in the file
         /// dialog is sent to the sensor, which reports in the status window how much it took.
         /// </summary>
@@ -650,10 +711,7 @@ namespace LORVINOR.Tests
         public void FirmwareUpdateFile_IsTakenBySensor()
         {
             // a VC sensor: the PGV's description under another type
-            string description = Path.Combine(_configHome, "VC200.xml");
-            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
-            File.WriteAllText(description, File.ReadAllText(pgv).Replace("TYPE=\"PGV100\"", "TYPE=\"VC200\""));
-            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            PlayVcSensor();
             string firmware = Path.Combine(_configHome, "main.VC200_update");
             File.WriteAllBytes(firmware, Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray());
             string[] args = As("Entwickler");
@@ -673,10 +731,7 @@ namespace LORVINOR.Tests
         [Fact]
         public void FirmwareUpdateFile_OfOtherSensorIsRefused()
         {
-            string description = Path.Combine(_configHome, "VC200.xml");
-            string pgv = Path.Combine(Path.GetDirectoryName(typeof(PFVsxFactory).Assembly.Location), PFVsxFactory.SENSOR_FOLDER, "PGV100.xml");
-            File.WriteAllText(description, File.ReadAllText(pgv).Replace("TYPE=\"PGV100\"", "TYPE=\"VC200\""));
-            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, description);
+            PlayVcSensor();
             string firmware = Path.Combine(_configHome, "main.VC100_update");
             File.WriteAllBytes(firmware, new byte[] { 1, 2, 3 });
             string[] args = As("Entwickler");
