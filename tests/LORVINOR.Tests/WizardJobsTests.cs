@@ -33,7 +33,7 @@ namespace LORVINOR.Tests
         /// Starts the wizard against the simulated SmartRunner and waits until its pages hold the
         /// sensor's data; the start-up snapshot is removed with the test.
         /// </summary>
-        private WizardSmartRunnerConfig Start(string sensor, string type)
+        internal WizardSmartRunnerConfig Start(string sensor, string type)
         {
             Environment.SetEnvironmentVariable("VSXFACTORY_SENSOR", sensor);
             _files.Add(System.IO.Path.Combine(System.IO.Path.GetTempPath(), type + ".pfc"));
@@ -44,28 +44,28 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>the value the simulated sensor holds now ("configuration/parameter")</summary>
-        private static string OnSensor(WizardSmartRunnerConfig wizard, string key)
+        internal static string OnSensor(WizardSmartRunnerConfig wizard, string key)
         {
             object sensor = Sensor(wizard);
             return (string)sensor.GetType().GetMethod("Get").Invoke(sensor, new object[] { key, "" });
         }
 
         /// <summary>sets a value on the simulated sensor, as a user at the sensor would</summary>
-        private static void SetOnSensor(WizardSmartRunnerConfig wizard, string key, string value)
+        internal static void SetOnSensor(WizardSmartRunnerConfig wizard, string key, string value)
         {
             object sensor = Sensor(wizard);
             sensor.GetType().GetMethod("Set").Invoke(sensor, new object[] { key, value });
         }
 
         /// <summary>the value the simulated sensor keeps in its stored user settings (it takes them up, as after a restart)</summary>
-        private static string StoredOnSensor(WizardSmartRunnerConfig wizard, string key)
+        internal static string StoredOnSensor(WizardSmartRunnerConfig wizard, string key)
         {
             object sensor = Sensor(wizard);
             sensor.GetType().GetMethod("LoadStoredSettings").Invoke(sensor, null);
             return OnSensor(wizard, key);
         }
 
-        private static object Sensor(WizardSmartRunnerConfig wizard)
+        internal static object Sensor(WizardSmartRunnerConfig wizard)
         {
             object factory = Field<object>(Field<object>(wizard, "_smartRunnerObj"), "_vsxFactory");
             return typeof(PFVsxFactory).GetField("_sensor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(factory);
@@ -75,7 +75,7 @@ namespace LORVINOR.Tests
         /// Runs the action while answering each message box it opens with the answer, as the
         /// user would; returns the number of boxes answered.
         /// </summary>
-        private static int Answering(DialogResult answer, Action action)
+        internal static int Answering(DialogResult answer, Action action)
         {
             int answered = 0;
             bool running = true;
@@ -114,7 +114,7 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>Next until the page of the type is shown</summary>
-        private static T NextTo<T>(WizardSmartRunnerConfig wizard) where T : WizardPage
+        internal static T NextTo<T>(WizardSmartRunnerConfig wizard) where T : WizardPage
         {
             Button next = Field<Button>(wizard, "buttonNext");
             while (!(wizard.PageChain.GetCurrentPage() is T))

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LORVINOR.Foundation.Common;
+using LORVINOR.Foundation.UI;
+using LORVINOR.Foundation.UI.ToolboxControls;
+using LORVINOR.Products.Wizard;
+using Xunit;
+using static LORVINOR.Tests.WizardJobsTests;
+using static LORVINOR.Tests.WizardTests;
+
+namespace LORVINOR.Tests
+{
+    /// <summary>
+    /// The jobs the SmartRunner wizard (011) runs in its own form (job files, the 32 profiles,
+    /// control codes, info points, connection, language, cancel), started through the wizard's
+    /// own buttons and handlers against the sensor stand-in (stubs/VsxFactory).
+    /// </summary>
+    public class WizardFormJobsTests : IDisposable
+    {
+        private readonly WizardJobsTests _jobs = new WizardJobsTests();
+        private readonly string _oldFilePath = VCSettings.Instance.FilePath;
+        // the folder the file dialogs start in: a new empty one for each test
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "WizardFormJobs" + Guid.NewGuid().ToString("N"));
+
+        public WizardFormJobsTests()
+        {
+            Directory.CreateDirectory(_folder);
+            VCSettings.Instance.FilePath = _folder;
+        }
+
+        public void Dispose()
+        {
+            VCSettings.Instance.FilePath = _oldFilePath;
+            Directory.Delete(_folder, true);
+            _jobs.Dispose();
+        }
+
+        /// <summary>
+        /// Runs the action while choosing the file in each file dialog it opens, as the user does
+        /// (types the name, presses the accept button); returns the number of dialogs answered.
+        /// </summary>
+        private static int Choosing(string file, Action action)
+        {
+            int chosen = 0;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
+                    if (dialog == null)
+                        return;
+                    dialog.Tag = file;
+                    VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                    chosen++;
+                };
+                timer.Start();
+                action();
+            }
+            return chosen;
+        }
+
+        /// <summary>clicks the button of the page (a field of the page's designer code)</summary>
+        private static void Click(WizardPage page, string button)
+        {
+            Field<Button>(page, button).PerformClick();
+        }
+
+        private static object SensorCommand(WizardSmartRunnerConfig wizard, int command)
+        {
+            object sensor = Sensor(wizard);
+            return sensor.GetType().GetMethod("RunCommand").Invoke(sensor, new object[] { command });
+        }
+
+        [Fact]
+        public void JobSavedChangedAndLoadedBackRestoresTheValue()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                string file = Path.Combine(_folder, "line3.VC_MatcherPlus_pfc");
+                SetOnSensor(wizard, "General/0xCD0001", "21");
+                Assert.Equal(1, Choosing(file, () => Click(page, "omniButtonSave")));
+                Assert.True(PumpUntil(() => File.Exists(file)), "the job file is written");
+
+                SetOnSensor(wizard, "General/0xCD0001", "33");
+                Assert.Equal(1, Choosing(file, () => Click(page, "omniButtonLoad")));
+                Assert.True(PumpUntil(() => OnSensor(wizard, "General/0xCD0001") == "21"), "the loaded job restores the value");
+                Assert.Equal("0", OnSensor(wizard, "General/0x510001"));
+                wizard.Close();
+            }
+        }
+
+        [Fact]
+        public void AllProfilesSavedAsPfaLoadBack()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                string file = Path.Combine(_folder, "all.VC_MatcherPlus_pfa");
+                // profile 2 holds 21, the active profile 1 another value
+                SetOnSensor(wizard, "General/0xCD0001", "21");
+                SensorCommand(wizard, 2 * 256 + 19);
+                SetOnSensor(wizard, "General/0xCD0001", "11");
+                Assert.Equal(1, Choosing(file, () => Click(page, "omniButtonSaveAll")));
+                Assert.Equal(32, System.Xml.Linq.XDocument.Load(file).Root.Elements("PARAMETERSET").Count());
+
+                // profile 2 erased, then all profiles loaded back from the file
+                SensorCommand(wizard, 2 * 256 + 35);
+                Assert.Equal(1, Choosing(file, () => Click(page, "omniButtonLoadAll")));
+                SensorCommand(wizard, 2 * 256 + 3);
+                Assert.Equal("21", OnSensor(wizard, "General/0xCD0001"));
+                wizard.Close();
+            }
+        }
+    }
+}
