@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LORVINOR.Foundation.Common;
+using LORVINOR.Foundation.Controls.Xml;
 using LORVINOR.Foundation.UI;
 using LORVINOR.Foundation.UI.ToolboxControls;
 using LORVINOR.Products.Wizard;
@@ -68,6 +69,23 @@ namespace LORVINOR.Tests
             Field<Button>(page, button).PerformClick();
         }
 
+        /// <summary>
+        /// presses a button of the page through the page's own click handler (also the hidden
+        /// buttons, which a user reaches through the page's commands)
+        /// </summary>
+        private static void Press(WizardPage page, string handler, string button)
+        {
+            page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(page, new object[] { Field<Button>(page, button), EventArgs.Empty });
+        }
+
+        /// <summary>the value in the simulated sensor's stored user settings, left as it is</summary>
+        private static string Stored(WizardSmartRunnerConfig wizard, string key)
+        {
+            System.Collections.Generic.Dictionary<string, string> stored = Field<System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, string>>>(Sensor(wizard), "_sets")[0];
+            return stored.ContainsKey(key) ? stored[key] : null;
+        }
+
         private static object SensorCommand(WizardSmartRunnerConfig wizard, int command)
         {
             object sensor = Sensor(wizard);
@@ -113,6 +131,52 @@ namespace LORVINOR.Tests
                 SensorCommand(wizard, 2 * 256 + 3);
                 Assert.Equal("21", OnSensor(wizard, "General/0xCD0001"));
                 wizard.Close();
+            }
+        }
+            [Fact]
+        public void ReadAllDataShowsTheSensorsValuesOnThePages()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                ControlSpinboxWizard tolerance = Field<ControlSpinboxWizard>(Chain(wizard).OfType<WPEnvelopedConfig>().Single(), "controlToleranceObject");
+                SetOnSensor(wizard, "General/0xCD0001", "44");
+                Press(page, "omniButton_Click", "omniButtonGetAllData");
+                Assert.True(PumpUntil(() => tolerance.Value == 44), "the envelope page shows the value read");
+                wizard.Close();
+            }
+        }
+
+        [Fact]
+        public void TurnOffAutotriggerClearsItOnTheSensor()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                SetOnSensor(wizard, "General/0x510001", "1");
+                Press(page, "omniButton_Click", "omniButtonInitSmartRunner");
+                Assert.True(PumpUntil(() => OnSensor(wizard, "General/0x510001") == "0"));
+                wizard.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveOnDeviceStoresTheSettingsAndMakesThemTheRestorePoint()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcher", "VC_Matcher"))
+            {
+                WPFurtherOptions page = NextTo<WPFurtherOptions>(wizard);
+                SetOnSensor(wizard, "General/0xCD0001", "44");
+                Answering(DialogResult.OK, () =>
+                {
+                    Press(page, "omniButtonSaveOnDevice_Click", "omniButtonSaveOnDevice");
+                    Assert.True(PumpUntil(() => Stored(wizard, "General/0xCD0001") == "44"), "the settings are stored on the sensor");
+                });
+
+                // Cancel with restore goes back to what was saved, not to the start
+                SetOnSensor(wizard, "General/0xCD0001", "55");
+                Assert.Equal(1, Answering(DialogResult.Yes, () => Field<Button>(wizard, "buttonCancel").PerformClick()));
+                Assert.Equal("44", OnSensor(wizard, "General/0xCD0001"));
             }
         }
     }
