@@ -117,8 +117,10 @@ namespace LORVINOR.Foundation.UI.Forms
 
         private void checkedListBox_Parameter_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // CheckedItems changes only after this event, so the code is built once it has
-            BeginInvoke(new MethodInvoker(SendCode));
+            // CheckedItems changes only after this event, so the code is built once it has; while
+            // the list is filled before the control is shown, Update builds the code itself
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(SendCode));
         }
 
         /// <summary>

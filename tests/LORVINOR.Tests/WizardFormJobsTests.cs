@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LORVINOR.Foundation.Common;
 using LORVINOR.Foundation.Controls.Xml;
 using LORVINOR.Foundation.UI;
+using LORVINOR.Foundation.UI.Forms;
 using LORVINOR.Foundation.UI.ToolboxControls;
 using LORVINOR.Products.Wizard;
 using Xunit;
@@ -177,6 +178,46 @@ namespace LORVINOR.Tests
                 SetOnSensor(wizard, "General/0xCD0001", "55");
                 Assert.Equal(1, Answering(DialogResult.Yes, () => Field<Button>(wizard, "buttonCancel").PerformClick()));
                 Assert.Equal("44", OnSensor(wizard, "General/0xCD0001"));
+            }
+        }
+    
+        [Fact]
+        public void ControlCodeCardCarriesTheSmartRunnersSettings()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                // the card holds the settings last read from the sensor
+                SetOnSensor(wizard, "General/0xCD0001", "42");
+                Press(NextTo<WPJobSelection>(wizard), "omniButton_Click", "omniButtonGetAllData");
+                WPFurtherOptions page = NextTo<WPFurtherOptions>(wizard);
+
+                // on the card only the envelope tolerance is chosen, then the card is closed
+                string[] shown = null;
+                string card = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += delegate
+                    {
+                        FormNamingControlCode form = Application.OpenForms.OfType<FormNamingControlCode>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return;
+                        CheckedListBox parameters = Field<CheckedListBox>(Field<ControlCode>(form, "_controlCode"), "checkedListBox_Parameter");
+                        if (shown == null)
+                        {
+                            shown = parameters.Items.Cast<object>().Select(item => item.ToString()).ToArray();
+                            for (int i = 0; i < parameters.Items.Count; i++)
+                                parameters.SetItemChecked(i, parameters.Items[i].ToString().StartsWith("0xCD0001"));
+                            return;
+                        }
+                        card = Field<Label>(form, "label_Text_2").Text;
+                        Field<Button>(form, "omniButton_Schliessen").PerformClick();
+                    };
+                    timer.Start();
+                    Press(page, "omniControlCode_Click", "omniControlCode");
+                }
+                Assert.Contains("0xCD0001 = 42", shown);
+                Assert.Equal("0xCD0001=42", card);
+                wizard.Close();
             }
         }
     }

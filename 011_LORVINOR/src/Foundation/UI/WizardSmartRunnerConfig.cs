@@ -206,7 +206,7 @@ namespace LORVINOR.Foundation.UI
             // Invoke before touching controls.
             if (this.InvokeRequired) { Invoke(new EventHandler<ConfigurationEventArgs>(_smartRunnerObj_ConfigReceived), new object[] { sender, e }); return; }
 
-            if (e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.ConfigData)
+            if ((e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.ConfigData) || (e.ConfigurationDataType == ConfigurationEventArgs.ConfigType.AllData))
             {
                 try
                 {
