@@ -220,5 +220,37 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
+    
+        [Fact]
+        public void InfoPointOpensItsInformation()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcher", "VC_Matcher"))
+            {
+                WPFurtherOptions page = NextTo<WPFurtherOptions>(wizard);
+                // the page's text with an info point, and the information on it
+                string info = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LORVINOR.Foundation.Localization.Language.CurrentThreadLanguage, "WPFurtherOptionsAutotrigger.rtf");
+                Directory.CreateDirectory(Path.GetDirectoryName(info));
+                File.WriteAllText(info, @"{\rtf1\ansi Takes a frame by itself.}");
+                FormAdditionalInfo form = Field<FormAdditionalInfo>(wizard, "_infoForm");
+                try
+                {
+                    OmniRichTextBox text = Field<OmniRichTextBox>(page, "lblMain");
+                    text.Rtf = @"{\rtf1\ansi Turn the {\ul Autotrigger} off.}";
+                    System.Drawing.Point at = text.GetPositionFromCharIndex(text.Text.IndexOf("Autotrigger") + 2);
+                    typeof(OmniRichTextBox).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(text, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0) });
+
+                    Assert.True(form.Visible);
+                    Assert.Equal("WPFurtherOptionsAutotrigger", form.Text);
+                    Assert.Equal("Takes a frame by itself.", Field<OmniRichTextBox>(form, "omniRichTextBoxInfo").Text.Trim());
+                }
+                finally
+                {
+                    form.Dispose();
+                    File.Delete(info);
+                }
+                wizard.Close();
+            }
+        }
     }
 }
