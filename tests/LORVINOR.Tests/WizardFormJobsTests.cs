@@ -87,6 +87,26 @@ namespace LORVINOR.Tests
             return stored.ContainsKey(key) ? stored[key] : null;
         }
 
+        /// <summary>
+        /// chooses the profile in the list of the job-selection page, as the user does, and
+        /// types its name and information
+        /// </summary>
+        private static MultiprofileViewControl Profile(WPJobSelection page, int profile, string name, string information)
+        {
+            MultiprofileViewControl profiles = Field<MultiprofileViewControl>(page, "multiprofileViewControl1");
+            DataGridView list = Field<DataGridView>(profiles, "dataGridViewProfiles");
+            list.CurrentCell = list.Rows[profile - 1].Cells[1];
+            list.Rows[profile - 1].Cells[1].Value = name;
+            list.Rows[profile - 1].Cells[2].Value = information;
+            return profiles;
+        }
+
+        /// <summary>gives the command with the list's button (save, save into, rename, erase)</summary>
+        private static void Command(MultiprofileViewControl profiles, MultiprofileViewControl.ChangeParameters command)
+        {
+            profiles.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ElementAt((int)command).PerformClick();
+        }
+
         private static object SensorCommand(WizardSmartRunnerConfig wizard, int command)
         {
             object sensor = Sensor(wizard);
@@ -249,6 +269,46 @@ namespace LORVINOR.Tests
                     form.Dispose();
                     File.Delete(info);
                 }
+                wizard.Close();
+            }
+        }
+    
+        [Fact]
+        public void SavingIntoAChosenProfileNamesItAndKeepsTheSettings()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                SetOnSensor(wizard, "General/0xCD0001", "21");
+                Command(Profile(page, 4, "Line 4", "left part"), MultiprofileViewControl.ChangeParameters.SAVE2);
+                Assert.True(PumpUntil(() => OnSensor(wizard, "Toolbar/0xF30001") == (4 * 256 + 19).ToString()));
+                Assert.Equal("Line 4", OnSensor(wizard, "Multiprofile/0x540001"));
+                Assert.Equal("left part", OnSensor(wizard, "Multiprofile/0x560001"));
+
+                SetOnSensor(wizard, "General/0xCD0001", "33");
+                SensorCommand(wizard, 4 * 256 + 3);
+                Assert.Equal("21", OnSensor(wizard, "General/0xCD0001"));
+                wizard.Close();
+            }
+        }
+
+        [Fact]
+        public void ErasingAProfileGivesItTheDefaults()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                string initial = OnSensor(wizard, "General/0xCD0001");
+                SetOnSensor(wizard, "General/0xCD0001", "21");
+                SensorCommand(wizard, 3 * 256 + 19);
+                MultiprofileViewControl profiles = Profile(page, 3, "Line 3", "");
+                Assert.Equal(1, Answering(DialogResult.Yes, () =>
+                {
+                    Command(profiles, MultiprofileViewControl.ChangeParameters.ERASE);
+                    Assert.True(PumpUntil(() => OnSensor(wizard, "Toolbar/0xF30001") == (3 * 256 + 35).ToString()));
+                }));
+                SensorCommand(wizard, 3 * 256 + 3);
+                Assert.Equal(initial, OnSensor(wizard, "General/0xCD0001"));
                 wizard.Close();
             }
         }
