@@ -107,6 +107,59 @@ namespace LORVINOR.Tests
             profiles.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ElementAt((int)command).PerformClick();
         }
 
+        /// <summary>
+        /// Runs the action and returns the arguments of each program it starts (a child of this
+        /// process whose arguments hold the marker); each is ended at once, so none keeps running.
+        /// </summary>
+        private static System.Collections.Generic.List<string[]> Starting(string marker, Action action)
+        {
+            System.Collections.Generic.List<string[]> started = new System.Collections.Generic.List<string[]>();
+            System.Collections.Generic.HashSet<int> seen = new System.Collections.Generic.HashSet<int>();
+            int self = System.Diagnostics.Process.GetCurrentProcess().Id;
+            bool running = true;
+            System.Threading.Thread watcher = new System.Threading.Thread(() =>
+            {
+                while (System.Threading.Volatile.Read(ref running))
+                {
+                    foreach (string folder in Directory.GetDirectories("/proc"))
+                    {
+                        int pid;
+                        if (!int.TryParse(Path.GetFileName(folder), out pid) || seen.Contains(pid))
+                            continue;
+                        try
+                        {
+                            string stat = File.ReadAllText(Path.Combine(folder, "stat"));
+                            string[] arguments = File.ReadAllText(Path.Combine(folder, "cmdline")).TrimEnd('\0').Split('\0');
+                            if (stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] != self.ToString() || !arguments.Contains(marker))
+                                continue;
+                            seen.Add(pid);
+                            System.Diagnostics.Process.GetProcessById(pid).Kill();
+                            lock (started)
+                                started.Add(arguments.Skip(Array.IndexOf(arguments, marker) - 3).ToArray());
+                        }
+                        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is InvalidOperationException)
+                        {
+                            // the process ended while it was read
+                        }
+                    }
+                    System.Threading.Thread.Sleep(5);
+                }
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
+            try
+            {
+                action();
+                PumpUntil(() => { lock (started) return started.Count > 0; });
+            }
+            finally
+            {
+                System.Threading.Volatile.Write(ref running, false);
+                watcher.Join();
+            }
+            return started;
+        }
+
         private static object SensorCommand(WizardSmartRunnerConfig wizard, int command)
         {
             object sensor = Sensor(wizard);
@@ -310,6 +363,38 @@ namespace LORVINOR.Tests
                 SensorCommand(wizard, 3 * 256 + 3);
                 Assert.Equal(initial, OnSensor(wizard, "General/0xCD0001"));
                 wizard.Close();
+            }
+        }
+    
+        [Fact]
+        public void CommunicationSettingsRestartTheWizardWithTheNewConnection()
+        {
+            WizardSmartRunnerConfig wizard = null;
+            ClosingMessageBoxes(() => wizard = new WizardSmartRunnerConfig(Arguments("Ethernet")));
+            using (wizard)
+            {
+                wizard.Show();
+                WPCommunication page = NextTo<WPCommunication>(wizard);
+                ComboBox ports = Field<ComboBox>(page, "omniComboBoxComPorts");
+                Field<Button>(page, "omniButtonRefresh").PerformClick();
+                string[] names = System.IO.Ports.SerialPort.GetPortNames();
+                Assert.Equal(names, ports.Items.Cast<string>().ToArray());
+                Assert.NotEmpty(names);
+
+                // the user picks the port, the baud rate and the head address, then finishes
+                ports.SelectedItem = names[0];
+                ControlCombobox baud = Field<ControlCombobox>(page, "controlComboboxBaudRate");
+                baud.Value = "57600";
+                baud.UpdateValue();
+                ControlCombobox head = Field<ControlCombobox>(page, "controlComboboxRS485HeadAdress");
+                head.Value = "3";
+                head.UpdateValue();
+                System.Collections.Generic.List<string[]> started = Starting("SMARTRUNNER", () => Field<Button>(wizard, "buttonNext").PerformClick());
+
+                Assert.Single(started);
+                Assert.Equal(13, started[0].Length);
+                Assert.Equal(new[] { names[0], "57600", "3" }, started[0].Skip(7).Take(3).ToArray());
+                Assert.False(wizard.Visible);
             }
         }
     }
