@@ -397,5 +397,40 @@ namespace LORVINOR.Tests
                 Assert.False(wizard.Visible);
             }
         }
+    
+        /// <summary>chooses the language in the wizard's language switch, as the user does</summary>
+        private static void ChooseLanguage(WizardSmartRunnerConfig wizard, string language)
+        {
+            Control languageSwitch = Field<Control>(wizard, "languageChangeControl1");
+            Field<ComboBox>(languageSwitch, "comboBoxLanguage").SelectedItem = language;
+            languageSwitch.GetType().GetMethod("comboBoxLanguage_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(languageSwitch, new object[] { Field<ComboBox>(languageSwitch, "comboBoxLanguage"), EventArgs.Empty });
+        }
+
+        [Fact]
+        public void LanguageChangeShowsThePageInTheNewLanguage()
+        {
+            System.Globalization.CultureInfo language = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
+            {
+                WPJobSelection page = NextTo<WPJobSelection>(wizard);
+                try
+                {
+                    ChooseLanguage(wizard, "en");
+                    Assert.Equal(new[] { "SMARTRUNNER setup", "Next >", "Save profile" },
+                        new[] { Field<Label>(wizard, "labelTitle").Text, Field<Button>(wizard, "buttonNext").Text, Field<Button>(page, "omniButtonSave").Text });
+                    ChooseLanguage(wizard, "de");
+                    Assert.Equal(new[] { "SMARTRUNNER-Setup", "Weiter >", "Profil speichern" },
+                        new[] { Field<Label>(wizard, "labelTitle").Text, Field<Button>(wizard, "buttonNext").Text, Field<Button>(page, "omniButtonSave").Text });
+                    Assert.Same(page, wizard.PageChain.GetCurrentPage());
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = language;
+                    LORVINOR.Foundation.Localization.Language.changeLanguage(language.Name);
+                }
+                wizard.Close();
+            }
+        }
     }
 }
