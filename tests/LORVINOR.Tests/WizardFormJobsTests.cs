@@ -432,5 +432,18 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
+    
+        [Fact]
+        public void CancelAnsweredWithCancelKeepsTheWizardAndTheSettings()
+        {
+            using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcher", "VC_Matcher"))
+            {
+                SetOnSensor(wizard, "General/0xCD0001", "55");
+                Assert.Equal(1, Answering(DialogResult.Cancel, () => Field<Button>(wizard, "buttonCancel").PerformClick()));
+                Assert.True(wizard.Visible);
+                Assert.Equal("55", OnSensor(wizard, "General/0xCD0001"));
+                wizard.Close();
+            }
+        }
     }
 }
