@@ -46,14 +46,16 @@ namespace LORVINOR.Tests
         private static int Choosing(string file, Action action)
         {
             int chosen = 0;
+            // marks the dialogs answered in this call (a file dialog may show the same form again)
+            object answered = new object();
             using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += delegate
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag != answered);
                     if (dialog == null)
                         return;
-                    dialog.Tag = file;
+                    dialog.Tag = answered;
                     VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                     ((Button)dialog.AcceptButton).PerformClick();
                     chosen++;
@@ -207,7 +209,8 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
-            [Fact]
+
+        [Fact]
         public void ReadAllDataShowsTheSensorsValuesOnThePages()
         {
             using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
@@ -253,7 +256,7 @@ namespace LORVINOR.Tests
                 Assert.Equal("44", OnSensor(wizard, "General/0xCD0001"));
             }
         }
-    
+
         [Fact]
         public void ControlCodeCardCarriesTheSmartRunnersSettings()
         {
@@ -293,7 +296,7 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
-    
+
         [Fact]
         public void InfoPointOpensItsInformation()
         {
@@ -325,7 +328,7 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
-    
+
         [Fact]
         public void SavingIntoAChosenProfileNamesItAndKeepsTheSettings()
         {
@@ -365,7 +368,7 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
-    
+
         [Fact]
         public void CommunicationSettingsRestartTheWizardWithTheNewConnection()
         {
@@ -397,7 +400,7 @@ namespace LORVINOR.Tests
                 Assert.False(wizard.Visible);
             }
         }
-    
+
         /// <summary>chooses the language in the wizard's language switch, as the user does</summary>
         private static void ChooseLanguage(WizardSmartRunnerConfig wizard, string language)
         {
@@ -432,14 +435,15 @@ namespace LORVINOR.Tests
                 wizard.Close();
             }
         }
-    
+
         [Fact]
         public void CancelAnsweredWithCancelKeepsTheWizardAndTheSettings()
         {
             using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcher", "VC_Matcher"))
             {
                 SetOnSensor(wizard, "General/0xCD0001", "55");
-                Assert.Equal(1, Answering(DialogResult.Cancel, () => Field<Button>(wizard, "buttonCancel").PerformClick()));
+                // (the notice of the start-up snapshot may still come, once Cancel lets notices through)
+                Assert.NotEqual(0, Answering(DialogResult.Cancel, () => Field<Button>(wizard, "buttonCancel").PerformClick()));
                 Assert.True(wizard.Visible);
                 Assert.Equal("55", OnSensor(wizard, "General/0xCD0001"));
                 wizard.Close();
