@@ -58,14 +58,14 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>the value the simulated sensor keeps in its stored user settings (it takes them up, as after a restart)</summary>
-        private static string StoredOnSensor(WizardSmartRunnerConfig wizard, string key)
+        internal static string StoredOnSensor(WizardSmartRunnerConfig wizard, string key)
         {
             object sensor = Sensor(wizard);
             sensor.GetType().GetMethod("LoadStoredSettings").Invoke(sensor, null);
             return OnSensor(wizard, key);
         }
 
-        private static object Sensor(WizardSmartRunnerConfig wizard)
+        internal static object Sensor(WizardSmartRunnerConfig wizard)
         {
             object factory = Field<object>(Field<object>(wizard, "_smartRunnerObj"), "_vsxFactory");
             return typeof(PFVsxFactory).GetField("_sensor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(factory);
@@ -75,7 +75,7 @@ namespace LORVINOR.Tests
         /// Runs the action while answering each message box it opens with the answer, as the
         /// user would; returns the number of boxes answered.
         /// </summary>
-        private static int Answering(DialogResult answer, Action action)
+        internal static int Answering(DialogResult answer, Action action)
         {
             int answered = 0;
             bool running = true;
