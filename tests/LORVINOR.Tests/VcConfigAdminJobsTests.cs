@@ -33,6 +33,11 @@ namespace LORVINOR.Tests
         private const int TIMEOUT = 20000;
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "VcConfigAdminJobsTests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // the folders the jobs choose are kept in the process's settings; they are given back,
+        // as the test's folder goes
+        private readonly string _oldFilePath = VCSettings.Instance.FilePath;
+        private readonly string _oldFirmwarePath = VCSettings.Instance.FirmwarePath;
+        private readonly string _oldSensor = Environment.GetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING);
 
         public VcConfigAdminJobsTests()
         {
@@ -44,7 +49,9 @@ namespace LORVINOR.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
-            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, null);
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, _oldSensor);
+            VCSettings.Instance.FilePath = _oldFilePath;
+            VCSettings.Instance.FirmwarePath = _oldFirmwarePath;
             if (Directory.Exists(_configHome))
                 Directory.Delete(_configHome, true);
         }
