@@ -38,6 +38,12 @@ namespace LORVINOR.Tests
         private readonly string _oldFilePath = VCSettings.Instance.FilePath;
         private readonly string _oldFirmwarePath = VCSettings.Instance.FirmwarePath;
         private readonly string _oldSensor = Environment.GetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING);
+        // the control-code card of a main window that was never shown writes its empty inputs to
+        // the settings when it is finalized (ControlCodeOpx); they are given back after that
+        private readonly string _oldControlCodeText = VCSettings.Instance.ControlCodeText;
+        private readonly string _oldControlCodeIp = VCSettings.Instance.ControlCodeIp;
+        private readonly int _oldControlCodeMask = VCSettings.Instance.ControlCodeMask;
+        private readonly string _oldControlCodeFunction = VCSettings.Instance.ControlCodeFunction;
 
         public VcConfigAdminJobsTests()
         {
@@ -50,6 +56,12 @@ namespace LORVINOR.Tests
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
             Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, _oldSensor);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            VCSettings.Instance.ControlCodeText = _oldControlCodeText;
+            VCSettings.Instance.ControlCodeIp = _oldControlCodeIp;
+            VCSettings.Instance.ControlCodeMask = _oldControlCodeMask;
+            VCSettings.Instance.ControlCodeFunction = _oldControlCodeFunction;
             VCSettings.Instance.FilePath = _oldFilePath;
             VCSettings.Instance.FirmwarePath = _oldFirmwarePath;
             if (Directory.Exists(_configHome))
