@@ -240,7 +240,9 @@ namespace LORVINOR.Foundation.VsxFactory
         }
 
         /// <summary>
-        /// Ends the session: pending answers are dropped, DisconnectReceived follows.
+        /// Ends the session: pending answers are dropped. DisconnectReceived does not follow: it
+        /// tells that the sensor closed the link (see EndSession), which the program's own
+        /// disconnect is not.
         /// </summary>
         public void Disconnect()
         {
@@ -248,7 +250,7 @@ namespace LORVINOR.Foundation.VsxFactory
             {
                 return;
             }
-            EndSession();
+            EndSession(false);
         }
 
         /// <summary>
@@ -327,9 +329,10 @@ namespace LORVINOR.Foundation.VsxFactory
         private OitListener _oitListener;
 
         /// <summary>
-        /// Ends the session; DisconnectReceived follows.
+        /// Ends the session; DisconnectReceived follows when the sensor closed it.
         /// </summary>
-        internal void EndSession()
+        /// <param name="bySensor">the sensor closed the link (e.g. to reboot)</param>
+        internal void EndSession(bool bySensor = true)
         {
             _connected = false;
             _oitListener?.Stop();
@@ -338,7 +341,10 @@ namespace LORVINOR.Foundation.VsxFactory
             _answers.Add(() =>
             {
                 Transmit("<DISCONNECT/>", false);
-                DisconnectReceived?.Invoke();
+                if (bySensor)
+                {
+                    DisconnectReceived?.Invoke();
+                }
             });
         }
 
