@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -33,6 +32,17 @@ namespace LORVINOR.Tests
         private const int TIMEOUT = 20000;
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "VcConfigAdminJobsTests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // the folders the jobs choose are kept in the process's settings; they are given back,
+        // as the test's folder goes
+        private readonly string _oldFilePath = VCSettings.Instance.FilePath;
+        private readonly string _oldFirmwarePath = VCSettings.Instance.FirmwarePath;
+        private readonly string _oldSensor = Environment.GetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING);
+        // the control-code card of a main window that was never shown writes its empty inputs to
+        // the settings when it is finalized (ControlCodeOpx); they are given back after that
+        private readonly string _oldControlCodeText = VCSettings.Instance.ControlCodeText;
+        private readonly string _oldControlCodeIp = VCSettings.Instance.ControlCodeIp;
+        private readonly int _oldControlCodeMask = VCSettings.Instance.ControlCodeMask;
+        private readonly string _oldControlCodeFunction = VCSettings.Instance.ControlCodeFunction;
 
         public VcConfigAdminJobsTests()
         {
@@ -44,7 +54,15 @@ namespace LORVINOR.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
-            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, null);
+            Environment.SetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING, _oldSensor);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            VCSettings.Instance.ControlCodeText = _oldControlCodeText;
+            VCSettings.Instance.ControlCodeIp = _oldControlCodeIp;
+            VCSettings.Instance.ControlCodeMask = _oldControlCodeMask;
+            VCSettings.Instance.ControlCodeFunction = _oldControlCodeFunction;
+            VCSettings.Instance.FilePath = _oldFilePath;
+            VCSettings.Instance.FirmwarePath = _oldFirmwarePath;
             if (Directory.Exists(_configHome))
                 Directory.Delete(_configHome, true);
         }
