@@ -369,35 +369,54 @@ namespace LORVINOR.Tests
             }
         }
 
+        /// <summary>
+        /// Lets the next wizard build the description page of the set without sensor anew: the
+        /// set keeps it once per process (a wizard runs alone in its process), and it goes with
+        /// the wizard that showed it.
+        /// </summary>
+        private static void NewDisconnectedPages()
+        {
+            typeof(WPCommunication).Assembly.GetType("LORVINOR.Products.Wizard.DisconnectedWPFactory")
+                .GetField("disconnectDescriptionPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        }
+
         [Fact]
         public void CommunicationSettingsRestartTheWizardWithTheNewConnection()
         {
+            NewDisconnectedPages();
             WizardSmartRunnerConfig wizard = null;
             ClosingMessageBoxes(() => wizard = new WizardSmartRunnerConfig(Arguments("Ethernet")));
-            using (wizard)
+            try
             {
-                wizard.Show();
-                WPCommunication page = NextTo<WPCommunication>(wizard);
-                ComboBox ports = Field<ComboBox>(page, "omniComboBoxComPorts");
-                Field<Button>(page, "omniButtonRefresh").PerformClick();
-                string[] names = System.IO.Ports.SerialPort.GetPortNames();
-                Assert.Equal(names, ports.Items.Cast<string>().ToArray());
-                Assert.NotEmpty(names);
+                using (wizard)
+                {
+                    wizard.Show();
+                    WPCommunication page = NextTo<WPCommunication>(wizard);
+                    ComboBox ports = Field<ComboBox>(page, "omniComboBoxComPorts");
+                    Field<Button>(page, "omniButtonRefresh").PerformClick();
+                    string[] names = System.IO.Ports.SerialPort.GetPortNames();
+                    Assert.Equal(names, ports.Items.Cast<string>().ToArray());
+                    Assert.NotEmpty(names);
 
-                // the user picks the port, the baud rate and the head address, then finishes
-                ports.SelectedItem = names[0];
-                ControlCombobox baud = Field<ControlCombobox>(page, "controlComboboxBaudRate");
-                baud.Value = "57600";
-                baud.UpdateValue();
-                ControlCombobox head = Field<ControlCombobox>(page, "controlComboboxRS485HeadAdress");
-                head.Value = "3";
-                head.UpdateValue();
-                System.Collections.Generic.List<string[]> started = Starting("SMARTRUNNER", () => Field<Button>(wizard, "buttonNext").PerformClick());
+                    // the user picks the port, the baud rate and the head address, then finishes
+                    ports.SelectedItem = names[0];
+                    ControlCombobox baud = Field<ControlCombobox>(page, "controlComboboxBaudRate");
+                    baud.Value = "57600";
+                    baud.UpdateValue();
+                    ControlCombobox head = Field<ControlCombobox>(page, "controlComboboxRS485HeadAdress");
+                    head.Value = "3";
+                    head.UpdateValue();
+                    System.Collections.Generic.List<string[]> started = Starting("SMARTRUNNER", () => Field<Button>(wizard, "buttonNext").PerformClick());
 
-                Assert.Single(started);
-                Assert.Equal(13, started[0].Length);
-                Assert.Equal(new[] { names[0], "57600", "3" }, started[0].Skip(7).Take(3).ToArray());
-                Assert.False(wizard.Visible);
+                    Assert.Single(started);
+                    Assert.Equal(13, started[0].Length);
+                    Assert.Equal(new[] { names[0], "57600", "3" }, started[0].Skip(7).Take(3).ToArray());
+                    Assert.False(wizard.Visible);
+                }
+            }
+            finally
+            {
+                NewDisconnectedPages();
             }
         }
 
