@@ -23,12 +23,14 @@ namespace LORVINOR.Tests
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "VcConfigViewJobsTests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         // the folders the jobs remember in the settings, which outlive this test's folder
-        private readonly string _oldFilePath = VCSettings.Instance.FilePath;
-        private readonly string _oldImagePath = VCSettings.Instance.ImagePath;
+        private readonly string _oldFilePath;
+        private readonly string _oldImagePath;
 
         public VcConfigViewJobsTests()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _configHome);
+            _oldFilePath = VCSettings.Instance.FilePath;
+            _oldImagePath = VCSettings.Instance.ImagePath;
             TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.None;
             Directory.CreateDirectory(_configHome);
         }
@@ -191,7 +193,7 @@ namespace LORVINOR.Tests
                     grid.CurrentCell = grid.Rows[2].Cells[1];
                     grid.Rows[2].Cells[1].Value = "Line A";
                     grid.Rows[2].Cells[2].Value = "left part";
-                    VcConfigTests.All(View<MultiprofileViewControl>(f)).OfType<OmniButton>().Single(b => b.DefaultText == "umbenennen").PerformClick();
+                    VcConfigTests.All(View<MultiprofileViewControl>(f)).OfType<OmniButton>().Single(b => b.Text == "Rename").PerformClick();
                 },
                    f => Idle(f) && View<MultiprofileViewControl>(f).Visible),
                 Do(delegate (MainForm f)
