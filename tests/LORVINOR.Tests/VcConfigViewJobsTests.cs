@@ -33,13 +33,16 @@ namespace LORVINOR.Tests
             _oldImagePath = VCSettings.Instance.ImagePath;
             TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.None;
             Directory.CreateDirectory(_configHome);
+            // the file dialogs open in the folder the settings remember, which must exist
+            VCSettings.Instance.FilePath = _configHome;
         }
 
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
-            VCSettings.Instance.FilePath = _oldFilePath;
-            VCSettings.Instance.ImagePath = _oldImagePath;
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            VCSettings.Instance.FilePath = Directory.Exists(_oldFilePath) ? _oldFilePath : home;
+            VCSettings.Instance.ImagePath = Directory.Exists(_oldImagePath) ? _oldImagePath : home;
             if (Directory.Exists(_configHome))
                 Directory.Delete(_configHome, true);
         }
