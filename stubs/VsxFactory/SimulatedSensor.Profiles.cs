@@ -54,5 +54,20 @@ namespace LORVINOR.Foundation.VsxFactory
             }
             texts[text] = value;
         }
+
+        /// <summary>
+        /// A profile saved into keeps the current name and information; an erased one has none.
+        /// </summary>
+        private void KeepProfileTexts(int job, bool erased)
+        {
+            if (erased)
+            {
+                _profileTexts.Remove(job);
+            }
+            else if (Has(Simulation("ProfileName")))
+            {
+                _profileTexts[job] = new[] { Get(Simulation("ProfileName")), Has(Simulation("ProfileInformation")) ? Get(Simulation("ProfileInformation")) : string.Empty };
+            }
+        }
     }
 }

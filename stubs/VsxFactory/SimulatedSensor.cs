@@ -362,9 +362,11 @@ namespace LORVINOR.Foundation.VsxFactory
                         return true;
                     case 1:
                         _jobs[job] = JobValues(_values);
+                        KeepProfileTexts(job, false);
                         return false;
                     default:
                         _jobs[job] = JobValues(_defaults);
+                        KeepProfileTexts(job, true);
                         return false;
                 }
             }

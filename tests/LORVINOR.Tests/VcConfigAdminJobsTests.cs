@@ -329,6 +329,19 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
+        /// Exit: the menu item closes the window, which keeps its view settings for the next start.
+        /// </summary>
+        [Fact]
+        public void Exit_ClosesAndKeepsViewSettings()
+        {
+            string settings = Path.Combine(_configHome, "Vision Configurator", "VCSettings.xml");
+            int reached = Run(VcConfigTests.Arguments("Ethernet"),
+                Do(f => { File.Delete(settings); Menu(f, "omniToolStripMenuItem_Beenden").PerformClick(); }, null));
+            Assert.True(1 == reached, State);
+            Assert.Contains("<ImageRangeWidth>", File.ReadAllText(settings));
+        }
+
+        /// <summary>
         /// Refresh COM ports: a serial port that appears (a pty linked as /dev/ttyUSB…, as a USB
         /// adapter shows) is offered in the COM-port list after the refresh button.
         /// </summary>

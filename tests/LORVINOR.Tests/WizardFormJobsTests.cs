@@ -336,10 +336,16 @@ namespace LORVINOR.Tests
             {
                 WPJobSelection page = NextTo<WPJobSelection>(wizard);
                 SetOnSensor(wizard, "General/0xCD0001", "21");
-                Command(Profile(page, 4, "Line 4", "left part"), MultiprofileViewControl.ChangeParameters.SAVE2);
+                MultiprofileViewControl profiles = Profile(page, 4, "Line 4", "left part");
+                Command(profiles, MultiprofileViewControl.ChangeParameters.SAVE2);
                 Assert.True(PumpUntil(() => OnSensor(wizard, "Toolbar/0xF30001") == (4 * 256 + 19).ToString()));
                 Assert.Equal("Line 4", OnSensor(wizard, "Multiprofile/0x540001"));
                 Assert.Equal("left part", OnSensor(wizard, "Multiprofile/0x560001"));
+                // the list read back from the sensor names the profile
+                DataGridView list = Field<DataGridView>(profiles, "dataGridViewProfiles");
+                list.Rows[3].Cells[1].Value = string.Empty;
+                Press(page, "omniButton_Click", "omniButtonGetAllData");
+                Assert.True(PumpUntil(() => (string)list.Rows[3].Cells[1].Value == "Line 4"));
 
                 SetOnSensor(wizard, "General/0xCD0001", "33");
                 SensorCommand(wizard, 4 * 256 + 3);
