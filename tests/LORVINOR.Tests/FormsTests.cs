@@ -110,6 +110,11 @@ namespace LORVINOR.Tests
         [Fact]
         public void Naming_form_makes_enable_function_and_save_cards_for_each_index_and_a_card_decodes_to_its_command()
         {
+            // the control-code card of a window that an earlier test never showed writes its empty
+            // inputs to the settings when it is finalized; the card reads the mask from there
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            LORVINOR.Foundation.Common.VCSettings.Instance.ControlCodeMask = 24;
             for (int index = 0; index < 3; index++)
             {
                 using (FormNamingControlCode form = new FormNamingControlCode(index))
