@@ -58,8 +58,18 @@ namespace LORVINOR.Tests
         /// </summary>
         internal static int Run(string[] args, params Step[] steps)
         {
+            return RunFrom(args, f => Idle(f) && Connected(f), steps);
+        }
+
+        /// <summary>
+        /// As Run, but the steps begin once the window is ready as the condition says. A step
+        /// without result (Done null) is one that closes the main window.
+        /// </summary>
+        internal static int RunFrom(string[] args, Func<MainForm, bool> ready, params Step[] steps)
+        {
             int step = -1;
             int held = 0;
+            bool closedByStep = false;
             State = string.Empty;
             _answered.Clear();
             VcConfigTests.RunMainForm(args, delegate (MainForm form)
@@ -68,19 +78,23 @@ namespace LORVINOR.Tests
                     + (Open<FormErrorLogOutput>() != null ? "; error log: " + ErrorText() : string.Empty)
                     + "; oit: " + string.Join(",", VcConfigTests.All(form).OfType<OitResultViewControl>().Select(o => o.Controls.Find("label_StatusAusgabe", true).Single().Text + "/" + o.Controls.Find("omniButton_Stopp", true).Single().Enabled))
                     + "; last: " + string.Join("|", VcConfigTests.All(Application.OpenForms.Cast<Form>().Last()).Select(c => c.Text).Where(t => t != string.Empty).Take(6));
-                bool done = step < 0 ? Idle(form) && Connected(form) : steps[step].Done(form);
+                bool done = step < 0 ? ready(form) : steps[step].Done != null && steps[step].Done(form);
                 // the next step waits until the result held on two polls, as the windows closed
                 // for it end their modal loops in between
                 held = done ? held + 1 : 0;
                 if (held == 2 && ++step < steps.Length)
                 {
                     Step next = steps[step];
-                    form.BeginInvoke(new MethodInvoker(() => next.Act(form)));
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        next.Act(form);
+                        closedByStep = next.Done == null && form.IsDisposed;
+                    }));
                     held = 0;
                 }
                 return step >= steps.Length;
             });
-            return Math.Max(step, 0);
+            return closedByStep ? step + 1 : Math.Max(step, 0);
         }
 
         /// <summary>the step and the open windows when the last result was awaited</summary>
@@ -105,7 +119,7 @@ namespace LORVINOR.Tests
             return Application.OpenForms.Count == 1;
         }
 
-        private static bool Connected(MainForm form)
+        internal static bool Connected(MainForm form)
         {
             OmniTabControl parameters = TabControlFactory.ParameterControl;
             return Button(form, "omniButton_Verbinden").Text == "Disconnect"
@@ -225,7 +239,7 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>titles of the message boxes answered in this test</summary>
-        private static readonly List<string> _answered = new List<string>();
+        internal static readonly List<string> _answered = new List<string>();
 
         /// <summary>
         /// Answers the message box with the title, if one is open, with its button of the result,
@@ -393,15 +407,26 @@ namespace LORVINOR.Tests
 
         /// <summary>
         /// Chooses the file in the open file dialog, if one is open, as the user does (types the
-        /// name, presses the accept button); true once a file was chosen in this test step.
+        /// name, presses the accept button) once while it is shown; true once a file was chosen
+        /// in this test step.
         /// </summary>
         internal static bool Chosen(string file)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
+            // a dialog still closing after its answer would be answered again: a save dialog then
+            // asks whether to overwrite the file just written
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
             if (dialog != null)
             {
                 ComboBox name = VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 name.Text = file;
+                dialog.Tag = file;
+                EventHandler hidden = null;
+                hidden = delegate
+                {
+                    dialog.Tag = null;
+                    dialog.VisibleChanged -= hidden;
+                };
+                dialog.VisibleChanged += hidden;
                 ((Button)dialog.AcceptButton).PerformClick();
                 _answered.Add(file);
             }

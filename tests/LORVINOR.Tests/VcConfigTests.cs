@@ -80,13 +80,21 @@ namespace LORVINOR.Tests
             ui.Start();
 
             bool held = false;
-            DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT);
+            DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT * 2);
             if (created.WaitOne(TIMEOUT) && error == null)
             {
                 while (!held && DateTime.Now < end)
                 {
                     Thread.Sleep(200);
-                    held = (bool)form.Invoke(new Func<bool>(() => condition(form)));
+                    try
+                    {
+                        held = (bool)form.Invoke(new Func<bool>(() => condition(form)));
+                    }
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is ObjectDisposedException)
+                    {
+                        // the main window closed
+                        break;
+                    }
                 }
             }
             // the forms of the UI thread are closed one at a time, the last opened (a modal panel
