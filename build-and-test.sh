@@ -9,7 +9,8 @@ gcc -shared -fPIC -O2 -o stubs/User32/libuser32.so stubs/User32/user32.c -lpthre
 dotnet build LORVINOR.sln -c Debug
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-LD_PRELOAD="$PWD/stubs/PtyModemLines/libptymodemlines.so" mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
+# a run that hangs is ended after 25 minutes; Mono first prints the threads' stacks (SIGQUIT)
+LD_PRELOAD="$PWD/stubs/PtyModemLines/libptymodemlines.so" timeout -s QUIT -k 30 1500 mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('test-results.xml').getroot().find('assembly')
