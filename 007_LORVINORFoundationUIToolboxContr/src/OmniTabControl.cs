@@ -130,6 +130,8 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
             button.Tag = tag;
             button.Visible = visible;
             button.Click += new EventHandler(tabButton_Click);
+            // Mono's strip keeps the places of its buttons when one is hidden later
+            button.VisibleChanged += delegate { _tabStrip.PerformLayout(); };
             _tabButtons.Add(button);
             _tabStrip.Items.Add(button);
 
