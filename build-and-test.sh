@@ -7,6 +7,7 @@ gcc -shared -fPIC -O2 -Wl,-z,nodelete -o stubs/CodeUtil/libCodeUtil.so stubs/Cod
 gcc -shared -fPIC -o stubs/PtyModemLines/libptymodemlines.so stubs/PtyModemLines/ptymodemlines.c -ldl
 gcc -shared -fPIC -O2 -o stubs/User32/libuser32.so stubs/User32/user32.c -lpthread
 dotnet build LORVINOR.sln -c Debug
+rm -f test-results.xml
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 # a run that hangs is ended after 25 minutes; Mono first prints the threads' stacks (SIGQUIT)

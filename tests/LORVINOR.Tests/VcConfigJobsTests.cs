@@ -407,29 +407,12 @@ namespace LORVINOR.Tests
 
         /// <summary>
         /// Chooses the file in the open file dialog, if one is open, as the user does (types the
-        /// name, presses the accept button) once while it is shown; true once a file was chosen
-        /// in this test step.
+        /// name, presses the accept button); true once a file was chosen in this test step.
         /// </summary>
         internal static bool Chosen(string file)
         {
-            // a dialog still closing after its answer would be answered again: a save dialog then
-            // asks whether to overwrite the file just written
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
-            if (dialog != null)
-            {
-                ComboBox name = VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = file;
-                dialog.Tag = file;
-                EventHandler hidden = null;
-                hidden = delegate
-                {
-                    dialog.Tag = null;
-                    dialog.VisibleChanged -= hidden;
-                };
-                dialog.VisibleChanged += hidden;
-                ((Button)dialog.AcceptButton).PerformClick();
+            if (VcConfigTests.AnswerFileDialog(file))
                 _answered.Add(file);
-            }
             bool chosen = _answered.Contains(file);
             return chosen;
         }

@@ -124,6 +124,30 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
+        /// Chooses the file in the file dialog that is shown, as the user does (types the name,
+        /// presses the accept button), once while it is shown: a dialog still closing after its
+        /// answer would be answered again, and a save dialog then asks whether to overwrite the
+        /// file just written. True when a dialog was answered.
+        /// </summary>
+        internal static bool AnswerFileDialog(string file)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
+            if (dialog == null)
+                return false;
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            dialog.Tag = file;
+            EventHandler hidden = null;
+            hidden = delegate
+            {
+                dialog.Tag = null;
+                dialog.VisibleChanged -= hidden;
+            };
+            dialog.VisibleChanged += hidden;
+            ((Button)dialog.AcceptButton).PerformClick();
+            return true;
+        }
+
+        /// <summary>
         /// Posts to the thread of a control.
         /// </summary>
         private sealed class ControlContext : SynchronizationContext

@@ -46,19 +46,12 @@ namespace LORVINOR.Tests
         private static int Choosing(string file, Action action)
         {
             int chosen = 0;
-            // marks the dialogs answered in this call (a file dialog may show the same form again)
-            object answered = new object();
             using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += delegate
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag != answered);
-                    if (dialog == null)
-                        return;
-                    dialog.Tag = answered;
-                    VcConfigTests.All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                    chosen++;
+                    if (VcConfigTests.AnswerFileDialog(file))
+                        chosen++;
                 };
                 timer.Start();
                 action();
