@@ -78,8 +78,11 @@ namespace LORVINOR.Tests
         /// <summary>the value in the simulated sensor's stored user settings, left as it is</summary>
         private static string Stored(WizardSmartRunnerConfig wizard, string key)
         {
-            System.Collections.Generic.Dictionary<string, string> stored = Field<System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, string>>>(Sensor(wizard), "_sets")[0];
-            return stored.ContainsKey(key) ? stored[key] : null;
+            return (string)CallSensor(wizard, sensor =>
+            {
+                System.Collections.Generic.Dictionary<string, string> stored = Field<System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<string, string>>>(sensor, "_sets")[0];
+                return stored.ContainsKey(key) ? stored[key] : null;
+            });
         }
 
         /// <summary>
@@ -157,8 +160,7 @@ namespace LORVINOR.Tests
 
         private static object SensorCommand(WizardSmartRunnerConfig wizard, int command)
         {
-            object sensor = Sensor(wizard);
-            return sensor.GetType().GetMethod("RunCommand").Invoke(sensor, new object[] { command });
+            return CallSensor(wizard, sensor => sensor.GetType().GetMethod("RunCommand").Invoke(sensor, new object[] { command }));
         }
 
         [Fact]

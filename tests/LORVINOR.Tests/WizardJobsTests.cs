@@ -46,29 +46,34 @@ namespace LORVINOR.Tests
         /// <summary>the value the simulated sensor holds now ("configuration/parameter")</summary>
         internal static string OnSensor(WizardSmartRunnerConfig wizard, string key)
         {
-            object sensor = Sensor(wizard);
-            return (string)sensor.GetType().GetMethod("Get").Invoke(sensor, new object[] { key, "" });
+            return (string)CallSensor(wizard, sensor => sensor.GetType().GetMethod("Get").Invoke(sensor, new object[] { key, "" }));
         }
 
         /// <summary>sets a value on the simulated sensor, as a user at the sensor would</summary>
         internal static void SetOnSensor(WizardSmartRunnerConfig wizard, string key, string value)
         {
-            object sensor = Sensor(wizard);
-            sensor.GetType().GetMethod("Set").Invoke(sensor, new object[] { key, value });
+            CallSensor(wizard, sensor => sensor.GetType().GetMethod("Set").Invoke(sensor, new object[] { key, value }));
         }
 
         /// <summary>the value the simulated sensor keeps in its stored user settings (it takes them up, as after a restart)</summary>
         internal static string StoredOnSensor(WizardSmartRunnerConfig wizard, string key)
         {
-            object sensor = Sensor(wizard);
-            sensor.GetType().GetMethod("LoadStoredSettings").Invoke(sensor, null);
+            CallSensor(wizard, sensor => sensor.GetType().GetMethod("LoadStoredSettings").Invoke(sensor, null));
             return OnSensor(wizard, key);
         }
 
-        internal static object Sensor(WizardSmartRunnerConfig wizard)
+        /// <summary>
+        /// calls the simulated sensor under the factory's own lock, as PFVsxFactory does: its
+        /// answer thread works on the same sensor at the same time
+        /// </summary>
+        internal static object CallSensor(WizardSmartRunnerConfig wizard, Func<object, object> call)
         {
             object factory = Field<object>(Field<object>(wizard, "_smartRunnerObj"), "_vsxFactory");
-            return typeof(PFVsxFactory).GetField("_sensor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(factory);
+            object sensor = typeof(PFVsxFactory).GetField("_sensor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(factory);
+            lock (typeof(PFVsxFactory).GetField("_sensorLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(factory))
+            {
+                return call(sensor);
+            }
         }
 
         /// <summary>
