@@ -453,12 +453,15 @@ namespace LORVINOR.Foundation.VsxFactory
             Log("ERROR", text);
         }
 
-        /// <summary>a log line, when the log message filter lets any through</summary>
+        /// <summary>the log line types by their bit in the log message filter</summary>
+        private static readonly string[] LogTypes = { "ERROR", "WARNING", "INFO", "DEBUG" };
+
+        /// <summary>a log line, when the log message filter has the bit of its type set</summary>
         internal void Log(string type, string text)
         {
             int filter;
             lock (_sensorLock) { filter = _sensor == null ? 0 : _sensor.LogMessageValue; }
-            if (filter > 0)
+            if ((filter & (1 << Array.IndexOf(LogTypes, type))) != 0)
             {
                 XmlLogDataReceived?.Invoke("<LOG Type=\"" + type + "\">" + System.Security.SecurityElement.Escape(text) + "</LOG>");
             }

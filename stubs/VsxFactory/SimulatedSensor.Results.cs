@@ -101,6 +101,7 @@ namespace LORVINOR.Foundation.VsxFactory
             found.SetAttribute(Attributes.Id.ToString(), "ObjectFound");
             found.SetAttribute(Attributes.Type.ToString(), ParameterTypes.Signal.ToString());
             found.SetAttribute(Attributes.Name.ToString(), "Object found");
+            found.SetAttribute(Attributes.Color.ToString(), "Lime");
             found.SetAttribute(Attributes.Value.ToString(), outline.Points.Count > 0 ? "1" : "0");
             position.AppendChild(found);
             settings.AppendChild(position);
