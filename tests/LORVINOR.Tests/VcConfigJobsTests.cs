@@ -418,25 +418,40 @@ namespace LORVINOR.Tests
         }
     
         /// <summary>
-        /// Log messages: the message types chosen in the filter (information) reach the live log
-        /// in the main window; a parameter change is logged there.
+        /// Log messages: only the message types chosen in the filter reach the live log in the
+        /// main window; a parameter change (information) is logged there once information is
+        /// chosen, not while warnings alone are.
         /// </summary>
         [Fact]
         public void LogFilter_LetsChosenMessagesIntoLiveLog()
         {
+            string log = null;
             int reached = Run(As("Service"),
-                Do(f => Menu(f, "omniToolStripMenuItem_AngezeigteMeldungstypen").PerformClick(),
-                   f => Open<FormLogMessageFilter>() != null),
-                Do(delegate (MainForm f)
+                Filter("Warning"),
+                TypeJobName("Job 1", "Quiet job"),
+                Filter("Information"),
+                TypeJobName("Quiet job", "Logged job"),
+                Do(f => { }, f => (log = VcConfigTests.All(f).OfType<FormLogOutput>().Single().Controls.OfType<TextBox>().Single().Text).Contains("0x050001 = Logged job")));
+            Assert.True(5 == reached, State);
+            Assert.DoesNotContain("Quiet job", log);
+        }
+
+        /// <summary>
+        /// Opens the filter from the menu; once it is shown, ticks the message type and confirms.
+        /// </summary>
+        private static Step Filter(string type)
+        {
+            return Do(f => Menu(f, "omniToolStripMenuItem_AngezeigteMeldungstypen").PerformClick(), delegate (MainForm f)
+            {
+                Form filter = Open<FormLogMessageFilter>();
+                if (filter != null && filter.Visible && !_answered.Contains(type))
                 {
-                    Form filter = Open<FormLogMessageFilter>();
-                    VcConfigTests.All(filter).OfType<CheckBox>().Single(c => c.Text == "Information").Checked = true;
+                    _answered.Add(type);
+                    VcConfigTests.All(filter).OfType<CheckBox>().Single(c => c.Text == type).Checked = true;
                     ((Button)filter.AcceptButton).PerformClick();
-                },
-                   f => Idle(f)),
-                TypeJobName("Job 1", "Logged job"),
-                Do(f => { }, f => VcConfigTests.All(f).OfType<FormLogOutput>().Single().Controls.OfType<TextBox>().Single().Text.Contains("0x050001 = Logged job")));
-            Assert.True(4 == reached, State);
+                }
+                return _answered.Contains(type) && Idle(f);
+            });
         }
 
         /// <summary>

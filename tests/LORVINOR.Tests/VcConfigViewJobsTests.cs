@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LORVINOR.Foundation.Common;
 using LORVINOR.Foundation.Controls.Xml;
+using LORVINOR.Foundation.Protocol.Xml;
 using LORVINOR.Foundation.UI.ToolboxControls;
 using LORVINOR.Products.VcConfig;
 using LORVINOR.Types;
@@ -89,6 +90,35 @@ namespace LORVINOR.Tests
                 },
                    f => Idle(f) && ResultView(f).ImageFrameCounter == frame + 1 && ResultView(f).ShapeFrameCounter == frame + 1 && ResultView(f).ImageControl.ShowShapes));
             Assert.True(2 == reached, State);
+        }
+
+        /// <summary>
+        /// Position view: the "object found" lamp is lit in the colour the sensor gives it while
+        /// an object is found, and dark after a measurement that finds none.
+        /// </summary>
+        [Fact]
+        public void PositionView_ObjectFoundLampFollowsObject()
+        {
+            int reached = Run(
+                Do(f => Labelled(f, "Measure").PerformClick(),
+                   f => Idle(f) && Lamp(f) != null && Lamp(f).On && Lamp(f).Color.ToArgb() != System.Drawing.Color.Black.ToArgb()),
+                Do(delegate (MainForm f)
+                {
+                    // a contrast threshold above every edge leaves no object
+                    IElement contrast = TabControlFactory.SettingsElement.ConfigurationList.SelectMany(c => c.ElementList).First(e => e.Id == "0x9F0001");
+                    contrast.ValueString = "255";
+                    contrast.sendValue();
+                }, f => Idle(f)),
+                Do(f => Labelled(f, "Measure").PerformClick(),
+                   f => Open<LORVINOR.Foundation.UI.Forms.FormDistanceInsert>() != null),
+                Do(f => Open<LORVINOR.Foundation.UI.Forms.FormDistanceInsert>().Close(),
+                   f => Idle(f) && !Lamp(f).On));
+            Assert.True(4 == reached, State);
+        }
+
+        private static LedBulb Lamp(MainForm f)
+        {
+            return VcConfigTests.All(View<PositionViewControl>(f).PositionPanel).OfType<LedBulb>().FirstOrDefault();
         }
 
         /// <summary>
