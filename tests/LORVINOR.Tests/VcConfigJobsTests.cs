@@ -473,15 +473,26 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
-        /// Generate control code: the parameters are read again and the control-code window opens.
+        /// Generate control code: the parameters are read again and the control-code window opens;
+        /// its card saved as an image is a PNG of the default printer's page less 40 each way.
         /// </summary>
         [Fact]
-        public void ControlCode_OpensWithSensorParameters()
+        public void ControlCode_OpensAndSavesCardAsImage()
         {
+            string file = Path.Combine(_configHome, "card.png");
+            string folder = VCSettings.Instance.FilePath;
+            Directory.CreateDirectory(_configHome);
             int reached = Run(
                 Do(f => Menu(f, "omniToolStripMenuItem_SteuercodeErzeugen").PerformClick(),
-                   f => Open<FormNamingControlCode>() != null && Open<FormNamingControlCode>().Visible));
-            Assert.True(1 == reached, State);
+                   f => Open<FormNamingControlCode>() != null && Open<FormNamingControlCode>().Visible),
+                Do(f => ((Button)Open<FormNamingControlCode>().Controls.Find("omniButton_Speichern", true).Single()).PerformClick(),
+                   f => Chosen(file) && File.Exists(file)));
+            // the window remembers the folder of the image, which this test deletes
+            VCSettings.Instance.FilePath = folder;
+            Assert.True(2 == reached, State);
+            System.Drawing.Printing.PaperSize paper = new System.Drawing.Printing.PrintDocument().DefaultPageSettings.PaperSize;
+            using (System.Drawing.Bitmap card = new System.Drawing.Bitmap(file))
+                Assert.Equal(new System.Drawing.Size(paper.Width - 40, paper.Height - 40), card.Size);
         }
     
         /// <summary>
