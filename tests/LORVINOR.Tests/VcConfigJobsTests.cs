@@ -418,25 +418,40 @@ namespace LORVINOR.Tests
         }
     
         /// <summary>
-        /// Log messages: the message types chosen in the filter (information) reach the live log
-        /// in the main window; a parameter change is logged there.
+        /// Log messages: only the message types chosen in the filter reach the live log in the
+        /// main window; a parameter change (information) is logged there once information is
+        /// chosen, not while warnings alone are.
         /// </summary>
         [Fact]
         public void LogFilter_LetsChosenMessagesIntoLiveLog()
         {
+            string log = null;
             int reached = Run(As("Service"),
-                Do(f => Menu(f, "omniToolStripMenuItem_AngezeigteMeldungstypen").PerformClick(),
-                   f => Open<FormLogMessageFilter>() != null),
-                Do(delegate (MainForm f)
+                Filter("Warning"),
+                TypeJobName("Job 1", "Quiet job"),
+                Filter("Information"),
+                TypeJobName("Quiet job", "Logged job"),
+                Do(f => { }, f => (log = VcConfigTests.All(f).OfType<FormLogOutput>().Single().Controls.OfType<TextBox>().Single().Text).Contains("0x050001 = Logged job")));
+            Assert.True(5 == reached, State);
+            Assert.DoesNotContain("Quiet job", log);
+        }
+
+        /// <summary>
+        /// Opens the filter from the menu; once it is shown, ticks the message type and confirms.
+        /// </summary>
+        private static Step Filter(string type)
+        {
+            return Do(f => Menu(f, "omniToolStripMenuItem_AngezeigteMeldungstypen").PerformClick(), delegate (MainForm f)
+            {
+                Form filter = Open<FormLogMessageFilter>();
+                if (filter != null && filter.Visible && !_answered.Contains(type))
                 {
-                    Form filter = Open<FormLogMessageFilter>();
-                    VcConfigTests.All(filter).OfType<CheckBox>().Single(c => c.Text == "Information").Checked = true;
+                    _answered.Add(type);
+                    VcConfigTests.All(filter).OfType<CheckBox>().Single(c => c.Text == type).Checked = true;
                     ((Button)filter.AcceptButton).PerformClick();
-                },
-                   f => Idle(f)),
-                TypeJobName("Job 1", "Logged job"),
-                Do(f => { }, f => VcConfigTests.All(f).OfType<FormLogOutput>().Single().Controls.OfType<TextBox>().Single().Text.Contains("0x050001 = Logged job")));
-            Assert.True(4 == reached, State);
+                }
+                return _answered.Contains(type) && Idle(f);
+            });
         }
 
         /// <summary>
@@ -458,15 +473,26 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
-        /// Generate control code: the parameters are read again and the control-code window opens.
+        /// Generate control code: the parameters are read again and the control-code window opens;
+        /// its card saved as an image is a PNG of the default printer's page less 40 each way.
         /// </summary>
         [Fact]
-        public void ControlCode_OpensWithSensorParameters()
+        public void ControlCode_OpensAndSavesCardAsImage()
         {
+            string file = Path.Combine(_configHome, "card.png");
+            string folder = VCSettings.Instance.FilePath;
+            Directory.CreateDirectory(_configHome);
             int reached = Run(
                 Do(f => Menu(f, "omniToolStripMenuItem_SteuercodeErzeugen").PerformClick(),
-                   f => Open<FormNamingControlCode>() != null && Open<FormNamingControlCode>().Visible));
-            Assert.True(1 == reached, State);
+                   f => Open<FormNamingControlCode>() != null && Open<FormNamingControlCode>().Visible),
+                Do(f => ((Button)Open<FormNamingControlCode>().Controls.Find("omniButton_Speichern", true).Single()).PerformClick(),
+                   f => Chosen(file) && File.Exists(file)));
+            // the window remembers the folder of the image, which this test deletes
+            VCSettings.Instance.FilePath = folder;
+            Assert.True(2 == reached, State);
+            System.Drawing.Printing.PaperSize paper = new System.Drawing.Printing.PrintDocument().DefaultPageSettings.PaperSize;
+            using (System.Drawing.Bitmap card = new System.Drawing.Bitmap(file))
+                Assert.Equal(new System.Drawing.Size(paper.Width - 40, paper.Height - 40), card.Size);
         }
     
         /// <summary>
