@@ -93,7 +93,7 @@ namespace LORVINOR.Foundation.UI
             omniGroupBox1.Dock = DockStyle.Fill;
             omniGroupBox1.BackColor = System.Drawing.Color.White;
             omniGroupBox1.Controls.Add(controlGetLines);
-            omniGroupBox1.DefaultText = "Linienbild";
+            omniGroupBox1.DefaultText = "linienbild";
             omniGroupBox1.Margin = new Padding(3, 4, 3, 4);
             omniGroupBox1.Name = "omniGroupBox1";
             omniGroupBox1.TabIndex = 3;
