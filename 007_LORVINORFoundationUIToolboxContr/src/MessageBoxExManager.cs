@@ -135,6 +135,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 _message.AutoSize = true;
                 _message.MaximumSize = new Size(500, 0);
                 _message.Margin = new Padding(10, 8, 3, 10);
+                _message.LinkArea = new LinkArea(0, 0);
                 _message.LinkClicked += new LinkLabelLinkClickedEventHandler(message_LinkClicked);
                 AddText(text);
                 layout.Controls.Add(_message, 1, 0);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
@@ -96,6 +97,29 @@ namespace LORVINOR.Tests
             finally
             {
                 listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void Message_box_links_only_the_parts_added_as_links()
+        {
+            IDictionary boxes = (IDictionary)typeof(MessageBoxExManager).GetField("_messageBoxes", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            MessageBoxExManager.CreateMessageBox("plain", "Settings saved.", string.Empty, MessageBoxExButtons.OK, MessageBoxExIcon.Information);
+            MessageBoxExManager.CreateMessageBox("linked", "Stored in ", string.Empty, MessageBoxExButtons.OK, MessageBoxExIcon.Warning);
+            MessageBoxExManager.AddLink("linked", "vsx.log", "/tmp/vsx.log");
+            MessageBoxExManager.AddText("linked", ".");
+            using (Form plain = (Form)boxes["plain"])
+            using (Form linked = (Form)boxes["linked"])
+            {
+                boxes.Remove("plain");
+                boxes.Remove("linked");
+                Assert.Equal(0, ((LinkLabel)Field(plain, "_message")).Links.Count);
+                LinkLabel message = (LinkLabel)Field(linked, "_message");
+                Assert.Equal("Stored in vsx.log.", message.Text);
+                Assert.Equal(1, message.Links.Count);
+                Assert.Equal(10, message.Links[0].Start);
+                Assert.Equal(7, message.Links[0].Length);
+                Assert.Equal("/tmp/vsx.log", message.Links[0].LinkData);
             }
         }
     }
