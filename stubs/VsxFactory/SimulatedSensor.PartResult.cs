@@ -13,12 +13,12 @@ namespace LORVINOR.Foundation.VsxFactory
         /// Whether the measured part is good: an object is seen, and each limit the sensor has
         /// (SIMULATION attributes naming its parameter) holds: MinObjectSize, the least width (mm)
         /// of the seen object; MinQuality, the least QualityGood (%); MaxXPosition and
-        /// MaxZPosition, the largest |XPosition| and |ZPosition| (0.1 mm).
+        /// MaxZPosition, the largest |XPosition| and |ZPosition| (in their unit).
         /// </summary>
         /// <param name="onObject">the valid points on the object</param>
         /// <param name="quality">QualityGood (%)</param>
-        /// <param name="xPosition">XPosition (0.1 mm)</param>
-        /// <param name="zPosition">ZPosition (0.1 mm)</param>
+        /// <param name="xPosition">XPosition (in its unit)</param>
+        /// <param name="zPosition">ZPosition (in its unit)</param>
         private bool IsGood(List<Coordinate> onObject, double quality, double xPosition, double zPosition)
         {
             if (onObject.Count == 0)

@@ -79,8 +79,8 @@ namespace LORVINOR.Foundation.VsxFactory
             XmlElement settings = document.CreateElement(Elements.SETTINGS.ToString());
             XmlElement position = ResultConfiguration(document, "Position", "Measurement/Position");
             double x = Number(measurementConfiguration + "/XPosition", 0);
-            // within 5 mm (X is in 0.1 mm) of the middle the lane is below the sensor
-            double tolerance = 50;
+            // within 5 mm of the middle the lane is below the sensor
+            double tolerance = InUnitOf(measurementConfiguration + "/XPosition", 5);
             string side = outline.Points.Count == 0 ? "NONE" : x < -tolerance ? "LEFT" : x > tolerance ? "RIGHT" : "DOWN";
             XmlElement lane = document.CreateElement(Elements.PARAMETER.ToString());
             lane.SetAttribute(Attributes.Id.ToString(), "Lane");

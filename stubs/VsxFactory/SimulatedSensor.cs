@@ -819,7 +819,7 @@ namespace LORVINOR.Foundation.VsxFactory
 
         /// <summary>
         /// Measures the last frame's line profile: QualityGood the percentage of valid points,
-        /// XPosition the mean X and ZPosition the greatest Z (0.1 mm) of the valid points on the
+        /// XPosition the mean X and ZPosition the greatest Z (in their unit) of the valid points on the
         /// object, Counter the frame count, Result the judgement of the part (see IsGood); the values go into the Measurement parameters the
         /// sensor has. Returns the object's outline in world coordinates (empty when no point of
         /// the object is valid).
@@ -832,10 +832,11 @@ namespace LORVINOR.Foundation.VsxFactory
             double xPosition = onObject.Count > 0 ? onObject.Average(p => p.WorldCoordinate.X) : 0;
             double zPosition = onObject.Count > 0 ? onObject.Max(p => p.WorldCoordinate.Z) : 0;
             SetResult(measurementConfiguration + "/QualityGood", Math.Round(quality));
-            SetResult(measurementConfiguration + "/XPosition", Math.Round(xPosition * 10));
-            SetResult(measurementConfiguration + "/ZPosition", Math.Round(zPosition * 10));
+            double x = InUnitOf(measurementConfiguration + "/XPosition", xPosition), z = InUnitOf(measurementConfiguration + "/ZPosition", zPosition);
+            SetResult(measurementConfiguration + "/XPosition", x);
+            SetResult(measurementConfiguration + "/ZPosition", z);
             SetResult(measurementConfiguration + "/Counter", FrameCounter);
-            SetResult(measurementConfiguration + "/Result", IsGood(onObject, Math.Round(quality), Math.Round(xPosition * 10), Math.Round(zPosition * 10)) ? 1 : 0);
+            SetResult(measurementConfiguration + "/Result", IsGood(onObject, Math.Round(quality), x, z) ? 1 : 0);
             if (onObject.Count == 0)
             {
                 AddError("measure error: no object in frame " + FrameCounter);
@@ -850,6 +851,12 @@ namespace LORVINOR.Foundation.VsxFactory
                 outline.Points.Add(new Point3D(right, 0, 0));
             }
             return outline;
+        }
+
+        /// <summary>a length in mm in the unit the parameter's description gives (mm, or "0.1 mm"), rounded</summary>
+        private double InUnitOf(string key, double mm)
+        {
+            return Math.Round(Has(key) && _elements[key].GetAttribute(Attributes.Unit.ToString()) == "0.1 mm" ? mm * 10 : mm);
         }
 
         private void SetResult(string key, double value)

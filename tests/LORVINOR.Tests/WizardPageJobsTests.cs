@@ -185,7 +185,9 @@ namespace LORVINOR.Tests
                 // exposure 20: only the object's 48 of 160 points are seen, quality 30 %
                 triggerAt("20");
                 string x = Math.Abs(int.Parse(OnSensor(wizard, "Measurement/XPosition"))).ToString();
-                Assert.True(PumpUntil(() => OnSensor(wizard, "General/MinQGoodG") == "30" && OnSensor(wizard, "General/AbsMaxXPos") == x && OnSensor(wizard, "General/AbsMaxZPos") == "200"));
+                Assert.True(PumpUntil(() => OnSensor(wizard, "General/MinQGoodG") == "30" && OnSensor(wizard, "General/AbsMaxXPos") == x && OnSensor(wizard, "General/AbsMaxZPos") == "20"));
+                LORVINOR.Products.Wizard.Template.OmniRulerControl rulerZ = Field<LORVINOR.Products.Wizard.Template.OmniRulerControl>(page, "omniRulerZ");
+                Assert.True(rulerZ.Value > 0 && rulerZ.Value <= rulerZ.Max, "the part's height lies on the ruler");
 
                 // after a reset the least quality is that of the next part only
                 Field<Button>(page, "omniButtonResetAll").PerformClick();
