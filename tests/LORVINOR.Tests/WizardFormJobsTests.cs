@@ -175,6 +175,8 @@ namespace LORVINOR.Tests
                 SetOnSensor(wizard, "General/0xCD0001", "33");
                 Assert.Equal(1, Choosing(file, () => Click(page, "omniButtonLoad")));
                 Assert.True(PumpUntil(() => OnSensor(wizard, "General/0xCD0001") == "21"), "the loaded job restores the value");
+                ControlSpinboxWizard tolerance = Field<ControlSpinboxWizard>(Chain(wizard).OfType<WPEnvelopedConfig>().Single(), "controlToleranceObject");
+                Assert.True(PumpUntil(() => tolerance.Value == 21), "the envelope page shows the loaded value");
                 Assert.Equal("0", OnSensor(wizard, "General/0x510001"));
                 wizard.Close();
             }
@@ -255,10 +257,9 @@ namespace LORVINOR.Tests
         {
             using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcherPlus", "VC_MatcherPlus"))
             {
-                // the card holds the settings last read from the sensor
-                SetOnSensor(wizard, "General/0xCD0001", "42");
-                Press(NextTo<WPJobSelection>(wizard), "omniButton_Click", "omniButtonGetAllData");
+                // the card holds the sensor's current settings, also those set since the start
                 WPFurtherOptions page = NextTo<WPFurtherOptions>(wizard);
+                SetOnSensor(wizard, "General/0xCD0001", "42");
 
                 // on the card only the envelope tolerance is chosen, then the card is closed
                 string[] shown = null;

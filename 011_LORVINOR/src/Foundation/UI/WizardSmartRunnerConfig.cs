@@ -467,9 +467,10 @@ namespace LORVINOR.Foundation.UI
                 switch (openFileDialog_Checks.FilterIndex)
                 {
                     case (int)SaveLoadFlags.Single:
-                        // Parameters are always applied from the file, but the load status is only
-                        // shown when a sensor is connected.
+                        // Parameters are always applied from the file, then read back for the pages,
+                        // but the load status is only shown when a sensor is connected.
                         _smartRunnerObj.SetAllParameters(_checkFilename);
+                        _smartRunnerObj.GetAllDataFromSensor();
                         if (_smartRunnerObj.Connected)
                             _statusBarMng.showStatusBar(StatusDataType.LoadJobOnSensor);
                         break;
@@ -488,6 +489,9 @@ namespace LORVINOR.Foundation.UI
             switch (e.ClickedButton.Name)
             {
                 case "omniControlCode":
+                    // The sensor's current settings arrive while the card is shown and replace
+                    // those read before.
+                    _smartRunnerObj.GetConfigDataFromSensor();
                     _controlCodeForm.ShowDialog(this);
                     break;
                 case "omniButtonInitSmartRunner":
