@@ -112,15 +112,15 @@ namespace LORVINOR.Products.Wizard
 
             _vsxFactory = new PFVsxFactoryVC();
             _sensorName = args[3];
+            _comPort = args[7];
+            _headAdress = args[9];
             // The RS485 plugin settings are set only when args[4] names the RS485 connection type;
-            // otherwise comPort and headaddress stay null.
+            // otherwise the link's values are only offered on the communication page.
             if (args[4] == TheSensor.ConnectionType.Rs485.ToString())
             {
                 //Just to be sure - set type here.
                 TheSensor.Instance.CurrentConnectionType = TheSensor.ConnectionType.Rs485;
 
-                _comPort = args[7];
-                _headAdress = args[9];
                 _vsxFactory.SetRs485PluginSettings(_sensorName, _comPort, _baudrate, _headAdress);
             }
 

@@ -39,8 +39,8 @@ namespace LORVINOR.Products.Wizard
 
         /// <summary>
         /// Creates the settings node of the wizard configuration with the link's values: baud rate
-        /// (0x230001) and head address (0x200001) as lists that hold the given value, and the COM
-        /// port (comPort) as text.
+        /// (0x230001) and head address (0x200001) as lists that hold the given value, the bus
+        /// termination (0x250001, off) and the COM port (comPort) as text.
         /// </summary>
         /// <param name="headAdress">RS485 head address</param>
         /// <param name="baudrate">baud rate</param>
@@ -61,6 +61,7 @@ namespace LORVINOR.Products.Wizard
             settings.AppendChild(config);
             config.AppendChild(createList(doc, "0x230001", "Baudrate", baudrate, new List<string>(BAUDRATES)));
             config.AppendChild(createList(doc, "0x200001", "RS485 Adresse", headAdress, heads));
+            config.AppendChild(createList(doc, "0x250001", "Bus termination", "0", new List<string> { "0", "1" }));
             config.AppendChild(createParameter(doc, "comPort", "Textbox", "COM Port", comPort));
             return settings;
         }

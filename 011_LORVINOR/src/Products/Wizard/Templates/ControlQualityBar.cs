@@ -17,5 +17,14 @@ namespace LORVINOR.Products.Wizard.Templates
             : base(new ElementBar())
         {
         }
+
+        /// <summary>
+        /// The control's name, not shown: the label beside the bar on the page names it.
+        /// </summary>
+        public override string Name
+        {
+            get { return ((System.Windows.Forms.Control)this).Name; }
+            set { ((System.Windows.Forms.Control)this).Name = value; }
+        }
     }
 }
