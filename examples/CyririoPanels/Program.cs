@@ -34,6 +34,7 @@ namespace LORVINOR.Examples
             if (!Connection.Connected)
             {
                 Console.Error.WriteLine("cannot open " + args[0]);
+                Connection.Disconnect();
                 return 1;
             }
 
