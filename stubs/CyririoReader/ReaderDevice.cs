@@ -8,6 +8,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace LORVINOR.Stubs.CyririoReader
@@ -263,7 +264,9 @@ namespace LORVINOR.Stubs.CyririoReader
                     break;
 
                 case ',':
-                    SendTyped('d', string.Join("\t", _parameters.Select(p => "(" + p.Key + ")" + p.Value)));
+                    // TAB separates the entries, so control characters and '%' in a value (a TAB
+                    // in a suffix) go as "%xx", as the read result panel shows and reads them.
+                    SendTyped('d', string.Join("\t", _parameters.Select(p => "(" + p.Key + ")" + Regex.Replace(p.Value, @"[\p{Cc}%]", m => string.Format("%{0:x2}", (int)m.Value[0])))));
                     break;
 
                 case 'L':

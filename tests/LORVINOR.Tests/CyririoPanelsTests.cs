@@ -215,16 +215,19 @@ namespace LORVINOR.Tests
         }
 
         [Fact]
-        public void PrefixAndSuffixSetOnReadResultPanel_ReachReader()
+        public void PrefixAndSuffixSetOnReadResultPanel_ReachReaderAndAreShownAfterRestart()
         {
             OhvLeseergebnis panel = Host(new OhvLeseergebnis());
 
             Find<TextBox>(panel, "textBox_Praefix").Text = "ID:";
-            Find<TextBox>(panel, "textBox_Suffix").Text = "END%0d";
+            Find<TextBox>(panel, "textBox_Suffix").Text = "END%0d%09";
 
-            string[] dump = ReadParameters();
-            Assert.Contains("(prefix)ID:", dump);
-            Assert.Contains("(suffix)END\r", dump);
+            // as the host after a restart: the parameters read again, a new panel shows them
+            ReadParameters();
+            panel = Host(new OhvLeseergebnis());
+            Assert.Equal("ID:", Find<TextBox>(panel, "textBox_Praefix").Text);
+            Assert.Equal("END%0d%09", Find<TextBox>(panel, "textBox_Suffix").Text);
+            Assert.Contains("(suffix)END%0d%09", ReadParameters());
         }
 
         [Fact]
