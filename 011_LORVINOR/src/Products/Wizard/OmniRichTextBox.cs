@@ -36,6 +36,16 @@ namespace LORVINOR.Products.Wizard
         }
 
         /// <summary>
+        /// Loads the file again once the control is made: Mono puts the control's font on the
+        /// whole text when it makes the handle, which drops the underlines of the info points.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            FilePath = _filePath;
+        }
+
+        /// <summary>
         /// Raises InfoPointClicked when the click hit an underlined word.
         /// </summary>
         protected override void OnMouseClick(MouseEventArgs e)
