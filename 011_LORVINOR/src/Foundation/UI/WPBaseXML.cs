@@ -24,6 +24,7 @@ namespace LORVINOR.Foundation.UI
         private Hashtable _omniControlList;
         private List<DiagramViewControl> _diagramms;
         private List<PictureResultViewControl> _pictures;
+        private List<OmniRichTextBox> _texts = new List<OmniRichTextBox>();
         protected bool _isWin7;
 
         #region Constructors and Destructors
@@ -72,6 +73,12 @@ namespace LORVINOR.Foundation.UI
         {
             Title = Language.getTranslation("smartrunner_setup");
             Subtitle = DeviceName;
+            // The texts are read again from the folder of the new language.
+            foreach (OmniRichTextBox text in _texts)
+            {
+                text.Clear();
+                text.FilePath = Language.CurrentThreadLanguage + @"\" + GetType().Name + text.Name + ".rtf";
+            }
         }
 
         /// <summary>
@@ -104,6 +111,7 @@ namespace LORVINOR.Foundation.UI
                 {
                     var txtlbl = control as OmniRichTextBox;
                     txtlbl.InfoPointClicked += txtlbl_InfoPointClicked;
+                    _texts.Add(txtlbl);
                     // The file path is built as language folder, then page type name and control
                     // name, then ".rtf". For example, "en\WPFooinfoText.rtf".
                     txtlbl.FilePath = Language.CurrentThreadLanguage + @"\" + GetType().Name + txtlbl.Name + ".rtf";
