@@ -296,27 +296,26 @@ namespace LORVINOR.Tests
             using (WizardSmartRunnerConfig wizard = _jobs.Start("SmartRunnerMatcher", "VC_Matcher"))
             {
                 WPFurtherOptions page = NextTo<WPFurtherOptions>(wizard);
-                // the page's text with an info point, and the information on it
-                string info = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LORVINOR.Foundation.Localization.Language.CurrentThreadLanguage, "WPFurtherOptionsAutotrigger.rtf");
-                Directory.CreateDirectory(Path.GetDirectoryName(info));
-                File.WriteAllText(info, @"{\rtf1\ansi Takes a frame by itself.}");
                 FormAdditionalInfo form = Field<FormAdditionalInfo>(wizard, "_infoForm");
                 try
                 {
+                    // the page's own text (its file), with its info point on "Autotrigger"
                     OmniRichTextBox text = Field<OmniRichTextBox>(page, "lblMain");
-                    text.Rtf = @"{\rtf1\ansi Turn the {\ul Autotrigger} off.}";
                     System.Drawing.Point at = text.GetPositionFromCharIndex(text.Text.IndexOf("Autotrigger") + 2);
                     typeof(OmniRichTextBox).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(text, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0) });
 
                     Assert.True(form.Visible);
                     Assert.Equal("WPFurtherOptionsAutotrigger", form.Text);
-                    Assert.Equal("Takes a frame by itself.", Field<OmniRichTextBox>(form, "omniRichTextBoxInfo").Text.Trim());
+                    RichTextBox info = new RichTextBox();
+                    info.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LORVINOR.Foundation.Localization.Language.CurrentThreadLanguage, "WPFurtherOptionsAutotrigger.rtf"));
+                    // the text of its file
+                    Assert.Contains("Autotrigger", info.Text);
+                    Assert.Equal(info.Text, Field<OmniRichTextBox>(form, "omniRichTextBoxInfo").Text);
                 }
                 finally
                 {
                     form.Dispose();
-                    File.Delete(info);
                 }
                 wizard.Close();
             }
@@ -440,9 +439,11 @@ namespace LORVINOR.Tests
                     ChooseLanguage(wizard, "en");
                     Assert.Equal(new[] { "SMARTRUNNER setup", "Next >", "Save profile" },
                         new[] { Field<Label>(wizard, "labelTitle").Text, Field<Button>(wizard, "buttonNext").Text, Field<Button>(page, "omniButtonSave").Text });
+                    Assert.StartsWith("Choose the profile", Field<OmniRichTextBox>(page, "lblMain").Text);
                     ChooseLanguage(wizard, "de");
                     Assert.Equal(new[] { "SMARTRUNNER-Setup", "Weiter >", "Profil speichern" },
                         new[] { Field<Label>(wizard, "labelTitle").Text, Field<Button>(wizard, "buttonNext").Text, Field<Button>(page, "omniButtonSave").Text });
+                    Assert.StartsWith("Wählen Sie das Profil", Field<OmniRichTextBox>(page, "lblMain").Text);
                     Assert.Same(page, wizard.PageChain.GetCurrentPage());
                 }
                 finally
