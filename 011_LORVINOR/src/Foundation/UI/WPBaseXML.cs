@@ -77,8 +77,18 @@ namespace LORVINOR.Foundation.UI
             foreach (OmniRichTextBox text in _texts)
             {
                 text.Clear();
-                text.FilePath = Language.CurrentThreadLanguage + @"\" + GetType().Name + text.Name + ".rtf";
+                loadText(text);
             }
+        }
+
+        /// <summary>
+        /// Loads the page's text of the current language into the box.
+        /// </summary>
+        private void loadText(OmniRichTextBox txtlbl)
+        {
+            // The file path is built as language folder, then page type name and control
+            // name, then ".rtf". For example, "en\WPFooinfoText.rtf".
+            txtlbl.FilePath = Language.CurrentThreadLanguage + @"\" + GetType().Name + txtlbl.Name + ".rtf";
         }
 
         /// <summary>
@@ -112,9 +122,7 @@ namespace LORVINOR.Foundation.UI
                     var txtlbl = control as OmniRichTextBox;
                     txtlbl.InfoPointClicked += txtlbl_InfoPointClicked;
                     _texts.Add(txtlbl);
-                    // The file path is built as language folder, then page type name and control
-                    // name, then ".rtf". For example, "en\WPFooinfoText.rtf".
-                    txtlbl.FilePath = Language.CurrentThreadLanguage + @"\" + GetType().Name + txtlbl.Name + ".rtf";
+                    loadText(txtlbl);
                 }
             }
         }
