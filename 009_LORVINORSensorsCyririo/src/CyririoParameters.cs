@@ -104,10 +104,14 @@ namespace LORVINOR.Sensors.Cyririo
         /// <summary>
         /// Übernimmt die Antwort des Lesers auf ',' in Instance: jeder Eintrag "(schlüssel)wert"
         /// setzt seinen Parameter, was die Antwort nicht nennt, steht auf der Werkseinstellung.
+        /// Ein vorangestelltes "mahdata" (so reicht OhvJavascript die Antwort nach dem Neustart
+        /// weiter) gehört nicht zum ersten Eintrag.
         /// </summary>
         public static void setData(string data)
         {
             CyririoParameters p = new CyririoParameters();
+            if (data != null && data.StartsWith("mahdata"))
+                data = data.Substring("mahdata".Length);
             foreach (string entry in (data ?? string.Empty).Split('\t'))
             {
                 int close = entry.IndexOf(')');

@@ -215,6 +215,20 @@ namespace LORVINOR.Tests
         }
 
         [Fact]
+        public void RestartOnDecodeRulesPanel_ReadsEveryParameterOfTheAnswerBack()
+        {
+            // the lower key function, whose entry comes first in the reader's answer
+            Assert.True(Connection.SendCommandDataBlocking('P', "(39)#2"));
+            Assert.Equal(0, CyririoParameters.Instance.untereTaste.Value);
+            OhvJavascript panel = Host(new OhvJavascript());
+
+            AnswerDialogs(() => Click(Find<Control>(panel, "omniButton_SensorNeuStarten")));
+
+            Assert.Contains(_messages, m => m.Contains(Language.getTranslation("sensorneustart_abgeschlossen")));
+            Assert.Equal(2, CyririoParameters.Instance.untereTaste.Value);
+        }
+
+        [Fact]
         public void PrefixAndSuffixSetOnReadResultPanel_ReachReaderAndAreShownAfterRestart()
         {
             OhvLeseergebnis panel = Host(new OhvLeseergebnis());
