@@ -11,7 +11,8 @@ rm -f test-results.xml
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 # a run that hangs is ended after 25 minutes; Mono first prints the threads' stacks (SIGQUIT)
-LD_PRELOAD="$PWD/stubs/PtyModemLines/libptymodemlines.so" timeout -s QUIT -k 30 1500 mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
+# a native crash ends the run at once with its stack (no gdb: Mono would fork while glibc holds its heap lock)
+MONO_DEBUG=no-gdb-backtrace LD_PRELOAD="$PWD/stubs/PtyModemLines/libptymodemlines.so" timeout -s QUIT -k 30 1500 mono "$runner" tests/LORVINOR.Tests/bin/Debug/net48/LORVINOR.Tests.dll -noshadow -xml test-results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('test-results.xml').getroot().find('assembly')

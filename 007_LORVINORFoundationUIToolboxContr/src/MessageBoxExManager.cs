@@ -38,10 +38,15 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         private static readonly Dictionary<string, MessageBoxEx> _messageBoxes = new Dictionary<string, MessageBoxEx>();
 
         /// <summary>
-        /// Shows a message box and returns the button the user chose
+        /// Shows a message box and returns the button the user chose; called off the owner's
+        /// thread, it shows the box on the owner's thread, as a modal box disables and repaints
+        /// its owner
         /// </summary>
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxExButtons buttons, MessageBoxExIcon icon)
         {
+            Control control = owner as Control;
+            if (control != null && control.InvokeRequired)
+                return (DialogResult)control.Invoke(new Func<DialogResult>(() => Show(owner, text, caption, buttons, icon)));
             using (MessageBoxEx box = new MessageBoxEx(text, caption, buttons, icon))
             {
                 return box.ShowDialog(owner);

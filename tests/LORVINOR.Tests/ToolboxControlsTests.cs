@@ -122,5 +122,44 @@ namespace LORVINOR.Tests
                 Assert.Equal("/tmp/vsx.log", message.Links[0].LinkData);
             }
         }
+
+        [Fact]
+        public void Message_box_shown_from_a_worker_thread_comes_up_on_its_owners_thread()
+        {
+            using (Form owner = new Form())
+            {
+                owner.Show();
+                DialogResult answer = DialogResult.None;
+                Thread worker = new Thread(() => answer = MessageBoxExManager.Show(owner, "Saving failed!", "Error", MessageBoxExButtons.OK, MessageBoxExIcon.Error)) { IsBackground = true };
+                // the box is watched for three ticks (its thread is known once its handle is made), then answered
+                bool offThread = false;
+                int ticks = 0;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form box in new ArrayList(Application.OpenForms))
+                    {
+                        if (box.Modal && box.Text == "Error")
+                        {
+                            offThread |= box.InvokeRequired;
+                            if (++ticks == 3)
+                                ((Button)box.AcceptButton).PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                worker.Start();
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (worker.IsAlive && !offThread && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                timer.Dispose();
+                Assert.False(offThread);
+                Assert.True(worker.Join(5000));
+                Assert.Equal(DialogResult.OK, answer);
+            }
+        }
     }
 }

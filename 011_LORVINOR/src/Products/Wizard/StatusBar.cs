@@ -251,8 +251,9 @@ namespace LORVINOR.Products.Wizard
             {
                 bool result = _longOperation();
                 e.Result = new Object[] { result };
-                // The message box is shown from the worker thread, after updating that thread's
-                // language so the translations match the UI.
+                // The message box's text is made on the worker thread, after updating that
+                // thread's language so the translations match the UI; the box comes up on the
+                // parent's thread.
                 if (!result)
                 {
                     LORVINOR.Foundation.Localization.Language.updateThreadLanguage();
