@@ -338,10 +338,10 @@ namespace LORVINOR.Tests
             return Wizard() != null && VcConfigTests.All(Wizard()).OfType<TPage>().Any(p => p.Visible);
         }
 
-        /// <summary>clicks the wizard's Next button</summary>
-        private static void WizardNext()
+        /// <summary>the wizard's Next button, enabled once the page's work is done</summary>
+        private static Button Next()
         {
-            ((Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard())).PerformClick();
+            return (Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard());
         }
 
         /// <summary>the sensor's parameter with the id, as the window holds it</summary>
@@ -379,25 +379,25 @@ namespace LORVINOR.Tests
                     Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
                 }, f => Wizard() != null && Wizard().Visible),
                 Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"),
-                   f => FolderAccepted() && Application.OpenForms.Count == 2 && File.Exists(backup)),
+                   f => FolderAccepted() && Next().Enabled && File.Exists(backup)),
                 Do(f => Change("0x100001", "200"), f => Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP1ExternalUpdate>()),
+                Do(f => Next().PerformClick(), f => WizardShows<WP1ExternalUpdate>()),
                 Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Trennen"),
                    f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
                 Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Verbinden"),
-                   f => Application.OpenForms.Count == 2 && Connected(f)),
-                Do(f => WizardNext(), f => WizardShows<WP2LoadParameters>()),
-                Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Application.OpenForms.Count == 2),
+                   f => Next().Enabled && Connected(f)),
+                Do(f => Next().PerformClick(), f => WizardShows<WP2LoadParameters>()),
+                Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Next().Enabled),
                 Do(f => exposure = SensorValue(f, "General", "0x100001"), f => exposure != null),
-                Do(f => WizardNext(), f => WizardShows<WP3LoadDefault>()),
+                Do(f => Next().PerformClick(), f => WizardShows<WP3LoadDefault>()),
                 Do(delegate (MainForm f)
                 {
                     File.WriteAllText(firmwareJob, File.ReadAllText(backup).Replace("Value=\"Job 1\"", "Value=\"Firmware job\""));
                     WizardClick<WP3LoadDefault>("omniButton_JobOeffnen");
-                }, f => Chosen(firmwareJob) && Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP4SaveParameters>()),
-                Do(f => WizardClick<WP4SaveParameters>("omniButton_Speichern"), f => Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP5RestartAndSave>()),
+                }, f => Chosen(firmwareJob) && Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP4SaveParameters>()),
+                Do(f => WizardClick<WP4SaveParameters>("omniButton_Speichern"), f => Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP5RestartAndSave>()),
                 Do(f => WizardClick<WP5RestartAndSave>("omniButton_Trennen"),
                    f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
                 Do(f => WizardClick<WP5RestartAndSave>("omniButton_Verbinden"),
@@ -430,9 +430,9 @@ namespace LORVINOR.Tests
                     typeof(MainForm).GetProperty("CurrentFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, _configHome);
                     Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
                 }, f => Wizard() != null && Wizard().Visible),
-                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"), f => FolderAccepted() && Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP1SendFile>()),
-                Do(f => WizardClick<WP1SendFile>("omniButton_DateiAuswaehlen"), f => Chosen(firmware) && Application.OpenForms.Count == 2),
+                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"), f => FolderAccepted() && Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP1SendFile>()),
+                Do(f => WizardClick<WP1SendFile>("omniButton_DateiAuswaehlen"), f => Chosen(firmware) && Wizard().GetFilename(1) == firmware),
                 Do(f => WizardClick<WP1SendFile>("omniButton_Ok"),
                    f => Answered("Note", DialogResult.OK) && Application.OpenForms.Count == 2 && StatusLines(f).Contains("9000 bytes taken")));
             Assert.True(5 == reached, State);
