@@ -95,6 +95,12 @@ namespace LORVINOR.Tests
             string launcher = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "Vision Configurator.exe"));
             string built = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "..", "..", "..", "..", "..", "Programs", "VcConfig", "bin", "Debug", "Vision Configurator.exe");
             string log = Path.Combine(_configHome, "started.txt");
+            // the runner's folder is shared by the test runs on the machine: one run at a time
+            // puts the launcher there and takes it away (a lock left by a killed run is taken over)
+            string turn = launcher + ".lock";
+            DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT * 3);
+            while (!Take(turn) && DateTime.Now < end)
+                Thread.Sleep(100);
             bool placed = !File.Exists(launcher);
             if (placed)
                 File.Copy(built, launcher);
@@ -104,8 +110,8 @@ namespace LORVINOR.Tests
                 int reached = Run(VcConfigTests.Arguments("Ethernet"),
                     Do(f => Menu(f, "omniToolStripMenuItem_SensorWechseln").PerformClick(), null));
                 Assert.True(1 == reached, State);
-                DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT);
-                while (!File.Exists(log) && DateTime.Now < end)
+                end = DateTime.Now.AddMilliseconds(TIMEOUT);
+                while (!(File.Exists(log) && File.ReadAllText(log).EndsWith(Environment.NewLine)) && DateTime.Now < end)
                     Thread.Sleep(100);
                 Assert.Contains("with 0 arguments", File.ReadAllText(log));
             }
@@ -114,6 +120,21 @@ namespace LORVINOR.Tests
                 Environment.SetEnvironmentVariable("VC_LAUNCHER_LOG", null);
                 if (placed)
                     File.Delete(launcher);
+                File.Delete(turn);
+            }
+        }
+
+        /// <summary>creates the file, if no one else has; true when it did</summary>
+        private static bool Take(string file)
+        {
+            try
+            {
+                File.Open(file, FileMode.CreateNew).Dispose();
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
             }
         }
 
