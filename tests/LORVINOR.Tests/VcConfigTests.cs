@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LORVINOR.Foundation.Controls.Xml;
@@ -134,6 +135,13 @@ namespace LORVINOR.Tests
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.Tag == null);
             if (dialog == null)
                 return false;
+            // Mono's file view draws the images' thumbnails on a thread of its own, which holds a
+            // lock while it waits for this thread; closing the dialog takes that lock too. So the
+            // dialog is answered while the lock is free, and keeps it until it is closed.
+            object thumbnails = All(dialog).Select(c => c.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(c)).FirstOrDefault(t => t != null);
+            object drawing = thumbnails == null ? new object() : thumbnails.GetType().GetField("lockobject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(thumbnails);
+            if (!Monitor.TryEnter(drawing))
+                return false;
             All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             dialog.Tag = file;
             EventHandler hidden = null;
@@ -144,6 +152,7 @@ namespace LORVINOR.Tests
             };
             dialog.VisibleChanged += hidden;
             ((Button)dialog.AcceptButton).PerformClick();
+            Monitor.Exit(drawing);
             return true;
         }
 
