@@ -72,6 +72,10 @@ namespace LORVINOR.Tests
             bool closedByStep = false;
             State = string.Empty;
             _answered.Clear();
+            // the window's file dialogs start in the folder of the settings, which may be the
+            // folder of an earlier test, gone with it: Mono's dialogs then refuse every file
+            if (!Directory.Exists(VCSettings.Instance.FilePath))
+                VCSettings.Instance.FilePath = Path.GetTempPath();
             VcConfigTests.RunMainForm(args, delegate (MainForm form)
             {
                 State = "step " + step + "; open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"))
