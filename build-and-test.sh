@@ -8,6 +8,11 @@ gcc -shared -fPIC -o stubs/PtyModemLines/libptymodemlines.so stubs/PtyModemLines
 gcc -shared -fPIC -O2 -o stubs/User32/libuser32.so stubs/User32/user32.c -lpthread
 dotnet build LORVINOR.sln -c Debug
 rm -f test-results.xml
+# each run keeps its temporary files to itself: runs at the same time on one machine would share
+# the wizard's start-up snapshot, which has a fixed name in the temporary folder
+TMPDIR="$(mktemp -d)"
+export TMPDIR
+trap 'rm -rf "$TMPDIR"' EXIT
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 # a run that hangs is ended after 25 minutes; Mono first prints the threads' stacks (SIGQUIT)
