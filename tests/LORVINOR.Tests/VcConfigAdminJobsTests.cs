@@ -95,6 +95,12 @@ namespace LORVINOR.Tests
             string launcher = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "Vision Configurator.exe"));
             string built = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "..", "..", "..", "..", "..", "Programs", "VcConfig", "bin", "Debug", "Vision Configurator.exe");
             string log = Path.Combine(_configHome, "started.txt");
+            // the runner's folder is shared by the test runs on the machine: one run at a time
+            // puts the launcher there and takes it away (a lock left by a killed run is taken over)
+            string turn = launcher + ".lock";
+            DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT * 3);
+            while (!Take(turn) && DateTime.Now < end)
+                Thread.Sleep(100);
             bool placed = !File.Exists(launcher);
             if (placed)
                 File.Copy(built, launcher);
@@ -104,8 +110,8 @@ namespace LORVINOR.Tests
                 int reached = Run(VcConfigTests.Arguments("Ethernet"),
                     Do(f => Menu(f, "omniToolStripMenuItem_SensorWechseln").PerformClick(), null));
                 Assert.True(1 == reached, State);
-                DateTime end = DateTime.Now.AddMilliseconds(TIMEOUT);
-                while (!File.Exists(log) && DateTime.Now < end)
+                end = DateTime.Now.AddMilliseconds(TIMEOUT);
+                while (!(File.Exists(log) && File.ReadAllText(log).EndsWith(Environment.NewLine)) && DateTime.Now < end)
                     Thread.Sleep(100);
                 Assert.Contains("with 0 arguments", File.ReadAllText(log));
             }
@@ -114,6 +120,21 @@ namespace LORVINOR.Tests
                 Environment.SetEnvironmentVariable("VC_LAUNCHER_LOG", null);
                 if (placed)
                     File.Delete(launcher);
+                File.Delete(turn);
+            }
+        }
+
+        /// <summary>creates the file, if no one else has; true when it did</summary>
+        private static bool Take(string file)
+        {
+            try
+            {
+                File.Open(file, FileMode.CreateNew).Dispose();
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
             }
         }
 
@@ -338,10 +359,10 @@ namespace LORVINOR.Tests
             return Wizard() != null && VcConfigTests.All(Wizard()).OfType<TPage>().Any(p => p.Visible);
         }
 
-        /// <summary>clicks the wizard's Next button</summary>
-        private static void WizardNext()
+        /// <summary>the wizard's Next button, enabled once the page's work is done</summary>
+        private static Button Next()
         {
-            ((Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard())).PerformClick();
+            return (Button)typeof(WizardFormBase).GetField("buttonNext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Wizard());
         }
 
         /// <summary>the sensor's parameter with the id, as the window holds it</summary>
@@ -379,25 +400,25 @@ namespace LORVINOR.Tests
                     Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
                 }, f => Wizard() != null && Wizard().Visible),
                 Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"),
-                   f => FolderAccepted() && Application.OpenForms.Count == 2 && File.Exists(backup)),
+                   f => FolderAccepted() && Next().Enabled && File.Exists(backup)),
                 Do(f => Change("0x100001", "200"), f => Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP1ExternalUpdate>()),
+                Do(f => Next().PerformClick(), f => WizardShows<WP1ExternalUpdate>()),
                 Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Trennen"),
                    f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
                 Do(f => WizardClick<WP1ExternalUpdate>("omniButton_Verbinden"),
-                   f => Application.OpenForms.Count == 2 && Connected(f)),
-                Do(f => WizardNext(), f => WizardShows<WP2LoadParameters>()),
-                Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Application.OpenForms.Count == 2),
+                   f => Next().Enabled && Connected(f)),
+                Do(f => Next().PerformClick(), f => WizardShows<WP2LoadParameters>()),
+                Do(f => WizardClick<WP2LoadParameters>("omniButton_JobOeffnen"), f => Next().Enabled),
                 Do(f => exposure = SensorValue(f, "General", "0x100001"), f => exposure != null),
-                Do(f => WizardNext(), f => WizardShows<WP3LoadDefault>()),
+                Do(f => Next().PerformClick(), f => WizardShows<WP3LoadDefault>()),
                 Do(delegate (MainForm f)
                 {
                     File.WriteAllText(firmwareJob, File.ReadAllText(backup).Replace("Value=\"Job 1\"", "Value=\"Firmware job\""));
                     WizardClick<WP3LoadDefault>("omniButton_JobOeffnen");
-                }, f => Chosen(firmwareJob) && Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP4SaveParameters>()),
-                Do(f => WizardClick<WP4SaveParameters>("omniButton_Speichern"), f => Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP5RestartAndSave>()),
+                }, f => Chosen(firmwareJob) && Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP4SaveParameters>()),
+                Do(f => WizardClick<WP4SaveParameters>("omniButton_Speichern"), f => Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP5RestartAndSave>()),
                 Do(f => WizardClick<WP5RestartAndSave>("omniButton_Trennen"),
                    f => Application.OpenForms.Count == 2 && Button(f, "omniButton_Verbinden").Text == "Connect"),
                 Do(f => WizardClick<WP5RestartAndSave>("omniButton_Verbinden"),
@@ -430,9 +451,9 @@ namespace LORVINOR.Tests
                     typeof(MainForm).GetProperty("CurrentFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, _configHome);
                     Menu(f, "omniToolStripMenuItem_Firmwareupdate").PerformClick();
                 }, f => Wizard() != null && Wizard().Visible),
-                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"), f => FolderAccepted() && Application.OpenForms.Count == 2),
-                Do(f => WizardNext(), f => WizardShows<WP1SendFile>()),
-                Do(f => WizardClick<WP1SendFile>("omniButton_DateiAuswaehlen"), f => Chosen(firmware) && Application.OpenForms.Count == 2),
+                Do(f => WizardClick<WP0SaveData>("omniButton_Speichern"), f => FolderAccepted() && Next().Enabled),
+                Do(f => Next().PerformClick(), f => WizardShows<WP1SendFile>()),
+                Do(f => WizardClick<WP1SendFile>("omniButton_DateiAuswaehlen"), f => Chosen(firmware) && Wizard().GetFilename(1) == firmware),
                 Do(f => WizardClick<WP1SendFile>("omniButton_Ok"),
                    f => Answered("Note", DialogResult.OK) && Application.OpenForms.Count == 2 && StatusLines(f).Contains("9000 bytes taken")));
             Assert.True(5 == reached, State);
