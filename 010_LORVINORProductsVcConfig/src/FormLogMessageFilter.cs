@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LORVINOR.Foundation.Localization;
+using LORVINOR.Foundation.UI.ToolboxControls;
 
 namespace LORVINOR.Products.VcConfig
 {
@@ -12,7 +13,7 @@ namespace LORVINOR.Products.VcConfig
     public class FormLogMessageFilter : Form
     {
         private static readonly string[] _typeKeys = { "fehler", "warnung", "information", "debug" };
-        private CheckBox[] _checkBoxes = new CheckBox[_typeKeys.Length];
+        private OmniCheckBox[] _checkBoxes = new OmniCheckBox[_typeKeys.Length];
 
         /// <summary>
         /// Builds the dialog.
@@ -26,8 +27,8 @@ namespace LORVINOR.Products.VcConfig
             this.ClientSize = new System.Drawing.Size(260, 40 + 26 * _typeKeys.Length);
             for (int i = 0; i < _typeKeys.Length; i++)
             {
-                _checkBoxes[i] = new CheckBox();
-                _checkBoxes[i].Text = Language.getTranslation(_typeKeys[i]);
+                _checkBoxes[i] = new OmniCheckBox();
+                _checkBoxes[i].DefaultText = _typeKeys[i];
                 _checkBoxes[i].SetBounds(12, 10 + 26 * i, 236, 22);
                 _checkBoxes[i].Visible = i < 3 || administrator;
                 this.Controls.Add(_checkBoxes[i]);

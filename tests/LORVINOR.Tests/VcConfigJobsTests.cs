@@ -181,15 +181,17 @@ namespace LORVINOR.Tests
         }
 
         /// <summary>
-        /// Change language: the German entry of the language menu switches the window's texts.
+        /// Change language: the German entry of the language menu switches the window's texts and
+        /// those of the message type filter, made at start.
         /// </summary>
         [Fact]
         public void ChangeLanguage_SwitchesTexts()
         {
-            int reached = Run(
+            int reached = Run(As("Service"),
                 Do(f => Items(Menu(f, "omniToolStripMenuItem_Sprache").DropDownItems).First(i => (string)i.Tag == "de").PerformClick(),
-                   f => Button(f, "omniButton_Verbinden").Text == "Trennen" && Menu(f, "omniToolStripMenuItem_Sprache").Text == "Sprache"));
-            Assert.True(1 == reached, State);
+                   f => Button(f, "omniButton_Verbinden").Text == "Trennen" && Menu(f, "omniToolStripMenuItem_Sprache").Text == "Sprache"),
+                Filter("Fehler"));
+            Assert.True(2 == reached, State);
         }
 
         /// <summary>
@@ -448,10 +450,11 @@ namespace LORVINOR.Tests
             return Do(f => Menu(f, "omniToolStripMenuItem_AngezeigteMeldungstypen").PerformClick(), delegate (MainForm f)
             {
                 Form filter = Open<FormLogMessageFilter>();
-                if (filter != null && filter.Visible && !_answered.Contains(type))
+                CheckBox box = filter == null ? null : VcConfigTests.All(filter).OfType<CheckBox>().SingleOrDefault(c => c.Text == type);
+                if (box != null && filter.Visible && !_answered.Contains(type))
                 {
                     _answered.Add(type);
-                    VcConfigTests.All(filter).OfType<CheckBox>().Single(c => c.Text == type).Checked = true;
+                    box.Checked = true;
                     ((Button)filter.AcceptButton).PerformClick();
                 }
                 return _answered.Contains(type) && Idle(f);
