@@ -87,7 +87,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         public void Disconnect()
         {
             // Pending commands are dropped, and the worker stops after its current pass.
-            this._packets.Clear();
+            lock (this._packets)
+            {
+                this._packets.Clear();
+            }
             this._waitingForResponse = false;
             this._doThreadRun = false;
             this.Transport.Disconnect();
@@ -186,11 +189,17 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
             }
             else if (data.StartsWith("B"))
             {
-                this._packets.Enqueue(new CyririoMessage('B', data));
+                lock (this._packets)
+                {
+                    this._packets.Enqueue(new CyririoMessage('B', data));
+                }
             }
             else if (data != "showFileDialog")
             {
-                this._packets.Enqueue(new CyririoMessage('t', data));
+                lock (this._packets)
+                {
+                    this._packets.Enqueue(new CyririoMessage('t', data));
+                }
             }
 
             if (this._dataSentHandler != null)
@@ -208,7 +217,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             // Commands are only queued here. The background thread started by Connect sends them
             // in order.
-            this._packets.Enqueue(new CyririoMessage(commandType, dataString));
+            lock (this._packets)
+            {
+                this._packets.Enqueue(new CyririoMessage(commandType, dataString));
+            }
 
             if (this._dataSentHandler != null)
             {
@@ -426,6 +438,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                                 byte[] header3 = Encoding.Default.GetBytes("255");
                                 this._dataStream.Write(header3, 0, header3.Length);
                                 this._dataStream.WriteByte((byte)10);
+                                this._completeDatasize += (int)this._dataStream.Length;
                             }
 
                             size = Convert.ToString(this._completeDatasize);
@@ -481,8 +494,8 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                         }
 
                         // The image is complete once the stream reaches the announced size. The
-                        // header bytes count toward Length too, so the stream passes the size
-                        // check before all pixel bytes have arrived.
+                        // header bytes count toward Length too, so the announced size includes
+                        // them.
                         if (this._dataStream.Length >= this._completeDatasize)
                         {
                             // Delivery and the accept steps happen inside the try. An exception
@@ -499,9 +512,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
                                 this._lastCommandTypeSend = '0';
 
-                                if (this._packets.Count > 0)
+                                lock (this._packets)
                                 {
-                                    this._packets.Dequeue();
+                                    if (this._packets.Count > 0)
+                                    {
+                                        this._packets.Dequeue();
+                                    }
                                 }
 
                                 this._waitingForResponse = false;
@@ -597,13 +613,19 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                     // depend on the one that failed.
                     if (data.StartsWith("settings are locked"))
                     {
-                        this._packets.Clear();
+                        lock (this._packets)
+                        {
+                            this._packets.Clear();
+                        }
                         this._timecounter = 0;
                         this.AcceptAndSendReceivedEvent(dataBytes);
                     }
                     else if (data.StartsWith("download end without start"))
                     {
-                        this._packets.Clear();
+                        lock (this._packets)
+                        {
+                            this._packets.Clear();
+                        }
                         this._timecounter = 0;
                         this.AcceptAndSendReceivedEvent("download end without start");
                     }
@@ -745,9 +767,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
             this._lastCommandTypeSend = '0';
 
-            if (this._packets.Count > 0)
+            lock (this._packets)
             {
-                this._packets.Dequeue();
+                if (this._packets.Count > 0)
+                {
+                    this._packets.Dequeue();
+                }
             }
 
             this._waitingForResponse = false;
@@ -760,9 +785,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             this._lastCommandTypeSend = '0';
 
-            if (this._packets.Count > 0)
+            lock (this._packets)
             {
-                this._packets.Dequeue();
+                if (this._packets.Count > 0)
+                {
+                    this._packets.Dequeue();
+                }
             }
 
             this._waitingForResponse = false;
@@ -795,9 +823,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
             this._lastCommandTypeSend = '0';
 
-            if (this._packets.Count > 0)
+            lock (this._packets)
             {
-                this._packets.Dequeue();
+                if (this._packets.Count > 0)
+                {
+                    this._packets.Dequeue();
+                }
             }
 
             this._waitingForResponse = false;
@@ -816,9 +847,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
             this._lastCommandTypeSend = '0';
 
-            if (this._packets.Count > 0)
+            lock (this._packets)
             {
-                this._packets.Dequeue();
+                if (this._packets.Count > 0)
+                {
+                    this._packets.Dequeue();
+                }
             }
 
             this._waitingForResponse = false;
@@ -888,7 +922,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             }
 
                             this._lastCommandTypeSend = '0';
-                            this._packets.Clear();
+                            lock (this._packets)
+                            {
+                                this._packets.Clear();
+                            }
 
                             this._waitingForResponse = false;
                             this._timecounter = 0;
@@ -902,7 +939,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             }
 
                             this._lastCommandTypeSend = '0';
-                            this._packets.Clear();
+                            lock (this._packets)
+                            {
+                                this._packets.Clear();
+                            }
 
                             this._waitingForResponse = false;
                             this._timecounter = 0;
@@ -959,7 +999,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                         }
 
                         this._lastCommandTypeSend = '0';
-                        this._packets.Clear();
+                        lock (this._packets)
+                        {
+                            this._packets.Clear();
+                        }
 
                         this._waitingForResponse = false;
                         this._sensorIsRestarting = false;
@@ -996,7 +1039,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                     }
 
                     this._lastCommandTypeSend = '0';
-                    this._packets.Clear();
+                    lock (this._packets)
+                    {
+                        this._packets.Clear();
+                    }
 
                     this._waitingForResponse = false;
                     this._timecounter = 0;
@@ -1014,7 +1060,11 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
             bool sendData = false;
             if (this._packets.Count > 0)
             {
-                CyririoMessage cyririoItem = this._packets.Peek();
+                CyririoMessage cyririoItem;
+                lock (this._packets)
+                {
+                    cyririoItem = this._packets.Peek();
+                }
                 this._lastCommandTypeSend = cyririoItem.CommandType;
                 this.Transport.SendMessage(cyririoItem);
 
@@ -1053,14 +1103,22 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                     this._lastCommandTypeSend == 'B' || this._lastCommandTypeSend == ';') &&
                     this._packets.Count > 0)
                 {
-                    this._packets.Dequeue();
+                    lock (this._packets)
+                    {
+                        this._packets.Dequeue();
+                    }
+
                     sendData = false;
                 }
                 else if (this._lastCommandTypeSend == 't' &&
                     (this._sentData.StartsWith("2") || this._sentData.StartsWith("X") ||
                     this._sentData.StartsWith("B")))
                 {
-                    this._packets.Dequeue();
+                    lock (this._packets)
+                    {
+                        this._packets.Dequeue();
+                    }
+
                     sendData = false;
                 }
                 else if (this._answerSuppressed)
@@ -1086,9 +1144,12 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             this._dataReceivedHandler(new CyririoMessage(this._lastCommandTypeSend, string.Empty));
                         }
 
-                        if (this._packets.Count > 0)
+                        lock (this._packets)
                         {
-                            this._packets.Dequeue();
+                            if (this._packets.Count > 0)
+                            {
+                                this._packets.Dequeue();
+                            }
                         }
 
                         sendData = false;
@@ -1141,8 +1202,8 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         /// <returns>Integer.</returns>
         private int CalculateNewBaudrate(CyririoMessage message)
         {
-            // The new baud rate is read from the text after the "(1C)" prefix. If the text is
-            // short or not a number, the current rate is kept, so no change happens.
+            // The new baud rate follows the "(1C)" prefix and one separator character. If the text
+            // is short or not a number, the current rate is kept, so no change happens.
             if ((message.DataString == null) || (message.DataString.Length < 6))
             {
                 return (this.Transport as CyririoTransport).Baudrate;
