@@ -167,13 +167,13 @@ namespace LORVINOR.Foundation.Localization
 			{
                 try
                 {
-                    // "System" maps the current UI culture onto a supported language: English for
+                    // "System" maps the installed system UI culture onto a supported language: English for
                     // en-US or en-EN, Chinese for any zh culture, German otherwise.
                     if (value == "System")
                     {
-                        if (System.Globalization.CultureInfo.CurrentUICulture.Name == "en-US" || System.Globalization.CultureInfo.CurrentUICulture.Name == "en-EN")
+                        if (System.Globalization.CultureInfo.InstalledUICulture.Name == "en-US" || System.Globalization.CultureInfo.InstalledUICulture.Name == "en-EN")
                             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                        else if (System.Globalization.CultureInfo.CurrentUICulture.Name.StartsWith("zh"))
+                        else if (System.Globalization.CultureInfo.InstalledUICulture.Name.StartsWith("zh"))
                             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CHS");
                         else
                             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
