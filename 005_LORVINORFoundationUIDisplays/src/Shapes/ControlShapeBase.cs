@@ -182,9 +182,10 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
         /// </summary>
         protected void RefreshPath()
         {
-            // The Region property keeps its own cache built from an earlier path and is not
-            // cleared here, so it can keep reflecting the old geometry.
+            // The Region property keeps its own cache built from the path, so it is cleared here
+            // and rebuilt from the new geometry on its next read.
             path = GeneratePath();
+            region = null;
         }
 
         /// <summary>
@@ -286,7 +287,7 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
         {
             get
             {
-                if (region == null)
+                if (region == null || path == null)
                 {
                     region = new Region(Path);
                 }
@@ -544,16 +545,17 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
         {
             set
             {
+                float ratio = value / _subsampleFactor;
                 _subsampleFactor = value;
-                // Location and Size are divided by the new factor each time it is set, so setting
-                // 2 twice quarters them. Size is truncated to whole units; 15x9 at factor 2
-                // becomes 7x4. A factor of zero gives infinite coordinates.
+                // Location and Size are scaled by the change from the previous factor, so setting
+                // the same factor twice leaves them as they are. A factor of zero gives infinite
+                // coordinates.
                 Location = new PointF(
-                    Location.X / value, 
-                    Location.Y / value);
-                Size = new Size(
-                    (int)(Size.Width / value), 
-                    (int)(Size.Height / value));
+                    Location.X / ratio, 
+                    Location.Y / ratio);
+                Size = new SizeF(
+                    Size.Width / ratio, 
+                    Size.Height / ratio);
             }
             get
             {
