@@ -29,11 +29,16 @@ namespace LORVINOR.Foundation.UI.Forms
     }
 
     /// <summary>
-    /// On finalization, writes the current name, IP, mask and checked command back to the settings
+    /// When the handle is destroyed, writes the current name, IP, mask and checked command back to the settings
     /// and saves them, so Load can restore them next time.
     /// </summary>
-    ~ControlCodeOpx()
+    protected override void OnHandleDestroyed(EventArgs e)
     {
+      if (RecreatingHandle)
+      {
+        base.OnHandleDestroyed(e);
+        return;
+      }
       VCSettings.Instance.ControlCodeText     = textBox_Geraetename.Text;
       VCSettings.Instance.ControlCodeIp       = omniIpTextBox.Text;
       VCSettings.Instance.ControlCodeMask     = (int)numericUpDown_Maske.Value;
@@ -41,6 +46,7 @@ namespace LORVINOR.Foundation.UI.Forms
         if (((RadioButton)sensorConfigRadiobuttons[command]).Checked)
           VCSettings.Instance.ControlCodeFunction = command.ToString();
       VCSettings.SaveParameters();
+      base.OnHandleDestroyed(e);
     }
 
     #endregion Konstruktoren und Destruktoren

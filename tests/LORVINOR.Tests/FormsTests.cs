@@ -128,9 +128,14 @@ namespace LORVINOR.Tests
                     if (index == 0)
                         Assert.EndsWith("ALOADCUST\0", Decode(Find<PictureBox>(form, "pictureBox251").Image));
                     if (index == 2)
+                    {
                         Assert.EndsWith("DDIP=/24\0", Decode(Find<PictureBox>(form, "pictureBox251").Image));
+                        Find<TextBox>(form, "textBox_Geraetename").Text = "Line 4 reader";
+                    }
                 }
             }
+            // the card's entries are kept when the form goes
+            Assert.Equal("Line 4 reader", LORVINOR.Foundation.Common.VCSettings.Instance.ControlCodeText);
         }
 
         [Fact]
