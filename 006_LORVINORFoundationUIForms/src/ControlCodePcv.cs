@@ -106,10 +106,16 @@ namespace LORVINOR.Foundation.UI.Forms
         }
 
         /// <summary>
-        /// destructor
+        /// When the handle is destroyed, writes the chosen function and the parameter table back
+        /// to the settings and saves them.
         /// </summary>
-        ~ControlCodePcv()
+        protected override void OnHandleDestroyed(EventArgs e)
         {
+            if (RecreatingHandle)
+            {
+                base.OnHandleDestroyed(e);
+                return;
+            }
             // serialize data from gui to class or base dictionary
             foreach (Command com in sensorConfigRadiobuttons.Keys)
             {
@@ -125,6 +131,7 @@ namespace LORVINOR.Foundation.UI.Forms
             VCSettings.Instance.ControlCodeSensorConfig = sensorConfig;
 
             VCSettings.SaveParameters();
+            base.OnHandleDestroyed(e);
         }
 
         /// <summary>
