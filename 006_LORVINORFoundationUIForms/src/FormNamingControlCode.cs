@@ -139,6 +139,9 @@ namespace LORVINOR.Foundation.UI.Forms
             // the same button, so Close runs first and then Hide. The settings reach storage only
             // through OnClosing.
             omniButton_Schliessen.Click += new System.EventHandler((s, e) => { this.Hide(); });
+
+            // Every print run, including one started from the preview window, begins at the card page.
+            printImage.BeginPrint += new PrintEventHandler((s, e) => { _currentPage = 1; });
         }
 
         private void FormShowControlCode_Shown(object sender, System.EventArgs e)
