@@ -102,9 +102,9 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         bool Connect(String ip, int port)
         {
             _tcpClient = new TcpClient();
-            // The 100 ms receive timeout makes a blocked Read throw about every 100 ms. The empty
-            // catch swallows that, so the loop rechecks _readTcp and Stop takes effect even when
-            // no data arrives.
+            // The 100 ms receive timeout makes a blocked Read throw about every 100 ms, with the
+            // socket error TimedOut (WouldBlock under Mono). The catch swallows that timeout, so
+            // the loop rechecks _readTcp and Stop takes effect even when no data arrives.
             _tcpClient.ReceiveTimeout = 100;
             IAsyncResult result = _tcpClient.BeginConnect(ip, port, null, null);
             // Waits at most _maxMessages milliseconds (1000) for the connect. On timeout the
@@ -116,8 +116,23 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 return false;
             }
 
-            _tcpClient.EndConnect(result);
+            try
+            {
+                _tcpClient.EndConnect(result);
+            }
+            catch (SocketException)
+            {
+                _tcpClient.Close();
+                return false;
+            }
             return true;
+        }
+
+        private void StopOnConnectionLoss()
+        {
+            _readTcp = false;
+            _processStates = false;
+            this.BeginInvoke((EventHandler)omniButton_Stopp_Click);
         }
 
         void SetResult(byte[] resultBytes)
@@ -211,6 +226,18 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                             // until all 34 bytes are in.
                             tot = clientStream.Read(message, recSz, BLOCKLENGTH - recSz);
                             recSz += tot;
+                            if (tot == 0)
+                            {
+                                StopOnConnectionLoss();
+                            }
+                        }
+                        catch (System.IO.IOException ex)
+                        {
+                            SocketException se = ex.InnerException as SocketException;
+                            if (se == null || (se.SocketErrorCode != SocketError.TimedOut && se.SocketErrorCode != SocketError.WouldBlock))
+                            {
+                                StopOnConnectionLoss();
+                            }
                         }
                         catch { }
                     }

@@ -92,6 +92,17 @@ namespace LORVINOR.Tests
                         Assert.Equal(Color.FromArgb(128, 128, 128), leds[1].Color);
                         Assert.Equal(Color.IndianRed, leds[2].Color);
                     }
+
+                    // the sensor has closed the connection: the view stops, and may be started again
+                    Button start = (Button)Field(view, "omniButton_Start");
+                    DateTime stopped = DateTime.Now.AddSeconds(10);
+                    while (!start.Enabled && DateTime.Now < stopped)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    Assert.True(start.Enabled);
+                    Assert.False(((Button)Field(view, "omniButton_Stopp")).Enabled);
                 }
             }
             finally
