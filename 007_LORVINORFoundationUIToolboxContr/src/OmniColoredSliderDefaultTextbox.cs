@@ -163,7 +163,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
 
             // Snaps down to a multiple of the integer part of StepSize, e.g. StepSize 5 and text
             // 23 give 23 - 3 = 20. A StepSize of 1 or less leaves the typed value unsnapped.
-            if (StepSize > 1) return newVal - newVal % ((int) StepSize);
+            if (StepSize > 1) return Math.Max(newVal - newVal % ((int) StepSize), Minimum);
 
             return newVal;
         }
@@ -393,10 +393,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
-                // Rounding happens in the format step; the int cast only drops what is left. At
-                // two places 12.347 becomes "12.35" and is stored as 1235.
+                // Rounding happens in the format step; Math.Round only removes binary error from
+                // the scaling. At two places 12.347 becomes "12.35" and is stored as 1235.
                 value = Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
-                colorSlider.Value = (int) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.Value = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -454,7 +454,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             }
             set {
                 value = Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
-                colorSlider.Minimum = (int) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.Minimum = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -471,7 +471,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             }
             set {
                 value = Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
-                colorSlider.Maximum = (int) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.Maximum = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -493,7 +493,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 if (value == 0) {
                     value = 1 / (double) Math.Pow(10, _decimalPlaces);
                 }
-                colorSlider.SmallChange = (uint) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.SmallChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -515,7 +515,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     // stored as 5.
                     value = 5 / (double) Math.Pow(10, _decimalPlaces);
                 }
-                colorSlider.LargeChange = (uint) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.LargeChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -537,7 +537,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     // Zero becomes one unit of the last decimal place, stored as 1.
                     value = 1 / (double) Math.Pow(10, _decimalPlaces);
                 }
-                colorSlider.StepSize = (int) (value * Math.Pow(10, _decimalPlaces));
+                colorSlider.StepSize = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
         }
 
@@ -786,7 +786,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // Draws the max marker as a bracket: a vertical stroke with ticks at top and
                 // bottom, the top tick left of it. The min bracket below puts both ticks right of
                 // its stroke.
-                int max = maxValue;
+                int max = (int) Math.Round(maxValue * Math.Pow(10, _decimalPlaces));
 
                 // In log mode the limit maps to a slider position. With Minimum 1 and Maximum
                 // 1000, d = log2(1000)/1000 ≈ 0.00997, and limit 100 gives r = log2(100)/d ≈
@@ -798,8 +798,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     double minimum = Math.Max(colorSlider.Minimum, 1);
 
                     double d = Math.Log(maximum / minimum, 2) / maximum;
-                    double r = Math.Log(maxValue / minimum, 2) / d;
+                    double r = Math.Log(max / minimum, 2) / d;
                     max = Math.Min(((int) r) + 1, colorSlider.Maximum);
+                } else if (!colorSlider.ChangeLogarithmic && colorSlider.Maximum > colorSlider.Minimum) {
+                    max = (int) Math.Round((max - colorSlider.Minimum) * (double) colorSlider.Maximum / (colorSlider.Maximum - colorSlider.Minimum));
                 }
 
                 // The position scales to pixels across the slider width less 14. With width 147,
@@ -817,7 +819,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 e.Graphics.DrawLine(minMaxValue, 32 + temp, 18, 38 + temp, 18);
             }
             if (minValue > -1) {
-                int min = minValue;
+                int min = (int) Math.Round(minValue * Math.Pow(10, _decimalPlaces));
 
                 // Same log mapping as for the max marker.
                 if (colorSlider.ChangeLogarithmic && minValue > 0) {
@@ -825,8 +827,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     double minimum = Math.Max(colorSlider.Minimum, 1);
 
                     double d = Math.Log(maximum / minimum, 2) / maximum;
-                    double r = Math.Log(minValue / minimum, 2) / d;
+                    double r = Math.Log(min / minimum, 2) / d;
                     min = Math.Min(((int) r) + 1, colorSlider.Maximum);
+                } else if (!colorSlider.ChangeLogarithmic && colorSlider.Maximum > colorSlider.Minimum) {
+                    min = (int) Math.Round((min - colorSlider.Minimum) * (double) colorSlider.Maximum / (colorSlider.Maximum - colorSlider.Minimum));
                 }
 
                 int temp = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * min, 0);

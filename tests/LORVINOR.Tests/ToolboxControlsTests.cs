@@ -35,6 +35,8 @@ namespace LORVINOR.Tests
                 slider.Maximum = 50;
                 slider.Value = 12.347;
                 Assert.Equal(12.35, slider.Value);
+                slider.Value = 0.29;
+                Assert.Equal(0.29, slider.Value);
 
                 int commits = 0;
                 slider.ValueChangeCommitted += delegate { commits++; };
