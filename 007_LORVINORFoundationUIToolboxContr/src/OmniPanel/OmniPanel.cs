@@ -152,9 +152,9 @@ namespace LORVINOR.Foundation.UI.ToolboxControls.OmniPanel
                 if (!verticalOnly && childControl.GetType().Name != prevControlName)
                 {
                     prevControlName = childControl.GetType().Name;
-                    // Row starts use parentControl.Left, the panel's X inside its own container;
-                    // at Left 0 a row starts at X 5.
-                    nextControlLocation.X = parentControl.Left + 5;
+                    // Row starts use the display rectangle's X, so a row starts 5 pixels in
+                    // from the panel's client area.
+                    nextControlLocation.X = parentRect.X + 5;
 
                     int prevControlHeight = childControl.Height;
                     int prevControlVertMargin = childControl.Margin.Top;
@@ -185,7 +185,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls.OmniPanel
                 }
                 else
                 {
-                    nextControlLocation.X = parentControl.Left + 5;
+                    nextControlLocation.X = parentRect.X + 5;
                     // The wrap distance comes from this control alone, not from the tallest
                     // control in the row.
                     nextControlLocation.Offset(0, childControl.Height + childControl.Margin.Top);
