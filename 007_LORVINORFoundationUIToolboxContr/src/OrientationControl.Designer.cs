@@ -37,8 +37,8 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tableLayoutPanel1.Controls.Add(this.label_UpRight, 2, 0);
-            this.tableLayoutPanel1.Controls.Add(this.label_DownRight, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.label_Down, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.label_DownRight, 2, 2);
+            this.tableLayoutPanel1.Controls.Add(this.label_Down, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.label_DownLeft, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.label_UpLeft, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.label_Up, 1, 0);
