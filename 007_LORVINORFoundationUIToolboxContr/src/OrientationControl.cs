@@ -95,9 +95,9 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 label_Center.Text = value;
 
                 // Shrinks the font 0.5 pt per pass until the measured text width fits the centre
-                // cell. The font is never enlarged again, so shorter text set later keeps the
-                // reduced size.
-                while (label_Center.Width < TextRenderer.MeasureText(label_Center.Text, new Font(label_Center.Font.FontFamily, label_Center.Font.Size, label_Center.Font.Style )).Width)
+                // cell or the size cannot be reduced further. The font is never enlarged again, so
+                // shorter text set later keeps the reduced size.
+                while (label_Center.Font.Size > 0.5f && label_Center.Width < TextRenderer.MeasureText(label_Center.Text, new Font(label_Center.Font.FontFamily, label_Center.Font.Size, label_Center.Font.Style )).Width)
                 {
                     label_Center.Font = new System.Drawing.Font(label_Center.Font.FontFamily,
                         label_Center.Font.Size - 0.5f, label_Center.Font.Style);
