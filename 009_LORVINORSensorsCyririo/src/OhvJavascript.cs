@@ -1576,7 +1576,7 @@ namespace LORVINOR.Sensors.Cyririo
                         if (row.Cells[JavascriptColumns.Symbology.ToString()].Value.ToString() != OhvJavascriptCommands.Codesymbologies.none.ToString() ||
                             row.Cells[JavascriptColumns.Prefix.ToString()].Value != null ||
                             row.Cells[JavascriptColumns.CurrentPrefix.ToString()].Value != null ||
-                            row.Cells[JavascriptColumns.Description.ToString()].Value.ToString() != string.Empty)
+                            (row.Cells[JavascriptColumns.Description.ToString()].Value != null && row.Cells[JavascriptColumns.Description.ToString()].Value.ToString() != string.Empty))
                         {
                             xmlFile.WriteStartElement(JavascriptColumns.Command.ToString());
                             xmlFile.WriteElementString(JavascriptColumns.Symbology.ToString(), row.Cells[JavascriptColumns.Symbology.ToString()].Value.ToString());
@@ -1758,7 +1758,9 @@ namespace LORVINOR.Sensors.Cyririo
             }
             else
             {
-                TextBox textBox = (TextBox)dataGridView_Javascript.EditingControl;
+                TextBox textBox = dataGridView_Javascript.EditingControl as TextBox;
+                if (textBox == null)
+                    return;
                 int selectionStart = textBox.SelectionStart;
                 textBox.Text = textBox.Text.Insert(textBox.SelectionStart, value);
                 textBox.SelectionStart = value.Length + selectionStart;
