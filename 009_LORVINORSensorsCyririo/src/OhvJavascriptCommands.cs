@@ -331,12 +331,12 @@ namespace LORVINOR.Sensors.Cyririo
 				get
 				{
 					string command = string.Empty;
-					// p1 and p2 have every '/' turned into '\'. They are used where the text is
+					// p1 and p2 have every '/' turned into '\/'. They are used where the text is
 					// searched for (indexOf, replace, the regex literal). The raw Parameter1 and
 					// Parameter2 are used where lengths are measured or text is inserted. The two
 					// forms can differ in length when the text contains '/'.
-					string p1 = Parameter1.Replace("/","\\");
-					string p2 = Parameter2.Replace("/","\\");
+					string p1 = Parameter1.Replace("/","\\/");
+					string p2 = Parameter2.Replace("/","\\/");
 					// A CommandType with no case leaves command empty, but the filter wrappers
 					// below still apply to it.
 					switch (CommandType)
@@ -410,11 +410,11 @@ namespace LORVINOR.Sensors.Cyririo
 							break;
 						case Cyririo.OhvJavascriptCommands.CommandTypes.OutputAllCharsBetweenCharAndChar:
 							// The second delimiter is searched for from just after the first one,
-							// using the C# length of p1. For example, p1 "<" and p2 ">" on "x<ab>"
+							// using the C# length of Parameter1. For example, p1 "<" and p2 ">" on "x<ab>"
 							// give p=1 and a search from 2, yielding "ab". If either delimiter is
 							// missing, the data is cleared.
 							command = string.Format("p=d.data.indexOf(\"{0}\");", p1) +
-								string.Format("var q=d.data.indexOf(\"{0}\",p+{1});", p2, p1.Length.ToString()) +
+								string.Format("var q=d.data.indexOf(\"{0}\",p+{1});", p2, Parameter1.Length.ToString()) +
 								"if((p!=-1)&(q!=-1)){" +
 								string.Format("d.data=d.data.substring(p+\"{0}\".length, q);", Parameter1) + "}else{d.data=\"\";}";
 							break;
@@ -424,7 +424,7 @@ namespace LORVINOR.Sensors.Cyririo
 							// missing, the current data is cleared, not just left without the
 							// appended part.
 							command = string.Format("p=od.indexOf(\"{0}\");", p1) +
-								string.Format("var q=od.indexOf(\"{0}\",p+{1});", p2, p1.Length.ToString()) +
+								string.Format("var q=od.indexOf(\"{0}\",p+{1});", p2, Parameter1.Length.ToString()) +
 								"if((p!=-1)&(q!=-1)){" +
 								string.Format("d.data=d.data + od.substring(p+\"{0}\".length, q);", Parameter1) + "}else{d.data=\"\";}";
 							break;
