@@ -1119,7 +1119,7 @@ namespace LORVINOR.Products.VcConfig
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
             this.tableLayoutPanel1.Controls.Add(this.omniComboBox_ComPort, 6, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniLabel_ComPort, 5, 0);
-            this.tableLayoutPanel1.Controls.Add(this.omniLabel_Headadresse, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.omniLabel_Headadresse, 10, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniLabel_Baudrate, 8, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniLabel_OfflineModus, 12, 0);
             this.tableLayoutPanel1.Controls.Add(this.textBox_Port, 4, 0);
@@ -1128,7 +1128,7 @@ namespace LORVINOR.Products.VcConfig
             this.tableLayoutPanel1.Controls.Add(this.omniIpTextBox_Ip, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniLabel_Verbinden, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniComboBox_Baudrate, 9, 0);
-            this.tableLayoutPanel1.Controls.Add(this.omniComboBox_Headadresse, 10, 0);
+            this.tableLayoutPanel1.Controls.Add(this.omniComboBox_Headadresse, 11, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniButton1, 7, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
