@@ -408,7 +408,7 @@ namespace LORVINOR.Products.VcConfig
                 return;
             }
 
-            if (e.Result == null)
+            if (e.Error != null || e.Result == null)
             {
                 return;
             }
@@ -418,9 +418,14 @@ namespace LORVINOR.Products.VcConfig
                 bool result = (bool)returnedArray[0];
                 if (!result)
                 {
-                    // Closes the panel as a success so no second error box follows the connection
-                    // error shown next.
-                    hideStatusBar(true);
+                    // Closes the panel without a result message so no second error box follows the
+                    // connection error shown next.
+                    _statusTimer.Stop();
+                    if (_formStatusPanel.Visible)
+                    {
+                        _formStatusPanel.Close();
+                    }
+                    _formStatusPanel.OperationResult = FormStatusPanel.Result.ERRORS_OCCURED;
                     MessageBoxExManager.Show(_parent, Language.getTranslation("verbindung_kann_nicht_hergestellt_werden"), Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
                 }
 
