@@ -212,6 +212,9 @@ namespace LORVINOR.Tests
                 SetOnSensor(wizard, "General/0x6A0001", "1");
                 Field<Button>(page, "omniButtonTeachTrig").PerformClick();
                 Assert.True(PumpUntil(() => OnSensor(wizard, "General/0x6A0001") == "171"));
+                // the next part's measurement makes teaching possible again
+                Field<Button>(page, "omniButtonTrig").PerformClick();
+                Assert.True(PumpUntil(() => Field<Button>(page, "omniButtonTeachTrig").Enabled));
                 wizard.Close();
             }
         }

@@ -125,6 +125,7 @@ namespace LORVINOR.Foundation.UI
                             omniButtonTrig.Enabled = true;
                             omniButtonUndoTrig.Enabled = true;
                         }
+                        omniButtonTeachTrig.Enabled = true;
                     }
                 }
 
@@ -301,6 +302,7 @@ namespace LORVINOR.Foundation.UI
             // Trigger is available immediately. Undo stays disabled until updateControls records a
             // result.
             omniButtonTrig.Enabled = true;
+            omniButtonTeachTrig.Enabled = true;
             omniButtonUndoTrig.Enabled = false;
 
             // The limits are recomputed from the hidden controlMeasuringRange text (Tag
