@@ -166,8 +166,8 @@ namespace LORVINOR.Products.Wizard
 
         void vc_ImageDataRegionReceived(ushort version, ushort status, string info, uint frameCounter, System.Drawing.Drawing2D.Matrix transformation, ImageBitDepth imageFormat, Bitmap image)
         {
-            // The clone result is discarded, so the original bitmap is what gets forwarded.
-            image.Clone(new Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            // The clone is disposed at once, so the original bitmap is what gets forwarded.
+            image.Clone(new Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.PixelFormat.Format8bppIndexed).Dispose();
             // Raised without a null check, so a subscriber must be attached before any image data
             // arrives.
             ImageReceived(version, status, (ushort)frameCounter, imageFormat, image, new byte[0]);
@@ -279,7 +279,13 @@ namespace LORVINOR.Products.Wizard
         {
             switch (el.Id)
             {
-                case "0x230001": int.TryParse(el.ValueString, NumberStyles.AllowThousands, null, out _baudrate); break;
+                case "0x230001":
+                    {
+                        int rate;
+                        if (!int.TryParse(el.ValueString, NumberStyles.AllowThousands, null, out rate)) return;
+                        _baudrate = rate;
+                    }
+                    break;
                 case "0x200001": _headAdress = el.ValueString; break;
                 case "comPort": _comPort = el.ValueString; break;
                 // Any other id leaves the plugin settings untouched.
