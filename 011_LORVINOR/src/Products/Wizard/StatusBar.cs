@@ -220,7 +220,7 @@ namespace LORVINOR.Products.Wizard
         {
             // Result stays null when DoWork caught an ArgumentNullException, so such a run leaves
             // the panel open until the timer closes it.
-            if ((e.Cancelled == true) || (e.Result == null))
+            if ((e.Cancelled == true) || (e.Error != null) || (e.Result == null))
             {
                 return;
             }
