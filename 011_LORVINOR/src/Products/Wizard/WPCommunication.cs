@@ -76,7 +76,9 @@ namespace LORVINOR.Products.Wizard {
 		private void omniButtonRefresh_Click(object sender, System.EventArgs e) {
 			// Clearing resets the selection, so the stored port is read from controlComport before
 			// the selection event can overwrite it.
+			var storedPort = this.controlComport.Value;
 			omniComboBoxComPorts.Items.Clear();
+			this.controlComport.Value = storedPort;
 			omniComboBoxComPorts.Items.AddRange(SerialPort.GetPortNames());
 			if (omniComboBoxComPorts.Items.Count > 0) {
 				if (omniComboBoxComPorts.Items.Contains(this.controlComport.Value)) {
