@@ -401,13 +401,13 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 					}
 
 					//Hole 2 Byte crc
-					byte[] crc14 = new byte[2];
+					byte[] receivedCrcBytes = new byte[2];
 					rawDataLength = 0;
 					while (rawDataLength < 2)
 					{
 						result =
 							((SerialPortAdapter)_streamResource).Read(
-							crc14,
+							receivedCrcBytes,
 							rawDataLength,
 							2 - rawDataLength);
 
@@ -426,10 +426,10 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 					Array.Copy(packageData, data2Check, packageData.Length);
 					Array.Copy(rawRequest, 0, data2Check, packageData.Length, rawRequest.Length);
 
-					string crcInputLogo = String.Format("{0:X2}", crc14[0]) + String.Format("{0:X2}", crc14[1]);
-					string crcOutPutLogo = String.Format("{0:X4}", CalculateCrc16(data2Check));
+					string receivedCrc = String.Format("{0:X2}", receivedCrcBytes[0]) + String.Format("{0:X2}", receivedCrcBytes[1]);
+					string calculatedCrc = String.Format("{0:X4}", CalculateCrc16(data2Check));
 
-					if (crcInputLogo == crcOutPutLogo)
+					if (receivedCrc == calculatedCrc)
 					{
 						byte packetNumber = packageData[PackagePrefix.PacketNumber];
 
