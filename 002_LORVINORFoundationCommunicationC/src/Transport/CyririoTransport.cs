@@ -204,9 +204,9 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 			// hand is handled as unframed text; with none it returns without queueing.
 			CurrentMode mode = CurrentMode.UNDEFINED;
 			//Array für NichtZDaten
-			byte[] rawNonZData = new byte[7];
+			byte[] rawNonZData = new byte[RawNonZPrefix.PrefixLength];
 			//Array für Daten in Packages.
-			byte[] packageData = new byte[15];
+			byte[] packageData = new byte[PackagePrefix.PrefixLength];
 			//Suchen des Prefix. Schrittweise.
 			byte[] prefixSearch = new byte[4];
 			int rawDataLength = 0;
@@ -247,13 +247,13 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 				Array.Copy(prefixSearch, rawNonZData, prefixSearch.Length);
 				rawDataLength = prefixSearch.Length;
 				//Hole erstmal den Rest der RAW-Message, max Länge insgesamt 7.
-				while (rawDataLength < 7)
+				while (rawDataLength < RawNonZPrefix.PrefixLength)
 				{
 					result =
 						((SerialPortAdapter)_streamResource).Read(
 						rawNonZData,
 						rawDataLength,
-						7 - rawDataLength);
+						RawNonZPrefix.PrefixLength - rawDataLength);
 
 					rawDataLength += result;
 
@@ -275,13 +275,13 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 				Array.Copy(prefixSearch, packageData, prefixSearch.Length);
 				rawDataLength = prefixSearch.Length;
 				//Der header hat genau 15 Bytes lange, wenn was fehlt, dann ist es ein fehler.
-				while (rawDataLength < 15)
+				while (rawDataLength < PackagePrefix.PrefixLength)
 				{
 					result =
 						((SerialPortAdapter)_streamResource).Read(
 						packageData,
 						rawDataLength,
-						15 - rawDataLength);
+						PackagePrefix.PrefixLength - rawDataLength);
 
 					rawDataLength += result;
 
@@ -330,7 +330,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 					char typeCode = 'z';
 					if (mode == CurrentMode.RAW_MODE_NON_Z)
 					{
-						typeCode = Convert.ToChar(rawNonZData[6]);
+						typeCode = Convert.ToChar(rawNonZData[RawNonZPrefix.PacketType]);
 					}
 
 					List<byte> rawDataList = new List<byte>();
@@ -385,7 +385,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 
 					// Data under seven bytes cannot hold a raw header and stays type 'z'. A full
 					// raw header ending with 0x04 supplies its type from byte 6.
-					if (dataSize < 7)
+					if (dataSize < RawNonZPrefix.PrefixLength)
 					{
 						typeCodePack = 'z';
 					}
@@ -397,7 +397,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 							rawRequest[5] == RAW_PREFIX[5] &&
 							rawRequest[dataSize - 1] == 4)
 					{
-						typeCodePack = Convert.ToChar(rawRequest[6]);
+						typeCodePack = Convert.ToChar(rawRequest[RawNonZPrefix.PacketType]);
 					}
 
 					//Hole 2 Byte crc
@@ -443,7 +443,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 							// Drops the seven-byte raw header and the final 0x04, e.g. 20 bytes
 							// leave 12.
 							byte[] smallerData = new byte[rawRequest.Length - RawNonZPrefix.PrefixLength - 1];
-							Array.Copy(rawRequest, 7, smallerData, 0, smallerData.Length);
+							Array.Copy(rawRequest, RawNonZPrefix.PrefixLength, smallerData, 0, smallerData.Length);
 							lock (_responses)
 							{
 								_responses.Enqueue(new CommandPair(typeCodePack, smallerData));
