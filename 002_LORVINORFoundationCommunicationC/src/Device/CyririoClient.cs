@@ -428,16 +428,16 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             {
                                 byte[] header = Encoding.Default.GetBytes("P5");
                                 this._dataStream.Write(header, 0, header.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 byte[] header1 = Encoding.Default.GetBytes(Convert.ToString(actualWidth));
                                 this._dataStream.Write(header1, 0, header1.Length);
-                                this._dataStream.WriteByte((byte)32);
+                                this._dataStream.WriteByte(32);
                                 byte[] header2 = Encoding.Default.GetBytes(Convert.ToString(actualHeight));
                                 this._dataStream.Write(header2, 0, header2.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 byte[] header3 = Encoding.Default.GetBytes("255");
                                 this._dataStream.Write(header3, 0, header3.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 this._completeDatasize += (int)this._dataStream.Length;
                             }
 
@@ -464,22 +464,22 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             {
                                 if (dataBytes[i] == 37 && dataBytes[i + 1] == 48 && dataBytes[i + 2] == 52)
                                 {
-                                    this._dataStream.WriteByte((byte)4);
+                                    this._dataStream.WriteByte(4);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 49 && dataBytes[i + 2] == 100)
                                 {
-                                    this._dataStream.WriteByte((byte)29);
+                                    this._dataStream.WriteByte(29);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 49 && dataBytes[i + 2] == 101)
                                 {
-                                    this._dataStream.WriteByte((byte)30);
+                                    this._dataStream.WriteByte(30);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 50 && dataBytes[i + 2] == 53)
                                 {
-                                    this._dataStream.WriteByte((byte)37);
+                                    this._dataStream.WriteByte(37);
                                     i = i + 2;
                                 }
                                 else

@@ -158,7 +158,6 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Message
 					break;
 				default:
 					strLength = String.Format("{0:X2}", DataString.Length);
-					stringLength = 0;
 					stringLength = Convert.ToByte(strLength,16);
 					data = new byte[DataString.Length + 3];
 					data[1] = stringLength;

@@ -102,9 +102,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 
 			
 			// Masks bit 7 of both bytes so neither checksum byte exceeds 0x7F.
-			int temp = CalculateCrc16(data) & 0x7F7F;
-
-			return String.Format("{0:X4}", temp);
+			return String.Format("{0:X4}", CalculateCrc16(data) & 0x7F7F);
 		}
 
 		/// <summary>
@@ -127,7 +125,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Transport
 				// Table-driven 16-bit CRC; the cast keeps the shifted value within 16 bits before
 				// indexing.
 				crc = (ushort)(crc << 8) ^ 
-					Crc16Lookup.crcTab[(ushort)(crc >> 8) ^ (byte)data[i]];
+					Crc16Lookup.crcTab[(ushort)(crc >> 8) ^ data[i]];
 			}
 			return crc;
 		}
