@@ -500,7 +500,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
 
                     // Only the first queued packet is examined; a non-matching packet is consumed
                     // and fails the call.
-                    if (CyririoClient_serialDataReceived(pair) == true)
+                    if (IsExpectedAnswer(pair) == true)
                     {
                         result = true;
 
@@ -550,7 +550,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                         // Packets of any other type are dropped, not requeued.
                         if (pair.CommandType == answerType)
                         {
-                            if (CyririoClient_serialDataReceived(pair) == true)
+                            if (IsExpectedAnswer(pair) == true)
                             {
                                 result = true;
 
@@ -765,7 +765,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         /// Tells whether a packet is the expected answer type for the command in _currentMessage. A
         /// null current message never matches.
         /// </summary>
-        private bool CyririoClient_serialDataReceived(CommandPair dataPair)
+        private bool IsExpectedAnswer(CommandPair dataPair)
         {
             if (_currentMessage == null)
             {
