@@ -852,11 +852,11 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
             {
                 try
                 {
-                    CyririoTransport tmpT = (this.Transport as CyririoTransport);
+                    CyririoTransport transport = (this.Transport as CyririoTransport);
                     // Responses is dequeued without a lock here; anything else using that queue
                     // would race with this thread.
-                    CommandPair currentCommandPair = tmpT != null
-                        ? (tmpT.Responses.Count > 0 ? tmpT.Responses.Dequeue() : null)
+                    CommandPair currentCommandPair = transport != null
+                        ? (transport.Responses.Count > 0 ? transport.Responses.Dequeue() : null)
                         : null;
                     if (currentCommandPair != null)
                     {
