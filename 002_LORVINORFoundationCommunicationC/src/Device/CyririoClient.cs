@@ -73,11 +73,11 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             // The worker thread starts before the transport connects, so its first passes can run
             // while the transport is not yet connected.
-            this._t = new Thread(this.Run);
+            this._workerThread = new Thread(this.Run);
 
-            this._t.Name = "CyririoClient";
+            this._workerThread.Name = "CyririoClient";
             this._doThreadRun = true;
-            this._t.Start();
+            this._workerThread.Start();
             this.Transport.Connect();
         }
 
@@ -1487,9 +1487,9 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         private Queue<CyririoMessage> _packets;
 
         /// <summary>
-        /// Gets or sets t.
+        /// Gets or sets workerThread.
         /// </summary>
-        private Thread _t;
+        private Thread _workerThread;
 
         /// <summary>
         /// Gets or sets a value indicating if true, the thread should be run.
