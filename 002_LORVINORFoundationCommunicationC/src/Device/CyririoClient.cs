@@ -562,13 +562,13 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                         // prefix before the content.
                         if (data.StartsWith("rules.imf") || data.StartsWith(".rules.imf"))
                         {
-                            int indexD = data.IndexOf(Convert.ToChar(9));
-                            int indexB = data.IndexOf(Convert.ToChar(41));
+                            int tabIndex = data.IndexOf(Convert.ToChar(9));
+                            int bracketIndex = data.IndexOf(Convert.ToChar(41));
                             // Requires a tab and a ')' at least three characters after it, so the
                             // number has at least one digit.
-                            if (indexD >= 0 && indexB > indexD + 2)
+                            if (tabIndex >= 0 && bracketIndex > tabIndex + 2)
                             {
-                                this._completeDatasize = Convert.ToInt32(data.Substring(indexD + 2, indexB - indexD - 2));
+                                this._completeDatasize = Convert.ToInt32(data.Substring(tabIndex + 2, bracketIndex - tabIndex - 2));
                                 byte[] fileHeader = new byte[] { 109, 97, 104, 120, 109, 108, 114, 117, 108, 101, 115 };
                                 this._dataStream = new MemoryStream();
                                 this._dataStream.Write(fileHeader, 0, fileHeader.Length);
