@@ -26,7 +26,7 @@ namespace LORVINOR.SensorDevice
         /// The detector delegate is held in a field so it is not collected while native code can
         /// still call it.
         /// </summary>
-        DetectCallBackDef _cdb;
+        DetectCallBackDef _detectCallback;
         /// <summary>
         /// Not locked, so two threads that call GetInstance at the same time can each build an
         /// instance.
@@ -95,8 +95,8 @@ namespace LORVINOR.SensorDevice
         {
             // The delegate must exist before the detector is created, because the detector calls
             // back through it.
-            _cdb = new DetectCallBackDef(HardwareDetectorCallback);
-            _hardwareDetector = Code_CreateHardwareDetector(_cdb);
+            _detectCallback = new DetectCallBackDef(HardwareDetectorCallback);
+            _hardwareDetector = Code_CreateHardwareDetector(_detectCallback);
             // The device starts as a serial port device on the port currently named by Connection.
             StringBuilder builder = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
             _currentDevice = Code_CreateDevice(builder, builder.Length);
