@@ -321,7 +321,7 @@ namespace LORVINOR.SensorDevice
             #region LibCodeUtil
 
 
-            StringBuilder crbBuff = new StringBuilder(fileName);
+            StringBuilder fileNameBuf = new StringBuilder(fileName);
             int uploadRes = 0;
             try
             {
@@ -339,7 +339,7 @@ namespace LORVINOR.SensorDevice
 
 
                 }
-                  uploadRes = Code_DownloadFile(_currentDevice, crbBuff, crbBuff.Length, new FileCallBackDef(FileUploadCallback));
+                  uploadRes = Code_DownloadFile(_currentDevice, fileNameBuf, fileNameBuf.Length, new FileCallBackDef(FileUploadCallback));
 
              }
             catch
