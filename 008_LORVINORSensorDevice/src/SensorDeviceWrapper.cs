@@ -112,7 +112,7 @@ namespace LORVINOR.SensorDevice
         }
 
 
-        public void HardwareDetectorCallback(int i)
+        public void HardwareDetectorCallback(int msg)
         {
 
         #region LibCodeUtil
@@ -121,11 +121,11 @@ namespace LORVINOR.SensorDevice
             System.Threading.Thread.Sleep(1000);
             // Message 32772 triggers a device selection only when the application is not connected
             // already; 32768 is handled as a disconnect.
-            if (i == 32772 && !Connection.Connected)
+            if (msg == 32772 && !Connection.Connected)
             {
                SelectDevice(false);
             }
-            else if (i == 32768)
+            else if (msg == 32768)
             {
                 //Disconnected
                 try
