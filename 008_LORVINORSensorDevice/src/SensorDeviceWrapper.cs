@@ -213,7 +213,6 @@ namespace LORVINOR.SensorDevice
                     return false;
                 }
             }
-            ImageCallBackDef cb = new ImageCallBackDef(ImageDownloadCallback);
             //Create space for image
             IntPtr imagePointer = Marshal.AllocHGlobal(1228800);
             int imgSize = 0;
@@ -419,8 +418,7 @@ namespace LORVINOR.SensorDevice
         {
 
             // Takes no device handle; success is a return value of exactly 1.
-            bool res = (Code_SwitchKeyboardToHidNative() == 1);
-            return res;
+            return (Code_SwitchKeyboardToHidNative() == 1);
 
 
         }
