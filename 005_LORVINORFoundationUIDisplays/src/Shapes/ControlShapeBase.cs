@@ -439,7 +439,7 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
                 hitSpot = HitSpot.Right;
             }
 
-            Rectangle inner = new Rectangle(
+            Rectangle topLeftHandle = new Rectangle(
                 new Point(
                     rect.Location.X, 
                     rect.Location.Y), 
@@ -447,7 +447,7 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
                         size, 
                         size));
 
-            Rectangle outer = new Rectangle(
+            Rectangle topRightHandle = new Rectangle(
                 new Point(
                     rect.Location.X + 
                     rect.Width - size, 
@@ -456,7 +456,7 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
                         size, 
                         size));
 
-            Rectangle innerBottom = new Rectangle(
+            Rectangle bottomLeftHandle = new Rectangle(
                 new Point(
                     rect.Location.X, 
                     rect.Location.Y + 
@@ -465,7 +465,7 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
                     size, 
                     size));
 
-            Rectangle outterBottom = new Rectangle(
+            Rectangle bottomRightHandle = new Rectangle(
                 new Point(
                     rect.Location.X + 
                     rect.Width - size, 
@@ -477,19 +477,19 @@ namespace LORVINOR.Foundation.UI.Displays.Shapes
 
             // The corner-handle squares lie inside the box and override any edge result found
             // above, which lets a point well inside a large box still grab a corner.
-            if (inner.Contains(point))
+            if (topLeftHandle.Contains(point))
             {
                 hitSpot = HitSpot.TopLeftCorner;
             }
-            else if (outer.Contains(point))
+            else if (topRightHandle.Contains(point))
             {
                 hitSpot = HitSpot.TopRightCorner;
             }
-            else if (innerBottom.Contains(point))
+            else if (bottomLeftHandle.Contains(point))
             {
                 hitSpot = HitSpot.BottomLeftCorner;
             }
-            else if (outterBottom.Contains(point))
+            else if (bottomRightHandle.Contains(point))
             {
                 hitSpot = HitSpot.BottomRightCorner;
             }
