@@ -360,8 +360,6 @@ namespace LORVINOR.Foundation.UI.Displays
 			if( drawingBoard1.Image==null )
 				return;
 			
-			int OrigImageWidth = drawingBoard1.Image.Width;
-			int OrigImageHeight = drawingBoard1.Image.Height;
 			int x,y,width,height;
 		
 			x = (int)drawingBoard1.Origin.X;
