@@ -26,7 +26,7 @@ namespace LORVINOR.SensorDevice
         /// The detector delegate is held in a field so it is not collected while native code can
         /// still call it.
         /// </summary>
-        DetectCallBackDef _cdb;
+        DetectCallBackDef _detectCallback;
         /// <summary>
         /// Not locked, so two threads that call GetInstance at the same time can each build an
         /// instance.
@@ -95,8 +95,8 @@ namespace LORVINOR.SensorDevice
         {
             // The delegate must exist before the detector is created, because the detector calls
             // back through it.
-            _cdb = new DetectCallBackDef(HardwareDetectorCallback);
-            _hardwareDetector = Code_CreateHardwareDetector(_cdb);
+            _detectCallback = new DetectCallBackDef(HardwareDetectorCallback);
+            _hardwareDetector = Code_CreateHardwareDetector(_detectCallback);
             // The device starts as a serial port device on the port currently named by Connection.
             StringBuilder builder = new StringBuilder(string.Format("<device><type>Serial_Port</type><path>{0}</path></device>", Connection.CurrentPortName));
             _currentDevice = Code_CreateDevice(builder, builder.Length);
@@ -112,7 +112,7 @@ namespace LORVINOR.SensorDevice
         }
 
 
-        public void HardwareDetectorCallback(int i)
+        public void HardwareDetectorCallback(int msg)
         {
 
         #region LibCodeUtil
@@ -121,11 +121,11 @@ namespace LORVINOR.SensorDevice
             System.Threading.Thread.Sleep(1000);
             // Message 32772 triggers a device selection only when the application is not connected
             // already; 32768 is handled as a disconnect.
-            if (i == 32772 && !Connection.Connected)
+            if (msg == 32772 && !Connection.Connected)
             {
                SelectDevice(false);
             }
-            else if (i == 32768)
+            else if (msg == 32768)
             {
                 //Disconnected
                 try
@@ -213,7 +213,6 @@ namespace LORVINOR.SensorDevice
                     return false;
                 }
             }
-            ImageCallBackDef cb = new ImageCallBackDef(ImageDownloadCallback);
             //Create space for image
             IntPtr imagePointer = Marshal.AllocHGlobal(1228800);
             int imgSize = 0;
@@ -321,7 +320,7 @@ namespace LORVINOR.SensorDevice
             #region LibCodeUtil
 
 
-            StringBuilder crbBuff = new StringBuilder(fileName);
+            StringBuilder fileNameBuf = new StringBuilder(fileName);
             int uploadRes = 0;
             try
             {
@@ -339,7 +338,7 @@ namespace LORVINOR.SensorDevice
 
 
                 }
-                  uploadRes = Code_DownloadFile(_currentDevice, crbBuff, crbBuff.Length, new FileCallBackDef(FileUploadCallback));
+                  uploadRes = Code_DownloadFile(_currentDevice, fileNameBuf, fileNameBuf.Length, new FileCallBackDef(FileUploadCallback));
 
              }
             catch
@@ -419,8 +418,7 @@ namespace LORVINOR.SensorDevice
         {
 
             // Takes no device handle; success is a return value of exactly 1.
-            bool res = (Code_SwitchKeyboardToHidNative() == 1);
-            return res;
+            return (Code_SwitchKeyboardToHidNative() == 1);
 
 
         }

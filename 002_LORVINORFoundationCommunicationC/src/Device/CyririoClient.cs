@@ -73,11 +73,11 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             // The worker thread starts before the transport connects, so its first passes can run
             // while the transport is not yet connected.
-            this._t = new Thread(this.Run);
+            this._workerThread = new Thread(this.Run);
 
-            this._t.Name = "CyririoClient";
+            this._workerThread.Name = "CyririoClient";
             this._doThreadRun = true;
-            this._t.Start();
+            this._workerThread.Start();
             this.Transport.Connect();
         }
 
@@ -428,16 +428,16 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             {
                                 byte[] header = Encoding.Default.GetBytes("P5");
                                 this._dataStream.Write(header, 0, header.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 byte[] header1 = Encoding.Default.GetBytes(Convert.ToString(actualWidth));
                                 this._dataStream.Write(header1, 0, header1.Length);
-                                this._dataStream.WriteByte((byte)32);
+                                this._dataStream.WriteByte(32);
                                 byte[] header2 = Encoding.Default.GetBytes(Convert.ToString(actualHeight));
                                 this._dataStream.Write(header2, 0, header2.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 byte[] header3 = Encoding.Default.GetBytes("255");
                                 this._dataStream.Write(header3, 0, header3.Length);
-                                this._dataStream.WriteByte((byte)10);
+                                this._dataStream.WriteByte(10);
                                 this._completeDatasize += (int)this._dataStream.Length;
                             }
 
@@ -464,22 +464,22 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                             {
                                 if (dataBytes[i] == 37 && dataBytes[i + 1] == 48 && dataBytes[i + 2] == 52)
                                 {
-                                    this._dataStream.WriteByte((byte)4);
+                                    this._dataStream.WriteByte(4);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 49 && dataBytes[i + 2] == 100)
                                 {
-                                    this._dataStream.WriteByte((byte)29);
+                                    this._dataStream.WriteByte(29);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 49 && dataBytes[i + 2] == 101)
                                 {
-                                    this._dataStream.WriteByte((byte)30);
+                                    this._dataStream.WriteByte(30);
                                     i = i + 2;
                                 }
                                 else if (dataBytes[i] == 37 && dataBytes[i + 1] == 50 && dataBytes[i + 2] == 53)
                                 {
-                                    this._dataStream.WriteByte((byte)37);
+                                    this._dataStream.WriteByte(37);
                                     i = i + 2;
                                 }
                                 else
@@ -562,13 +562,13 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                         // prefix before the content.
                         if (data.StartsWith("rules.imf") || data.StartsWith(".rules.imf"))
                         {
-                            int indexD = data.IndexOf(Convert.ToChar(9));
-                            int indexB = data.IndexOf(Convert.ToChar(41));
+                            int tabIndex = data.IndexOf(Convert.ToChar(9));
+                            int bracketIndex = data.IndexOf(Convert.ToChar(41));
                             // Requires a tab and a ')' at least three characters after it, so the
                             // number has at least one digit.
-                            if (indexD >= 0 && indexB > indexD + 2)
+                            if (tabIndex >= 0 && bracketIndex > tabIndex + 2)
                             {
-                                this._completeDatasize = Convert.ToInt32(data.Substring(indexD + 2, indexB - indexD - 2));
+                                this._completeDatasize = Convert.ToInt32(data.Substring(tabIndex + 2, bracketIndex - tabIndex - 2));
                                 byte[] fileHeader = new byte[] { 109, 97, 104, 120, 109, 108, 114, 117, 108, 101, 115 };
                                 this._dataStream = new MemoryStream();
                                 this._dataStream.Write(fileHeader, 0, fileHeader.Length);
@@ -1487,9 +1487,9 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         private Queue<CyririoMessage> _packets;
 
         /// <summary>
-        /// Gets or sets t.
+        /// Gets or sets workerThread.
         /// </summary>
-        private Thread _t;
+        private Thread _workerThread;
 
         /// <summary>
         /// Gets or sets a value indicating if true, the thread should be run.
