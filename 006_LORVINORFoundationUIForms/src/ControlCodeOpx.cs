@@ -43,7 +43,7 @@ namespace LORVINOR.Foundation.UI.Forms
       VCSettings.Instance.ControlCodeIp       = omniIpTextBox.Text;
       VCSettings.Instance.ControlCodeMask     = (int)numericUpDown_Maske.Value;
       foreach (Command command in sensorConfigRadiobuttons.Keys)
-        if (((RadioButton)sensorConfigRadiobuttons[command]).Checked)
+        if (sensorConfigRadiobuttons[command].Checked)
           VCSettings.Instance.ControlCodeFunction = command.ToString();
       VCSettings.SaveParameters();
       base.OnHandleDestroyed(e);
@@ -67,7 +67,7 @@ namespace LORVINOR.Foundation.UI.Forms
           opxCommand = key;
       if (sensorConfigRadiobuttons.ContainsKey(opxCommand))
       {
-        ((RadioButton)sensorConfigRadiobuttons[opxCommand]).Checked = true;
+        sensorConfigRadiobuttons[opxCommand].Checked = true;
       }
       // Runs after the restored radio button is checked, so the enabled state of the inputs
       // matches that choice and the initial code is emitted once.
@@ -93,13 +93,13 @@ namespace LORVINOR.Foundation.UI.Forms
       command.prefix  = PREFIX;
       command.suffix  = "\0";
 
-      if (((RadioButton)sensorConfigRadiobuttons[OpxCommand.IP]).Checked)
+      if (sensorConfigRadiobuttons[OpxCommand.IP].Checked)
       {
         command.commandVersion = CommandVersion.DD;
         command.command        = OpxCommand.IP.ToString();
         command.appendix       = "=" + omniIpTextBox.Text + "/" + numericUpDown_Maske.Value;
       }
-      else if (((RadioButton)sensorConfigRadiobuttons[OpxCommand.NAME]).Checked)
+      else if (sensorConfigRadiobuttons[OpxCommand.NAME].Checked)
       {
         command.commandVersion = CommandVersion.DD;
         command.command        = OpxCommand.NAME.ToString();

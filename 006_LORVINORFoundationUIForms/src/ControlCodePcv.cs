@@ -23,21 +23,21 @@ namespace LORVINOR.Foundation.UI.Forms
             InitializeComponent();
 
             // fill comboboxes
-            ((ComboBox)omniComboBox_Rs485Adresse).Items.AddRange(ComboBoxEntries.rs485Adressen);
-            ((ComboBox)omniComboBox_Aufloesung).Items.AddRange(ComboBoxEntries.auflösung);
-            ((ComboBox)omniComboBox_Trigger).Items.AddRange(ComboBoxEntries.trigger);
-            ((ComboBox)omniComboBox_Baudrate).Items.AddRange(ComboBoxEntries.baudraten);
-            ((ComboBox)omniComboBox_BreiteCodeband).Items.AddRange(ComboBoxEntries.codebandBreite);
-            ((ComboBox)omniComboBox_Rs485Suffix).Items.AddRange(ComboBoxEntries.rs485Suffix);
-            ((ComboBox)omniComboBox_GrauBinaer).Items.AddRange(ComboBoxEntries.grauBinaer);
-            ((ComboBox)omniComboBox_Eingang1).Items.AddRange(ComboBoxEntries.eingang);
-            ((ComboBox)omniComboBox_EingangAusgang2).Items.AddRange(ComboBoxEntries.eingangAusgang);
-            ((ComboBox)omniComboBox_EingangAusgang3).Items.AddRange(ComboBoxEntries.eingangAusgang);
-            ((ComboBox)omniComboBox_Ausgang4).Items.AddRange(ComboBoxEntries.ausgang);
-            ((ComboBox)omniComboBox_Blitzzeit).Items.AddRange(ComboBoxEntries.blitzzeit);
-            ((ComboBox)omniComboBox_VideoVerstaerkung).Items.AddRange(ComboBoxEntries.videoVerstaerkung);
-            ((ComboBox)omniComboBox_Grauwertbereich).Items.AddRange(ComboBoxEntries.grauwertBereich);
-            ((ComboBox)omniComboBox_Orientierung).Items.AddRange(ComboBoxEntries.orientierung);
+            omniComboBox_Rs485Adresse.Items.AddRange(ComboBoxEntries.rs485Adressen);
+            omniComboBox_Aufloesung.Items.AddRange(ComboBoxEntries.auflösung);
+            omniComboBox_Trigger.Items.AddRange(ComboBoxEntries.trigger);
+            omniComboBox_Baudrate.Items.AddRange(ComboBoxEntries.baudraten);
+            omniComboBox_BreiteCodeband.Items.AddRange(ComboBoxEntries.codebandBreite);
+            omniComboBox_Rs485Suffix.Items.AddRange(ComboBoxEntries.rs485Suffix);
+            omniComboBox_GrauBinaer.Items.AddRange(ComboBoxEntries.grauBinaer);
+            omniComboBox_Eingang1.Items.AddRange(ComboBoxEntries.eingang);
+            omniComboBox_EingangAusgang2.Items.AddRange(ComboBoxEntries.eingangAusgang);
+            omniComboBox_EingangAusgang3.Items.AddRange(ComboBoxEntries.eingangAusgang);
+            omniComboBox_Ausgang4.Items.AddRange(ComboBoxEntries.ausgang);
+            omniComboBox_Blitzzeit.Items.AddRange(ComboBoxEntries.blitzzeit);
+            omniComboBox_VideoVerstaerkung.Items.AddRange(ComboBoxEntries.videoVerstaerkung);
+            omniComboBox_Grauwertbereich.Items.AddRange(ComboBoxEntries.grauwertBereich);
+            omniComboBox_Orientierung.Items.AddRange(ComboBoxEntries.orientierung);
 
             // choose first enty as a defaul in every combobox
             foreach (Control c in flowLayoutPanel9.Controls)
@@ -47,7 +47,7 @@ namespace LORVINOR.Foundation.UI.Forms
                 // These assignments do not raise SelectionChangeCommitted.
                 if (c is OmniComboBox) 
                 {
-                    ((ComboBox)(c as OmniComboBox)).SelectedIndex = 0;
+                    (c as OmniComboBox).SelectedIndex = 0;
                 }
             }
 
@@ -478,7 +478,7 @@ namespace LORVINOR.Foundation.UI.Forms
                             // sensorConfig or the shown command by itself.
                             if (sensorConfigSelections[PcvCommand.TRIGGER] is OmniComboBox) 
                             {
-                                ((ComboBox)(sensorConfigSelections[PcvCommand.TRIGGER] as OmniComboBox)).SelectedIndex = int.Parse(value);
+                                (sensorConfigSelections[PcvCommand.TRIGGER] as OmniComboBox).SelectedIndex = int.Parse(value);
                             }
                         }
                         catch { }
