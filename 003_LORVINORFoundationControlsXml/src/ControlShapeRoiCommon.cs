@@ -164,8 +164,8 @@ namespace LORVINOR.Foundation.Controls.Xml
         /// </summary>
         protected virtual string BottomString()
         {
-            return ((float)base.Size.Width).ToString("F0") + " x " +
-                   ((float)base.Size.Height).ToString("F0");
+            return base.Size.Width.ToString("F0") + " x " +
+                   base.Size.Height.ToString("F0");
         }
         public override void Render(Graphics g, Boolean moving)
         {
@@ -180,10 +180,10 @@ namespace LORVINOR.Foundation.Controls.Xml
 
             // Despite the names, minX and minY hold the right and bottom edges and maxX and maxY
             // hold the left and top edges, each clamped to a finite range.
-            minX = (float)Math.Min(base.Location.X + base.Size.Width, 899999);
-            maxX = (float)Math.Min(Math.Max(base.Location.X, -899989), 899989);
-            minY = (float)Math.Min(base.Location.Y + base.Size.Height, 899999);
-            maxY = (float)Math.Min(Math.Max(base.Location.Y, -899989), 899989);
+            minX = Math.Min(base.Location.X + base.Size.Width, 899999);
+            maxX = Math.Min(Math.Max(base.Location.X, -899989), 899989);
+            minY = Math.Min(base.Location.Y + base.Size.Height, 899999);
+            maxY = Math.Min(Math.Max(base.Location.Y, -899989), 899989);
 
             // The font size is divided by SubsampleFactor so the text keeps its size on screen
             // when the view is scaled.
@@ -197,20 +197,20 @@ namespace LORVINOR.Foundation.Controls.Xml
                 // corner of the region.
                 g.FillPolygon(new SolidBrush(base.ForeColor),
                               new PointF[] { new PointF(maxX, maxY), 
-                                             new PointF((float)(maxX + 10), maxY),
-                                             new PointF(maxX, (float)(maxY + 10)) });
+                                             new PointF(maxX + 10, maxY),
+                                             new PointF(maxX, maxY + 10) });
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
                               new PointF[]{new PointF(maxX, minY), 
-                                           new PointF(maxX, (float)(minY - 10)),
-                                           new PointF((float)(maxX + 10), minY)});
+                                           new PointF(maxX, minY - 10),
+                                           new PointF(maxX + 10, minY)});
                 g.FillPolygon(new SolidBrush(base.ForeColor),
                               new PointF[]{new PointF(minX, maxY), 
-                                           new PointF((float)(minX - 10), maxY),
-                                           new PointF(minX, (float)(maxY + 10))});
+                                           new PointF(minX - 10, maxY),
+                                           new PointF(minX, maxY + 10)});
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
                               new PointF[]{new PointF(minX, minY), 
-                                           new PointF((float)(minX - 10), minY),
-                                           new PointF(minX, (float)(minY - 10))});
+                                           new PointF(minX - 10, minY),
+                                           new PointF(minX, minY - 10)});
             }
             ptString = new PointF(base.Location.X + 5,
                                  (base.Location.Y + 5));
