@@ -170,7 +170,7 @@ namespace LORVINOR.Foundation.Controls.Xml
         public override void Render(Graphics g, Boolean moving)
         {
             PointF ptString;
-            float minX, maxX, minY, maxY;
+            float right, left, bottom, top;
 
             if (base.Visible == false) return;
 
@@ -178,12 +178,11 @@ namespace LORVINOR.Foundation.Controls.Xml
             ptString = new PointF(base.Location.X + 10,
                                  (base.Location.Y + base.Size.Height - 20));
 
-            // Despite the names, minX and minY hold the right and bottom edges and maxX and maxY
-            // hold the left and top edges, each clamped to a finite range.
-            minX = Math.Min(base.Location.X + base.Size.Width, 899999);
-            maxX = Math.Min(Math.Max(base.Location.X, -899989), 899989);
-            minY = Math.Min(base.Location.Y + base.Size.Height, 899999);
-            maxY = Math.Min(Math.Max(base.Location.Y, -899989), 899989);
+            // The edges of the region, each clamped to a finite range.
+            right = Math.Min(base.Location.X + base.Size.Width, 899999);
+            left = Math.Min(Math.Max(base.Location.X, -899989), 899989);
+            bottom = Math.Min(base.Location.Y + base.Size.Height, 899999);
+            top = Math.Min(Math.Max(base.Location.Y, -899989), 899989);
 
             // The font size is divided by SubsampleFactor so the text keeps its size on screen
             // when the view is scaled.
@@ -196,21 +195,21 @@ namespace LORVINOR.Foundation.Controls.Xml
                 // Each marker is a right triangle with 10-unit legs, pointing inward from one
                 // corner of the region.
                 g.FillPolygon(new SolidBrush(base.ForeColor),
-                              new PointF[] { new PointF(maxX, maxY), 
-                                             new PointF(maxX + 10, maxY),
-                                             new PointF(maxX, maxY + 10) });
+                              new PointF[] { new PointF(left, top), 
+                                             new PointF(left + 10, top),
+                                             new PointF(left, top + 10) });
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
-                              new PointF[]{new PointF(maxX, minY), 
-                                           new PointF(maxX, minY - 10),
-                                           new PointF(maxX + 10, minY)});
+                              new PointF[]{new PointF(left, bottom), 
+                                           new PointF(left, bottom - 10),
+                                           new PointF(left + 10, bottom)});
                 g.FillPolygon(new SolidBrush(base.ForeColor),
-                              new PointF[]{new PointF(minX, maxY), 
-                                           new PointF(minX - 10, maxY),
-                                           new PointF(minX, maxY + 10)});
+                              new PointF[]{new PointF(right, top), 
+                                           new PointF(right - 10, top),
+                                           new PointF(right, top + 10)});
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
-                              new PointF[]{new PointF(minX, minY), 
-                                           new PointF(minX - 10, minY),
-                                           new PointF(minX, minY - 10)});
+                              new PointF[]{new PointF(right, bottom), 
+                                           new PointF(right - 10, bottom),
+                                           new PointF(right, bottom - 10)});
             }
             ptString = new PointF(base.Location.X + 5,
                                  (base.Location.Y + 5));
