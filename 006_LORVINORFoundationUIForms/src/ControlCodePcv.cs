@@ -277,7 +277,7 @@ namespace LORVINOR.Foundation.UI.Forms
             byte codebandWidth = (byte)(sensorConfig[PcvCommand.CODEBAND_WIDTH.ToString()].Key ? ComboBoxEntries.codebandBreite[sensorConfig[PcvCommand.CODEBAND_WIDTH.ToString()].Value].Index : 0x00);
 
             // RS485 termination
-            byte ab485Suffix = (byte)(sensorConfig[PcvCommand.RS_485_TERMINATION.ToString()].Key ? ComboBoxEntries.rs485Suffix[sensorConfig[PcvCommand.RS_485_TERMINATION.ToString()].Value].Index : 0x00);
+            byte rs485Termination = (byte)(sensorConfig[PcvCommand.RS_485_TERMINATION.ToString()].Key ? ComboBoxEntries.rs485Suffix[sensorConfig[PcvCommand.RS_485_TERMINATION.ToString()].Value].Index : 0x00);
 
             // gray / binary
             byte grayBinaer = (byte)(sensorConfig[PcvCommand.GRAY.ToString()].Key ? ComboBoxEntries.grauBinaer[sensorConfig[PcvCommand.GRAY.ToString()].Value].Index : 0x00);
@@ -322,7 +322,7 @@ namespace LORVINOR.Foundation.UI.Forms
             command[1] = (byte)(baudrate * 16 + codebandWidth);
             // The termination goes in bits 6-7 and gray/binary in bits 4-5, so the low nibble is
             // always zero. Example: termination 1 and gray 1 give (4 + 1) << 4 = 0x50.
-            command[2] = (byte)((((ab485Suffix * 4) + grayBinaer) << 4) & 0xf0);
+            command[2] = (byte)((((rs485Termination * 4) + grayBinaer) << 4) & 0xf0);
             command[3] = (byte)(input1 * 16 + ioConfig2);
             command[4] = (byte)(ioConfig3 * 16 + output4);
             command[5] = (byte)(flashTime * 16 + videoGain);
