@@ -135,7 +135,7 @@ namespace LORVINOR.Foundation.UI.Forms
 
             label_Text_3.Text = "Save settings";
 
-            // This handler is added after InitializeComponent subscribed omniButton_Ok_Click to
+            // This handler is added after InitializeComponent subscribed omniButton_Schliessen_Click to
             // the same button, so Close runs first and then Hide. The settings reach storage only
             // through OnClosing.
             omniButton_Schliessen.Click += new System.EventHandler((s, e) => { this.Hide(); });
@@ -144,7 +144,7 @@ namespace LORVINOR.Foundation.UI.Forms
             printImage.BeginPrint += new PrintEventHandler((s, e) => { _currentPage = 1; });
         }
 
-        private void FormShowControlCode_Shown(object sender, System.EventArgs e)
+        private void FormNamingControlCode_Shown(object sender, System.EventArgs e)
         {
             Text = Language.getTranslation("steuercode");
 
@@ -564,7 +564,7 @@ namespace LORVINOR.Foundation.UI.Forms
             printPreviewDialog.ShowDialog(this);
         }
 
-        private void omniButton_Ok_Click(object sender, EventArgs e)
+        private void omniButton_Schliessen_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -575,7 +575,7 @@ namespace LORVINOR.Foundation.UI.Forms
         /// the 1 offset keeps the 2 wide border inside the panel. For a 565 × 297 client area, the
         /// rectangle is (1, 1, 563, 295).
         /// </summary>
-        private void panel_Main_Paint(object sender, PaintEventArgs e)
+        private void panel_ControlCode_Paint(object sender, PaintEventArgs e)
         {
             int borderWidth = 2;
             int halfBorderWidth = borderWidth / 2;
@@ -1154,7 +1154,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.omniButton_Schliessen.Text = "Schließen";
             this.omniButton_Schliessen.UseVisualStyleBackColor = true;
             this.omniButton_Schliessen.Value = null;
-            this.omniButton_Schliessen.Click += new System.EventHandler(this.omniButton_Ok_Click);
+            this.omniButton_Schliessen.Click += new System.EventHandler(this.omniButton_Schliessen_Click);
 
             this.omniGroupBox_Steuercode.AutoHide = false;
             this.omniGroupBox_Steuercode.BackColor = System.Drawing.Color.FromArgb(208, 215, 223);
@@ -1200,7 +1200,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.panel_ControlCode_1.Name = "panel_ControlCode_1";
             this.panel_ControlCode_1.Size = new System.Drawing.Size(567, 299);
             this.panel_ControlCode_1.TabIndex = 19;
-            this.panel_ControlCode_1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Main_Paint);
+            this.panel_ControlCode_1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_ControlCode_Paint);
 
             this.flowLayoutPanel2.BackColor = System.Drawing.Color.White;
             this.flowLayoutPanel2.Controls.Add(this.pictureBox121);
@@ -1379,7 +1379,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.panel_ControlCode_2.Name = "panel_ControlCode_2";
             this.panel_ControlCode_2.Size = new System.Drawing.Size(567, 299);
             this.panel_ControlCode_2.TabIndex = 18;
-            this.panel_ControlCode_2.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Main_Paint);
+            this.panel_ControlCode_2.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_ControlCode_Paint);
 
             this.flowLayoutPanel_2.BackColor = System.Drawing.Color.White;
             this.flowLayoutPanel_2.Controls.Add(this.pictureBox221);
@@ -1558,7 +1558,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.panel_ControlCode_3.Name = "panel_ControlCode_3";
             this.panel_ControlCode_3.Size = new System.Drawing.Size(567, 299);
             this.panel_ControlCode_3.TabIndex = 20;
-            this.panel_ControlCode_3.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Main_Paint);
+            this.panel_ControlCode_3.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_ControlCode_Paint);
 
             this.flowLayoutPanel5.BackColor = System.Drawing.Color.White;
             this.flowLayoutPanel5.Controls.Add(this.pictureBox321);
@@ -1740,7 +1740,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "code_karte";
-            this.Shown += new System.EventHandler(this.FormShowControlCode_Shown);
+            this.Shown += new System.EventHandler(this.FormNamingControlCode_Shown);
             this.flowLayoutPanel11.ResumeLayout(false);
             this.omniGroupBox_Sensortyp.ResumeLayout(false);
             this.omniGroupBox_Sensortyp.PerformLayout();
