@@ -240,9 +240,9 @@ namespace LORVINOR.Foundation.Controls.Xml
                 }
             }
 
-            foreach (ControlTab subtab in newControls)
+            foreach (ControlTab tab in newControls)
             {
-                _parameterControl.addTab(subtab, subtab.Name, subtab.Tag.ToString(), subtab.Visible);
+                _parameterControl.addTab(tab, tab.Name, tab.Tag.ToString(), tab.Visible);
                 // Resetting the index on each tab leaves the first tab selected.
                 _parameterControl.SelectedIndex = 0;
             }
@@ -275,15 +275,15 @@ namespace LORVINOR.Foundation.Controls.Xml
                             if (ModelControl != null)
                             {
 
-                                Control element = (Control)_currentStructureConfigurations[Element.AbsoluteLocation];
+                                Control host = (Control)_currentStructureConfigurations[Element.AbsoluteLocation];
 
-                                if (element is PictureResultViewControl)
+                                if (host is PictureResultViewControl)
                                 {
                                     // ROI shapes go on top of the picture; other controls become
                                     // dynamic controls and comboboxes are set to multiline.
                                     if (ModelControl is ControlShapeBase)
                                     {
-                                        ((PictureResultViewControl)element).AddRoi((ControlShapeBase)ModelControl);
+                                        ((PictureResultViewControl)host).AddRoi((ControlShapeBase)ModelControl);
                                     }
                                     else
                                     {
@@ -291,39 +291,39 @@ namespace LORVINOR.Foundation.Controls.Xml
                                         {
                                             ((ControlCombobox)ModelControl).Multiline = true;
                                         }
-                                        ((PictureResultViewControl)element).AddDynamicControl(ModelControl);
+                                        ((PictureResultViewControl)host).AddDynamicControl(ModelControl);
                                     }
                                 }
-                                else if (element is ControlSubtab)
+                                else if (host is ControlSubtab)
                                 {
-                                    ((ControlSubtab)element).AddControl(ModelControl);
+                                    ((ControlSubtab)host).AddControl(ModelControl);
                                 }
-                                else if (element is ControlGroupbox)
+                                else if (host is ControlGroupbox)
                                 {
-                                    ((ControlGroupbox)element).AddControl(ModelControl);
+                                    ((ControlGroupbox)host).AddControl(ModelControl);
                                 }
-                                else if (element is FlowLayoutPanel)
+                                else if (host is FlowLayoutPanel)
                                 {
                                     addToolbarControl(ModelControl);
                                 }
-                                else if (element is OmniPanel)
+                                else if (host is OmniPanel)
                                 {
                                     addPositionViewControl(ModelControl);
                                 }
-                                else if (element is ControlMessageBox)
+                                else if (host is ControlMessageBox)
                                 {
-                                    ((ControlMessageBox)element).ShowMessageBox();
+                                    ((ControlMessageBox)host).ShowMessageBox();
                                 }
-                                else if (element is DiagramViewControl)
+                                else if (host is DiagramViewControl)
                                 {
                                     if (ModelControl is ControlShapeBase)
                                     {
-                                        ((DiagramViewControl)element).AddRoiShape((ControlShapeBase)ModelControl);
+                                        ((DiagramViewControl)host).AddRoiShape((ControlShapeBase)ModelControl);
                                     }
                                 }
                                 else
                                 {
-                                    element.Controls.Add(ModelControl);
+                                    host.Controls.Add(ModelControl);
                                 }
                                 // Registered after hosting, so an exception thrown earlier leaves
                                 // the element unregistered and it is tried again on the next pass.
@@ -384,19 +384,19 @@ namespace LORVINOR.Foundation.Controls.Xml
             control.Margin = new Padding(0);
             _buttonLayoutPanel.Controls.Add(control);
 
-            bool Upper = false;
+            bool scrollbarShown = false;
             // If the last control extends below the panel, a scrollbar is assumed and the buttons
             // are narrowed by 26 px instead of 12. With a 200 px panel this gives 174 or 188.
             if (_buttonLayoutPanel.Controls.Count > 0)
             {
                 if (_buttonLayoutPanel.Controls[_buttonLayoutPanel.Controls.Count - 1].Location.Y + _buttonLayoutPanel.Controls[_buttonLayoutPanel.Controls.Count - 1].Height > _buttonLayoutPanel.Height)
                 {
-                    Upper = true;
+                    scrollbarShown = true;
                 }
             }
             foreach (Control item in _buttonLayoutPanel.Controls)
             {
-                if (Upper)
+                if (scrollbarShown)
                 {
                     item.Size = new Size(_buttonLayoutPanel.Width - 26, 40);
                 }
@@ -751,28 +751,28 @@ namespace LORVINOR.Foundation.Controls.Xml
             { 
 
             List<Coordinate> CoordList = lines.Lines[i].Points;
-            ControlShapePolyLine _linePolyLine = new ControlShapePolyLine();
-            _linePolyLine.ForeColor = Color.Red;
-            _linePolyLine.Enabled = false;
-            _linePolyLine.PointList.Clear();
+            ControlShapePolyLine polyLine = new ControlShapePolyLine();
+            polyLine.ForeColor = Color.Red;
+            polyLine.Enabled = false;
+            polyLine.PointList.Clear();
             if (CoordList != null)
             {
                 for (int j = 0; j < CoordList.Count; j++)
                 {
                     if (CoordList[j].Valid)
                     {
-                        _linePolyLine.PointList.Add(new PointF((float)CoordList[j].ImageCoordinate.X, (float)CoordList[j].ImageCoordinate.Y));
+                        polyLine.PointList.Add(new PointF((float)CoordList[j].ImageCoordinate.X, (float)CoordList[j].ImageCoordinate.Y));
                     }
                     else
                     {
                         // Invalid points are added as null, which breaks the polyline at that
                         // point.
-                        _linePolyLine.PointList.Add(null);
+                        polyLine.PointList.Add(null);
                     }
                 }
             }
-            scalablePictureBox_Main.AddShape(_linePolyLine);
-            _displayedLines.Add(_linePolyLine);
+            scalablePictureBox_Main.AddShape(polyLine);
+            _displayedLines.Add(polyLine);
                 scalablePictureBox_Main.checkImageShapeCounter();
             }
             // Assigning Origin to itself appears to make the image control redraw with the new
