@@ -14,7 +14,7 @@ namespace LORVINOR.Foundation.Controls.Xml
         /// createAllBasicControls finds every host. A host is an element of the structure or the
         /// settings (the settings' one first), registered under "configuration id/element id" when
         /// its control is made. A new tab comes with all its sub-tabs and their group boxes in the
-        /// order of the XML and goes to newControls; a tab that is already there is marked Hit and
+        /// order of the XML and goes to newTabs; a tab that is already there is marked Hit and
         /// gets its current element.
         /// </summary>
         /// <param name="settingConfiguration">configuration to read from</param>
@@ -52,9 +52,9 @@ namespace LORVINOR.Foundation.Controls.Xml
             IConfiguration hostConfiguration;
             IElement hostElement;
 
-            if (_currentStructureConfigurations.Contains(location))
+            if (_currentStructureControls.Contains(location))
             {
-                Control known = (Control)_currentStructureConfigurations[location];
+                Control known = (Control)_currentStructureControls[location];
                 // Only tabs are reset before a pass; a sub-tab or group box marks the tab it lies
                 // in. The fixed host panels have no element.
                 hostElement = known is IViewControl ? findElement(location, out hostConfiguration) : null;
@@ -81,14 +81,14 @@ namespace LORVINOR.Foundation.Controls.Xml
             if (!(hostElement is ElementTab) && hostElement.AbsoluteLocation != null)
             {
                 parent = createTab(hostElement.AbsoluteLocation);
-                if (_currentStructureConfigurations.Contains(location))
+                if (_currentStructureControls.Contains(location))
                 {
-                    return (Control)_currentStructureConfigurations[location];
+                    return (Control)_currentStructureControls[location];
                 }
             }
 
             Control control = ControlFactory.createControl(hostElement);
-            _currentStructureConfigurations.Add(location, control);
+            _currentStructureControls.Add(location, control);
             // A host of a settings configuration is known to createAllBasicControls, which then
             // only refreshes it instead of making a second control.
             if (_settingsElement.ConfigurationList.Contains(hostConfiguration))
@@ -98,7 +98,7 @@ namespace LORVINOR.Foundation.Controls.Xml
 
             if (control is ControlTab)
             {
-                newControls.Add((ControlTab)control);
+                newTabs.Add((ControlTab)control);
             }
             else if (parent is ControlTab)
             {

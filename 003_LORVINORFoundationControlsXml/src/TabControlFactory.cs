@@ -39,11 +39,11 @@ namespace LORVINOR.Foundation.Controls.Xml
         /// </summary>
         private static List<IConfiguration> _basicStructureConfiguration = new List<IConfiguration>();
         private static Settings _settingsElement = new Settings();
-        private static Hashtable _currentStructureConfigurations = new Hashtable();
+        private static Hashtable _currentStructureControls = new Hashtable();
         private static Hashtable _currentSettingControls = new Hashtable();
         private static Hashtable _currentResultControls = new Hashtable();
         private static Hashtable _currentPositionControls = new Hashtable();
-        private static List<ControlTab> newControls = new List<ControlTab>();
+        private static List<ControlTab> newTabs = new List<ControlTab>();
         private static List<ControlShapePolyLine> _displayedLines = new List<ControlShapePolyLine>();
 
         #endregion
@@ -117,7 +117,7 @@ namespace LORVINOR.Foundation.Controls.Xml
         public static void clearAllControls()
         {
             _basicStructureConfiguration.Clear();
-            _currentStructureConfigurations.Clear();
+            _currentStructureControls.Clear();
             _currentSettingControls.Clear();
             _pictureResultViewControl.ClearRois();
             _pictureResultViewControl.ClearDynamicControls();
@@ -136,13 +136,13 @@ namespace LORVINOR.Foundation.Controls.Xml
         {
             // Holds the tabs made during this pass; they are added to the tab control only at the
             // end.
-            newControls.Clear();
+            newTabs.Clear();
 
             _settingsElement = settingsElement;
 
             // Clears every Hit flag; the build pass sets it again on each control whose element is
             // still present.
-            foreach (Control item in _currentStructureConfigurations.Values)
+            foreach (Control item in _currentStructureControls.Values)
             {
                 if (item is ControlTab)
                 {
@@ -165,27 +165,27 @@ namespace LORVINOR.Foundation.Controls.Xml
                 {
                     foreach (IElement Element in defaultConfiguration.ElementList)
                     {
-                        if (!_currentStructureConfigurations.Contains(defaultConfiguration.Id + "/" + Element.Id))
+                        if (!_currentStructureControls.Contains(defaultConfiguration.Id + "/" + Element.Id))
                         {
                             if (Element.Type == LORVINOR.Foundation.Protocol.Xml.Vsx.ParameterTypes.ParameterLayout)
                             {
-                                _currentStructureConfigurations.Add(defaultConfiguration.Id + "/" + Element.Id, _buttonLayoutPanel);
+                                _currentStructureControls.Add(defaultConfiguration.Id + "/" + Element.Id, _buttonLayoutPanel);
                             }
                             else if (Element.Type == LORVINOR.Foundation.Protocol.Xml.Vsx.ParameterTypes.ParameterResult)
                             {
-                                _currentStructureConfigurations.Add(defaultConfiguration.Id + "/" + Element.Id, _pictureResultViewControl);
+                                _currentStructureControls.Add(defaultConfiguration.Id + "/" + Element.Id, _pictureResultViewControl);
                             }
                             else if (Element.Type == LORVINOR.Foundation.Protocol.Xml.Vsx.ParameterTypes.ParameterPositionView)
                             {
-                                _currentStructureConfigurations.Add(defaultConfiguration.Id + "/" + Element.Id, _positionViewControl.ControlPanel);
+                                _currentStructureControls.Add(defaultConfiguration.Id + "/" + Element.Id, _positionViewControl.ControlPanel);
                             }
                             else if (Element.Type == LORVINOR.Foundation.Protocol.Xml.Vsx.ParameterTypes.ParameterSharpnessView)
                             {
-                                _currentStructureConfigurations.Add(defaultConfiguration.Id + "/" + Element.Id, _sharpnessControl.ControlPanel);
+                                _currentStructureControls.Add(defaultConfiguration.Id + "/" + Element.Id, _sharpnessControl.ControlPanel);
                             }
                             else if (Element.Type == LORVINOR.Foundation.Protocol.Xml.Vsx.ParameterTypes.ParameterDiagramView)
                             {
-                                _currentStructureConfigurations.Add(defaultConfiguration.Id + "/" + Element.Id, _diagramViewer);
+                                _currentStructureControls.Add(defaultConfiguration.Id + "/" + Element.Id, _diagramViewer);
                             }
                         }
                     }
@@ -203,12 +203,12 @@ namespace LORVINOR.Foundation.Controls.Xml
 
             // A structure control left unmarked no longer has an element, so everything is cleared
             // and built again by a recursive call; the return stops this pass.
-            foreach (Control item in _currentStructureConfigurations.Values)
+            foreach (Control item in _currentStructureControls.Values)
             {
                 if (item is IViewControl && !((IViewControl)item).Hit)
                 {
                     _parameterControl.clearTabs();
-                    _currentStructureConfigurations.Clear();
+                    _currentStructureControls.Clear();
                     _currentSettingControls.Clear();
                     _currentPositionControls.Clear();
                     _pictureResultViewControl.ClearDynamicControls();
@@ -227,7 +227,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                 if (item is IViewControl && !((IViewControl)item).Hit)
                 {
                     _parameterControl.clearTabs();
-                    _currentStructureConfigurations.Clear();
+                    _currentStructureControls.Clear();
                     _currentSettingControls.Clear();
                     _pictureResultViewControl.ClearDynamicControls();
                     _pictureResultViewControl.ClearRois();
@@ -240,7 +240,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                 }
             }
 
-            foreach (ControlTab tab in newControls)
+            foreach (ControlTab tab in newTabs)
             {
                 _parameterControl.addTab(tab, tab.Name, tab.Tag.ToString(), tab.Visible);
                 // Resetting the index on each tab leaves the first tab selected.
@@ -266,7 +266,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                 // control stays on screen across updates.
                 if (!_currentSettingControls.Contains(Element.Id + "/" + settingConfiguration.Id))
                 {
-                    if (_currentStructureConfigurations.Contains(Element.AbsoluteLocation))
+                    if (_currentStructureControls.Contains(Element.AbsoluteLocation))
                     {
                         Control ModelControl = null;
                         try
@@ -275,7 +275,7 @@ namespace LORVINOR.Foundation.Controls.Xml
                             if (ModelControl != null)
                             {
 
-                                Control host = (Control)_currentStructureConfigurations[Element.AbsoluteLocation];
+                                Control host = (Control)_currentStructureControls[Element.AbsoluteLocation];
 
                                 if (host is PictureResultViewControl)
                                 {
@@ -369,9 +369,9 @@ namespace LORVINOR.Foundation.Controls.Xml
             // The multiprofile view is shown in the sub-tab of the multiprofile configuration.
             if (settingConfiguration.Id == ParameterTypes.Multiprofile.ToString() && settingConfiguration.ElementList.Count > 0
                 && settingConfiguration.ElementList[0].AbsoluteLocation != null
-                && _multiprofileViewControl.Parent == null && _currentStructureConfigurations[settingConfiguration.ElementList[0].AbsoluteLocation] is ControlSubtab)
+                && _multiprofileViewControl.Parent == null && _currentStructureControls[settingConfiguration.ElementList[0].AbsoluteLocation] is ControlSubtab)
             {
-                ((ControlSubtab)_currentStructureConfigurations[settingConfiguration.ElementList[0].AbsoluteLocation]).AddControl(_multiprofileViewControl);
+                ((ControlSubtab)_currentStructureControls[settingConfiguration.ElementList[0].AbsoluteLocation]).AddControl(_multiprofileViewControl);
             }
         }
 
