@@ -64,20 +64,20 @@ namespace LORVINOR.Foundation.Controls.Xml
         {
             get
             {
-                string tmp = "";
+                string coordinates = "";
                 // Unlike the base class, this uses the world coordinates of the model, not the
                 // screen corners, and every value is separated by ';', e.g. "1;2;3;4".
                 foreach (PointF pt in _worldCoordPts)
                 {
-                    tmp += pt.X.ToString() + ";" + pt.Y.ToString() + ";";
+                    coordinates += pt.X.ToString() + ";" + pt.Y.ToString() + ";";
                 }
                 // An empty coordinate array gives an empty string. Otherwise the trailing ';' is
                 // cut.
-                if (tmp.Length > 0)
+                if (coordinates.Length > 0)
                 {
-                    tmp = tmp.Remove(tmp.Length-1);
+                    coordinates = coordinates.Remove(coordinates.Length-1);
                 }
-                return tmp;
+                return coordinates;
             }
             set
             {

@@ -132,19 +132,19 @@ namespace LORVINOR.Foundation.Controls.Xml
         public virtual string Value { get{
 
             // ok now to return a value string
-            string tmp = string.Empty;
+            string points = string.Empty;
             for (int i = 0; i < PointList.Length; i++)
             {
                 // Pairs are written as "X,Y" and joined with ';', e.g. "1,2;3,4;5,6;7,8". The
                 // numbers use the current culture, so a comma decimal separator makes the string
                 // ambiguous.
-                tmp = tmp + PointList[i].X + ',' + PointList[i].Y;
+                points = points + PointList[i].X + ',' + PointList[i].Y;
                 if (i < PointList.Length - 1)
                 {
-                    tmp += ';';
+                    points += ';';
                 }
             }
-            return tmp;
+            return points;
         }  set{}}
 
         public PointF[] PointList { get => _pointList; set => _pointList = value; }
