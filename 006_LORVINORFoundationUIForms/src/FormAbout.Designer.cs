@@ -31,16 +31,16 @@ namespace LORVINOR.Foundation.UI.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormAbout));
             this.label_Titel = new System.Windows.Forms.Label();
             this.label_Version = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label_Copyright = new System.Windows.Forms.Label();
             this.richTextBox_Description = new System.Windows.Forms.RichTextBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_Logo = new System.Windows.Forms.PictureBox();
             this.pictureBox_FAKugel = new System.Windows.Forms.PictureBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.label_Company = new System.Windows.Forms.Label();
             this.omniButton_ok = new LORVINOR.Foundation.UI.ToolboxControls.OmniButton();
             this.richTextBox_DataMatrixNet = new System.Windows.Forms.RichTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_FAKugel)).BeginInit();
             this.panel1.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
@@ -65,14 +65,14 @@ namespace LORVINOR.Foundation.UI.Forms
             this.label_Version.Size = new System.Drawing.Size(0, 16);
             this.label_Version.TabIndex = 4;
             // 
-            // label3
+            // label_Copyright
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(238, 58);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(66, 13);
-            this.label3.TabIndex = 5;
-            this.label3.Text = "Copyright © ";
+            this.label_Copyright.AutoSize = true;
+            this.label_Copyright.Location = new System.Drawing.Point(238, 58);
+            this.label_Copyright.Name = "label_Copyright";
+            this.label_Copyright.Size = new System.Drawing.Size(66, 13);
+            this.label_Copyright.TabIndex = 5;
+            this.label_Copyright.Text = "Copyright © ";
             // 
             // richTextBox_Description
             // 
@@ -85,16 +85,16 @@ namespace LORVINOR.Foundation.UI.Forms
             this.richTextBox_Description.Text = "Vision Configurator \nCopyright © ";
             this.richTextBox_Description.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.richTextBox_Description_LinkClicked);
             // 
-            // pictureBox1
+            // pictureBox_Logo
             // 
-            this.pictureBox1.BackColor = System.Drawing.Color.White;
-            this.pictureBox1.Image = global::LORVINOR.Foundation.UI.Forms.Properties.Resources.company_logo_trans;
-            this.pictureBox1.Location = new System.Drawing.Point(241, 136);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(207, 37);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 9;
-            this.pictureBox1.TabStop = false;
+            this.pictureBox_Logo.BackColor = System.Drawing.Color.White;
+            this.pictureBox_Logo.Image = global::LORVINOR.Foundation.UI.Forms.Properties.Resources.company_logo_trans;
+            this.pictureBox_Logo.Location = new System.Drawing.Point(241, 136);
+            this.pictureBox_Logo.Name = "pictureBox_Logo";
+            this.pictureBox_Logo.Size = new System.Drawing.Size(207, 37);
+            this.pictureBox_Logo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox_Logo.TabIndex = 9;
+            this.pictureBox_Logo.TabStop = false;
             // 
             // pictureBox_FAKugel
             // 
@@ -106,15 +106,15 @@ namespace LORVINOR.Foundation.UI.Forms
             this.pictureBox_FAKugel.TabIndex = 1;
             this.pictureBox_FAKugel.TabStop = false;
             // 
-            // label4
+            // label_Company
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(238, 73);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(78, 13);
-            this.label4.TabIndex = 6;
-            this.label4.Text = "Northwind Sensorik";
+            this.label_Company.AutoSize = true;
+            this.label_Company.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label_Company.Location = new System.Drawing.Point(238, 73);
+            this.label_Company.Name = "label_Company";
+            this.label_Company.Size = new System.Drawing.Size(78, 13);
+            this.label_Company.TabIndex = 6;
+            this.label_Company.Text = "Northwind Sensorik";
             // 
             // omniButton_ok
             // 
@@ -149,9 +149,9 @@ namespace LORVINOR.Foundation.UI.Forms
             // 
             this.panel1.Controls.Add(this.pictureBox_FAKugel);
             this.panel1.Controls.Add(this.label_Titel);
-            this.panel1.Controls.Add(this.pictureBox1);
-            this.panel1.Controls.Add(this.label4);
-            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.pictureBox_Logo);
+            this.panel1.Controls.Add(this.label_Company);
+            this.panel1.Controls.Add(this.label_Copyright);
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Margin = new System.Windows.Forms.Padding(0);
             this.panel1.Name = "panel1";
@@ -188,7 +188,7 @@ namespace LORVINOR.Foundation.UI.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "FormAbout";
             this.Load += new System.EventHandler(this.FormAbout_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Logo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_FAKugel)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
@@ -203,10 +203,10 @@ namespace LORVINOR.Foundation.UI.Forms
         private System.Windows.Forms.PictureBox pictureBox_FAKugel;
         private System.Windows.Forms.Label label_Titel;
         private System.Windows.Forms.Label label_Version;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label_Copyright;
         private System.Windows.Forms.RichTextBox richTextBox_Description;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.PictureBox pictureBox_Logo;
+        private System.Windows.Forms.Label label_Company;
         private System.Windows.Forms.RichTextBox richTextBox_DataMatrixNet;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;

@@ -22,12 +22,12 @@ namespace LORVINOR.Foundation.UI.Forms
 
 
             pictureBox_FAKugel.Visible = Brandlabels.ShowAboutText;
-            label3.Visible = Brandlabels.ShowAboutText;
-            label4.Visible = Brandlabels.ShowAboutText;
+            label_Copyright.Visible = Brandlabels.ShowAboutText;
+            label_Company.Visible = Brandlabels.ShowAboutText;
             richTextBox_Description.Visible = Brandlabels.ShowAboutText;
 
 
-            label3.Text += DateTime.Now.Year;
+            label_Copyright.Text += DateTime.Now.Year;
             
             
 
@@ -35,7 +35,7 @@ namespace LORVINOR.Foundation.UI.Forms
             try
             {
                 // If the brand logo throws, the designer logo stays.
-                pictureBox1.Image = Brandlabels.CompanyLogo;
+                pictureBox_Logo.Image = Brandlabels.CompanyLogo;
             }
 
             catch
