@@ -353,14 +353,14 @@ namespace LORVINOR.Foundation.Controls.Xml
         {
             get
             {
-                PointF[] _points = new PointF[4];
-                _points[0] = this.LeftUpperCorner;
-                _points[1].X = this.RightLowerCorner.X;
-                _points[1].Y = this.LeftUpperCorner.Y;
-                _points[2] = this.RightLowerCorner;
-                _points[3].X = this.LeftUpperCorner.X;
-                _points[3].Y = this.RightLowerCorner.Y;
-                return _points;
+                PointF[] points = new PointF[4];
+                points[0] = this.LeftUpperCorner;
+                points[1].X = this.RightLowerCorner.X;
+                points[1].Y = this.LeftUpperCorner.Y;
+                points[2] = this.RightLowerCorner;
+                points[3].X = this.LeftUpperCorner.X;
+                points[3].Y = this.RightLowerCorner.Y;
+                return points;
             }
         }
 
