@@ -164,13 +164,13 @@ namespace LORVINOR.Foundation.Controls.Xml
         /// </summary>
         protected virtual string BottomString()
         {
-            return ((float)base.Size.Width).ToString("F0") + " x " +
-                   ((float)base.Size.Height).ToString("F0");
+            return base.Size.Width.ToString("F0") + " x " +
+                   base.Size.Height.ToString("F0");
         }
         public override void Render(Graphics g, Boolean moving)
         {
             PointF ptString;
-            float minX, maxX, minY, maxY;
+            float right, left, bottom, top;
 
             if (base.Visible == false) return;
 
@@ -178,12 +178,11 @@ namespace LORVINOR.Foundation.Controls.Xml
             ptString = new PointF(base.Location.X + 10,
                                  (base.Location.Y + base.Size.Height - 20));
 
-            // Despite the names, minX and minY hold the right and bottom edges and maxX and maxY
-            // hold the left and top edges, each clamped to a finite range.
-            minX = (float)Math.Min(base.Location.X + base.Size.Width, 899999);
-            maxX = (float)Math.Min(Math.Max(base.Location.X, -899989), 899989);
-            minY = (float)Math.Min(base.Location.Y + base.Size.Height, 899999);
-            maxY = (float)Math.Min(Math.Max(base.Location.Y, -899989), 899989);
+            // The edges of the region, each clamped to a finite range.
+            right = Math.Min(base.Location.X + base.Size.Width, 899999);
+            left = Math.Min(Math.Max(base.Location.X, -899989), 899989);
+            bottom = Math.Min(base.Location.Y + base.Size.Height, 899999);
+            top = Math.Min(Math.Max(base.Location.Y, -899989), 899989);
 
             // The font size is divided by SubsampleFactor so the text keeps its size on screen
             // when the view is scaled.
@@ -196,21 +195,21 @@ namespace LORVINOR.Foundation.Controls.Xml
                 // Each marker is a right triangle with 10-unit legs, pointing inward from one
                 // corner of the region.
                 g.FillPolygon(new SolidBrush(base.ForeColor),
-                              new PointF[] { new PointF(maxX, maxY), 
-                                             new PointF((float)(maxX + 10), maxY),
-                                             new PointF(maxX, (float)(maxY + 10)) });
+                              new PointF[] { new PointF(left, top), 
+                                             new PointF(left + 10, top),
+                                             new PointF(left, top + 10) });
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
-                              new PointF[]{new PointF(maxX, minY), 
-                                           new PointF(maxX, (float)(minY - 10)),
-                                           new PointF((float)(maxX + 10), minY)});
+                              new PointF[]{new PointF(left, bottom), 
+                                           new PointF(left, bottom - 10),
+                                           new PointF(left + 10, bottom)});
                 g.FillPolygon(new SolidBrush(base.ForeColor),
-                              new PointF[]{new PointF(minX, maxY), 
-                                           new PointF((float)(minX - 10), maxY),
-                                           new PointF(minX, (float)(maxY + 10))});
+                              new PointF[]{new PointF(right, top), 
+                                           new PointF(right - 10, top),
+                                           new PointF(right, top + 10)});
                 g.FillPolygon(new SolidBrush(base.ForeColor), 
-                              new PointF[]{new PointF(minX, minY), 
-                                           new PointF((float)(minX - 10), minY),
-                                           new PointF(minX, (float)(minY - 10))});
+                              new PointF[]{new PointF(right, bottom), 
+                                           new PointF(right - 10, bottom),
+                                           new PointF(right, bottom - 10)});
             }
             ptString = new PointF(base.Location.X + 5,
                                  (base.Location.Y + 5));
@@ -354,14 +353,14 @@ namespace LORVINOR.Foundation.Controls.Xml
         {
             get
             {
-                PointF[] _points = new PointF[4];
-                _points[0] = this.LeftUpperCorner;
-                _points[1].X = this.RightLowerCorner.X;
-                _points[1].Y = this.LeftUpperCorner.Y;
-                _points[2] = this.RightLowerCorner;
-                _points[3].X = this.LeftUpperCorner.X;
-                _points[3].Y = this.RightLowerCorner.Y;
-                return _points;
+                PointF[] points = new PointF[4];
+                points[0] = this.LeftUpperCorner;
+                points[1].X = this.RightLowerCorner.X;
+                points[1].Y = this.LeftUpperCorner.Y;
+                points[2] = this.RightLowerCorner;
+                points[3].X = this.LeftUpperCorner.X;
+                points[3].Y = this.RightLowerCorner.Y;
+                return points;
             }
         }
 
