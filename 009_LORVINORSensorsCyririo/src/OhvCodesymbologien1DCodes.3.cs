@@ -269,7 +269,7 @@ namespace LORVINOR.Sensors.Cyririo
         #endregion
 
         #region Buttons - Leseoptimierung
-        private void omniRadioButton_LeseoptimierungKeine_Click(object sender, EventArgs e)
+        private void omniCheckBox_DekodieroptimierungLineareCodes_Click(object sender, EventArgs e)
         {
             // bSetValues is true only while this handler writes parameters and sends them. Every
             // handler in this file sets it first and clears it as its last step.
@@ -310,7 +310,7 @@ namespace LORVINOR.Sensors.Cyririo
         #endregion
 
         #region Buttons - Code 39
-        private void omniRadioButton_Code39Aus_Click(object sender, EventArgs e)
+        private void omniRadioButton_Code39ChecksummeDeaktivieren_Click(object sender, EventArgs e)
         {
             this.bSetValues = true;
             //Code 39 is active, if one radiobox is checked. Code 39 is inactive, if Ausgeschaltet is checked.
@@ -415,7 +415,7 @@ namespace LORVINOR.Sensors.Cyririo
 
         #region Buttons - Code 128
 
-        private void omniCheckBox_Code128_Click(object sender, EventArgs e)
+        private void omniCheckBox_Code128Standard_Click(object sender, EventArgs e)
         {
             this.bSetValues = true;
             // Only the standard flag is written here. The short-margin flag is left to its own
@@ -437,7 +437,7 @@ namespace LORVINOR.Sensors.Cyririo
             CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code128ShortMarginEin].Value = this.omniCheckBox_Code128ShortMargin.Checked;
             sendCode128ShortMargin();
 
-            // This mirrors the rule in omniCheckBox_Code128_Click, seen from the short-margin
+            // This mirrors the rule in omniCheckBox_Code128Standard_Click, seen from the short-margin
             // side.
             if (this.omniCheckBox_Code128ShortMargin.Checked) { this.dataGridView_Codes[1, getArrayIndex(CodeSymbologies1D.code_128)].Value = "true"; }
             else if (!this.omniCheckBox_Code128Standard.Checked) { this.dataGridView_Codes[1, getArrayIndex(CodeSymbologies1D.code_128)].Value = "false"; }
@@ -523,7 +523,7 @@ namespace LORVINOR.Sensors.Cyririo
         #endregion
 
         #region Buttons - NEC 2 of 5
-        private void omniRadioButton_Nec2of5Ausgeschaltet_Click(object sender, EventArgs e)
+        private void omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click(object sender, EventArgs e)
         {
             //Check if control is visible -> This can happen, if sensor reads nec2of5 and still exists in software. Checkbox is hidden, if code is disbled
             this.bSetValues = true;

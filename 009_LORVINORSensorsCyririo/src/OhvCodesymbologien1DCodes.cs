@@ -215,7 +215,7 @@ namespace LORVINOR.Sensors.Cyririo {
       // Subscribes to a static event; without the matching unsubscribe in the Disposed handler,
       // the event would keep this control alive and call into a disposed grid.
       Language.languageChangedEvent += new LanguageChangedEventHandler(Language_languageChangedEvent);
-            Disposed += CyririoCodesymbologien1DCodes_Disposed;
+            Disposed += OhvCodesymbologien1DCodes_Disposed;
       // Adds exactly one row per code type, so row i lines up with _codeTypeStrings[i]; the
       // language handler and any reader of the rows rely on this index match.
       dataGridView_Codes.Rows.Add(_codeTypeStrings.Length);
@@ -255,7 +255,7 @@ namespace LORVINOR.Sensors.Cyririo {
     /// Removes the handler added in FillTable. A new delegate over the same method compares equal,
     /// so the earlier subscription is removed.
     /// </summary>
-    private void CyririoCodesymbologien1DCodes_Disposed(object sender, EventArgs e) {
+    private void OhvCodesymbologien1DCodes_Disposed(object sender, EventArgs e) {
       Language.languageChangedEvent -= new LanguageChangedEventHandler(Language_languageChangedEvent);
     }
 

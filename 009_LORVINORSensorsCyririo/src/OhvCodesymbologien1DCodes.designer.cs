@@ -48,10 +48,10 @@ namespace LORVINOR.Sensors.Cyririo
 
             this.omniGroupBox_Code39 = group("omniGroupBox_Code39", "code_39");
             this.flowLayoutPanel2 = flow("flowLayoutPanel2");
-            this.omniRadioButton_Code39ChecksummeDeaktivieren = radio("omniRadioButton_Code39ChecksummeDeaktivieren", "checksumme_deaktivieren", this.omniRadioButton_Code39Aus_Click);
-            this.omniRadioButton_Code39ChecksummeAktivieren = radio("omniRadioButton_Code39ChecksummeAktivieren", "checksumme_aktivieren", this.omniRadioButton_Code39Aus_Click);
-            this.omniRadioButton_Code39ChecksummeAktivierenAbtrennen = radio("omniRadioButton_Code39ChecksummeAktivierenAbtrennen", "checksumme_aktivieren_und_abtrennen", this.omniRadioButton_Code39Aus_Click);
-            this.omniRadioButton_Code39Ausgeschaltet = radio("omniRadioButton_Code39Ausgeschaltet", "ausgeschaltet", this.omniRadioButton_Code39Aus_Click);
+            this.omniRadioButton_Code39ChecksummeDeaktivieren = radio("omniRadioButton_Code39ChecksummeDeaktivieren", "checksumme_deaktivieren", this.omniRadioButton_Code39ChecksummeDeaktivieren_Click);
+            this.omniRadioButton_Code39ChecksummeAktivieren = radio("omniRadioButton_Code39ChecksummeAktivieren", "checksumme_aktivieren", this.omniRadioButton_Code39ChecksummeDeaktivieren_Click);
+            this.omniRadioButton_Code39ChecksummeAktivierenAbtrennen = radio("omniRadioButton_Code39ChecksummeAktivierenAbtrennen", "checksumme_aktivieren_und_abtrennen", this.omniRadioButton_Code39ChecksummeDeaktivieren_Click);
+            this.omniRadioButton_Code39Ausgeschaltet = radio("omniRadioButton_Code39Ausgeschaltet", "ausgeschaltet", this.omniRadioButton_Code39ChecksummeDeaktivieren_Click);
             this.flowLayoutPanel2.Controls.AddRange(new Control[] { this.omniRadioButton_Code39ChecksummeDeaktivieren, this.omniRadioButton_Code39ChecksummeAktivieren, this.omniRadioButton_Code39ChecksummeAktivierenAbtrennen, this.omniRadioButton_Code39Ausgeschaltet });
 
             this.omniGroupBox_Code39Trioptic = group("omniGroupBox_Code39Trioptic", "trioptic");
@@ -70,7 +70,7 @@ namespace LORVINOR.Sensors.Cyririo
 
             this.omniGroupBox_Code128 = group("omniGroupBox_Code128", "code_128");
             this.flowLayoutPanel5 = flow("flowLayoutPanel5");
-            this.omniCheckBox_Code128Standard = check("omniCheckBox_Code128Standard", "code_128", this.omniCheckBox_Code128_Click);
+            this.omniCheckBox_Code128Standard = check("omniCheckBox_Code128Standard", "code_128", this.omniCheckBox_Code128Standard_Click);
             this.omniCheckBox_Code128ShortMargin = check("omniCheckBox_Code128ShortMargin", "code_128_short_margin", this.omniCheckBox_Code128ShortMargin_Click);
             this.flowLayoutPanel5.Controls.AddRange(new Control[] { this.omniCheckBox_Code128Standard, this.omniCheckBox_Code128ShortMargin });
 
@@ -139,11 +139,11 @@ namespace LORVINOR.Sensors.Cyririo
 
             this.omniGroupBox_Nec2Of5 = group("omniGroupBox_Nec2Of5", "nec_2_of_5");
             this.flowLayoutPanel13 = flow("flowLayoutPanel13");
-            this.omniRadioButton_Nec2of5ChecksummeDeaktivieren = radio("omniRadioButton_Nec2of5ChecksummeDeaktivieren", "checksumme_deaktivieren", this.omniRadioButton_Nec2of5Ausgeschaltet_Click);
-            this.omniRadioButton_Nec2of5ChecksummeAktivieren = radio("omniRadioButton_Nec2of5ChecksummeAktivieren", "checksumme_aktivieren", this.omniRadioButton_Nec2of5Ausgeschaltet_Click);
-            this.omniRadioButton_Nec2of5ChecksummeAktivierenUndAbtrennen = radio("omniRadioButton_Nec2of5ChecksummeAktivierenUndAbtrennen", "checksumme_aktivieren_und_abtrennen", this.omniRadioButton_Nec2of5Ausgeschaltet_Click);
-            this.omniCheckBox_Nec2of51DigitErlaubt = check("omniCheckBox_Nec2of51DigitErlaubt", "1_digit_erlaubt", this.omniRadioButton_Nec2of5Ausgeschaltet_Click);
-            this.omniCheckBox_Nec2of52DigitsErlaubt = check("omniCheckBox_Nec2of52DigitsErlaubt", "2_digits_erlaubt", this.omniRadioButton_Nec2of5Ausgeschaltet_Click);
+            this.omniRadioButton_Nec2of5ChecksummeDeaktivieren = radio("omniRadioButton_Nec2of5ChecksummeDeaktivieren", "checksumme_deaktivieren", this.omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click);
+            this.omniRadioButton_Nec2of5ChecksummeAktivieren = radio("omniRadioButton_Nec2of5ChecksummeAktivieren", "checksumme_aktivieren", this.omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click);
+            this.omniRadioButton_Nec2of5ChecksummeAktivierenUndAbtrennen = radio("omniRadioButton_Nec2of5ChecksummeAktivierenUndAbtrennen", "checksumme_aktivieren_und_abtrennen", this.omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click);
+            this.omniCheckBox_Nec2of51DigitErlaubt = check("omniCheckBox_Nec2of51DigitErlaubt", "1_digit_erlaubt", this.omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click);
+            this.omniCheckBox_Nec2of52DigitsErlaubt = check("omniCheckBox_Nec2of52DigitsErlaubt", "2_digits_erlaubt", this.omniRadioButton_Nec2of5ChecksummeDeaktivieren_Click);
             this.flowLayoutPanel13.Controls.AddRange(new Control[] { this.omniRadioButton_Nec2of5ChecksummeDeaktivieren, this.omniRadioButton_Nec2of5ChecksummeAktivieren, this.omniRadioButton_Nec2of5ChecksummeAktivierenUndAbtrennen, this.omniCheckBox_Nec2of51DigitErlaubt, this.omniCheckBox_Nec2of52DigitsErlaubt });
 
             this.omniGroupBox_Code11 = group("omniGroupBox_Code11", "code_11");
@@ -157,8 +157,8 @@ namespace LORVINOR.Sensors.Cyririo
             this.omniGroupBox_Leseoptimierung.Visible = true;
             this.flowLayoutPanel15 = flow("flowLayoutPanel15");
             this.omniCheckBox_InfrarotHeller = check("omniCheckBox_InfrarotHeller", "erhoehte_ir_leistung", null);
-            this.omniCheckBox_DekodieroptimierungLineareCodes = check("omniCheckBox_DekodieroptimierungLineareCodes", "dekodieroptimierung_lineare_codes", this.omniRadioButton_LeseoptimierungKeine_Click);
-            this.omniCheckBox_DekodieroptimierungInterleaved = check("omniCheckBox_DekodieroptimierungInterleaved", "dekodieroptimierung_interleaved", this.omniRadioButton_LeseoptimierungKeine_Click);
+            this.omniCheckBox_DekodieroptimierungLineareCodes = check("omniCheckBox_DekodieroptimierungLineareCodes", "dekodieroptimierung_lineare_codes", this.omniCheckBox_DekodieroptimierungLineareCodes_Click);
+            this.omniCheckBox_DekodieroptimierungInterleaved = check("omniCheckBox_DekodieroptimierungInterleaved", "dekodieroptimierung_interleaved", this.omniCheckBox_DekodieroptimierungLineareCodes_Click);
             this.flowLayoutPanel15.Controls.AddRange(new Control[] { this.omniCheckBox_InfrarotHeller, this.omniCheckBox_DekodieroptimierungLineareCodes, this.omniCheckBox_DekodieroptimierungInterleaved });
 
             this.omniGroupBox_Hongkong = group("omniGroupBox_Hongkong", "hongkong_2_of_5");
