@@ -210,9 +210,9 @@ namespace LORVINOR.Sensors.Cyririo
             // reader.
             if ((e.ColumnIndex == 1) && (!bSetValues))
             {
-                // Row index maps to a symbology through _codeTypeStrings, so that list must stay
+                // Row index maps to a symbology through _codeTypes, so that list must stay
                 // in the same order as the grid rows.
-                switch(_codeTypeStrings[e.RowIndex])
+                switch(_codeTypes[e.RowIndex])
                 {
                     case CodeSymbologies1D.codabar:
                         CyririoParameters.Instance.codeValues[1].Value = (wert.Value.ToString() == "true");

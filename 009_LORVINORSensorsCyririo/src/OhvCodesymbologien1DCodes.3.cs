@@ -49,12 +49,12 @@ namespace LORVINOR.Sensors.Cyririo
 
 
             // Clicking a column header raises this event with RowIndex -1, so that index and any
-            // index past the last row are rejected before _codeTypeStrings and the grid are read.
+            // index past the last row are rejected before _codeTypes and the grid are read.
             if (this.dataGridView_Codes.Rows.Count == 0) return;
             if (e.RowIndex < 0 || e.RowIndex >= this.dataGridView_Codes.Rows.Count) return;
 
             //Make controls visible depending on the sensor settings
-            CodeSymbologies1D codeType = _codeTypeStrings[e.RowIndex];
+            CodeSymbologies1D codeType = _codeTypes[e.RowIndex];
             // Codes not listed here fall through to default, which leaves only the "code switched
             // off" box and the optimisation box showing.
             switch (codeType)

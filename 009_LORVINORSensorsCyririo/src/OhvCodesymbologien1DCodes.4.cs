@@ -12,13 +12,13 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         public override void setValues()
         {
-            if (_codeTypeStrings == null)
+            if (_codeTypes == null)
                 return;
             CyririoParameters p = CyririoParameters.Instance;
             bSetValues = true;
-            for (int i = 0; i < _codeTypeStrings.Length && i < dataGridView_Codes.Rows.Count; i++)
+            for (int i = 0; i < _codeTypes.Length && i < dataGridView_Codes.Rows.Count; i++)
             {
-                dataGridView_Codes[1, i].Value = isCodeOn(_codeTypeStrings[i]) ? "true" : "false";
+                dataGridView_Codes[1, i].Value = isCodeOn(_codeTypes[i]) ? "true" : "false";
             }
 
             omniCheckBox_DekodieroptimierungLineareCodes.Checked = (p.barcodeOptimierung.Value & 1) == 1;
@@ -101,7 +101,7 @@ namespace LORVINOR.Sensors.Cyririo
         /// <summary>Zeile der Codeart in der Tabelle, -1 wenn die Firmware sie nicht kennt</summary>
         private int getArrayIndex(CodeSymbologies1D code)
         {
-            return Array.IndexOf(_codeTypeStrings, code);
+            return Array.IndexOf(_codeTypes, code);
         }
 
         private CheckBox[] postcodeBoxes

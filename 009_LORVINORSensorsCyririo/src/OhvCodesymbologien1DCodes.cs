@@ -17,7 +17,7 @@ namespace LORVINOR.Sensors.Cyririo {
     /// <summary>
     /// This must be sorted like the codes in the SDM file
     /// </summary>
-        private CodeSymbologies1D[] _codeTypeStrings;
+        private CodeSymbologies1D[] _codeTypes;
 
     private IContainer components;
     private DataGridView dataGridView_Codes;
@@ -154,7 +154,7 @@ namespace LORVINOR.Sensors.Cyririo {
             // from it.
             if (TheSensor.Instance.CurrentFirmware < 456) {
                 // códigos sin el postcode ni code 32 es el antiguo firmware para ret_scan_opt
-                _codeTypeStrings = new CodeSymbologies1D[]{
+                _codeTypes = new CodeSymbologies1D[]{
                     CodeSymbologies1D.none,
                     CodeSymbologies1D.code_39,
                     CodeSymbologies1D.code_93,
@@ -167,7 +167,7 @@ namespace LORVINOR.Sensors.Cyririo {
             }
             else {
                 // none stays first in both lists, so row 0 always stands for no code type.
-                _codeTypeStrings = new CodeSymbologies1D[]{
+                _codeTypes = new CodeSymbologies1D[]{
                   CodeSymbologies1D.none,
                   CodeSymbologies1D.code_11,
                   CodeSymbologies1D.code_32,
@@ -216,9 +216,9 @@ namespace LORVINOR.Sensors.Cyririo {
       // the event would keep this control alive and call into a disposed grid.
       Language.languageChangedEvent += new LanguageChangedEventHandler(Language_languageChangedEvent);
             Disposed += OhvCodesymbologien1DCodes_Disposed;
-      // Adds exactly one row per code type, so row i lines up with _codeTypeStrings[i]; the
+      // Adds exactly one row per code type, so row i lines up with _codeTypes[i]; the
       // language handler and any reader of the rows rely on this index match.
-      dataGridView_Codes.Rows.Add(_codeTypeStrings.Length);
+      dataGridView_Codes.Rows.Add(_codeTypes.Length);
       // setValues runs after the rows exist and before the names are filled in, so it can address
       // rows by index but must not depend on the text column yet.
       setValues();
@@ -235,10 +235,10 @@ namespace LORVINOR.Sensors.Cyririo {
             // The fixed height is shared across the rows, capped at 16. With 8 codes, 315 / 8 = 39
             // pixels per row; with 18 codes, 315 / 16 = 19 pixels each, so the rows overflow the
             // 315 total and the grid must scroll. Integer division drops the remainder.
-            row.Height = (315 / Math.Min(_codeTypeStrings.Length, 16)); 
+            row.Height = (315 / Math.Min(_codeTypes.Length, 16)); 
           } else { //For high resolution screens we make the rows a bit higher
             // At other resolutions, 375 / 8 = 46 or 375 / 16 = 23 pixels per row.
-            row.Height = (375 / Math.Min(_codeTypeStrings.Length, 16));
+            row.Height = (375 / Math.Min(_codeTypes.Length, 16));
           }
         }
         if (g.DpiX == 96) { //Handle standard resolution
@@ -263,13 +263,13 @@ namespace LORVINOR.Sensors.Cyririo {
     /// The table uses the names as listed in the SDM-file; now the currently selected language is used
     /// </summary>
     private void Language_languageChangedEvent(LanguageChangedEventArgs lcea) {
-      // Iterates over _codeTypeStrings, not the grid rows, so it must not be raised before
+      // Iterates over _codeTypes, not the grid rows, so it must not be raised before
       // FillTable has set the array.
-      for (int i = 0; i < _codeTypeStrings.Length; i++) {
+      for (int i = 0; i < _codeTypes.Length; i++) {
         // Column 2 holds the text; the translation key is the enum member name, e.g. code_39, not
-        // the name shown in the SDM file. If _codeTypeStrings grows without adding rows, Rows[i]
+        // the name shown in the SDM file. If _codeTypes grows without adding rows, Rows[i]
         // throws.
-        dataGridView_Codes.Rows[i].Cells[2].Value = Language.getTranslation(_codeTypeStrings[i].ToString());
+        dataGridView_Codes.Rows[i].Cells[2].Value = Language.getTranslation(_codeTypes[i].ToString());
       }
     }
   }
