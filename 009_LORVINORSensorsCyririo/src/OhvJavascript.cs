@@ -51,11 +51,11 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         private enum CommandsColumns
         {
-            Insert = (int)0,
-            Code = (int)1,
-            Description = (int)2,
-            Codomain = (int)3,
-            Pattern = (int)4
+            Insert = 0,
+            Code = 1,
+            Description = 2,
+            Codomain = 3,
+            Pattern = 4
         }
 
         /// <summary>
@@ -66,12 +66,12 @@ namespace LORVINOR.Sensors.Cyririo
         /// </summary>
         private enum JavascriptColumns
         {
-            Symbology = (int)0,
-            Prefix = (int)1,
-            CurrentPrefix = (int)2,
-            Description = (int)3,
-            Command = (int)4,
-            Unknown = (int)5
+            Symbology = 0,
+            Prefix = 1,
+            CurrentPrefix = 2,
+            Description = 3,
+            Command = 4,
+            Unknown = 5
         }
 
         /// <summary>
