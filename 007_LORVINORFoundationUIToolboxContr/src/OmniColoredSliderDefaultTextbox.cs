@@ -389,7 +389,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // The slider holds integers scaled by 10^DecimalPlaces. Formatting and parsing
                 // back yields the double nearest the decimal text, e.g. 1235 at two places reads
                 // 12.35. Both steps use the current culture, so the separator matches.
-                double value = colorSlider.Value / (double) Math.Pow(10, _decimalPlaces);;
+                double value = colorSlider.Value / Math.Pow(10, _decimalPlaces);;
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -449,7 +449,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set Slider minimal point")]
         public double Minimum {
             get {
-                double value = colorSlider.Minimum / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.Minimum / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -466,7 +466,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set Slider maximal point")]
         public double Maximum {
             get {
-                double value = colorSlider.Maximum / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.Maximum / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -483,7 +483,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's small change")]
         public double SmallChange {
             get {
-                double value = colorSlider.SmallChange / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.SmallChange / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -491,7 +491,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // Zero becomes one unit of the last decimal place, e.g. 0.01 at two places, stored
                 // as 1.
                 if (value == 0) {
-                    value = 1 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 1 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.SmallChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
@@ -505,7 +505,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's large change")]
         public double LargeChange {
             get {
-                double value = colorSlider.LargeChange / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.LargeChange / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -513,7 +513,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 if (value == 0) {
                     // Zero becomes five units of the last decimal place, e.g. 0.05 at two places,
                     // stored as 5.
-                    value = 5 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 5 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.LargeChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
@@ -528,14 +528,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's step value when moved")]
         public double StepSize {
             get {
-                double value = colorSlider.StepSize / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.StepSize / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
                 value = Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
                 if (value == 0) {
                     // Zero becomes one unit of the last decimal place, stored as 1.
-                    value = 1 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 1 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.StepSize = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
