@@ -389,7 +389,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // The slider holds integers scaled by 10^DecimalPlaces. Formatting and parsing
                 // back yields the double nearest the decimal text, e.g. 1235 at two places reads
                 // 12.35. Both steps use the current culture, so the separator matches.
-                double value = colorSlider.Value / Math.Pow(10, _decimalPlaces);;
+                double value = colorSlider.Value / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
