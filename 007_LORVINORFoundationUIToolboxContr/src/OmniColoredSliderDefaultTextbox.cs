@@ -807,16 +807,16 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // The position scales to pixels across the slider width less 14. With width 147,
                 // Maximum 100 and limit 50, (133/100)*50 = 66.5, which Math.Round takes to 66
                 // (midpoint to even).
-                int temp = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * max, 0);
+                int markerX = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * max, 0);
                 if (colorSlider.StepSize > 1) {
                     // With stepping on, the marker shifts left by half the thumb, e.g. 7 px for a
                     // ThumbSize of 15.
-                    temp -= colorSlider.ThumbSize >> 1;
+                    markerX -= colorSlider.ThumbSize >> 1;
                 }
 
-                e.Graphics.DrawLine(minMaxValue, 32 + temp, 0, 36 + temp, 0);
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 0, 36 + temp, 18);
-                e.Graphics.DrawLine(minMaxValue, 32 + temp, 18, 38 + temp, 18);
+                e.Graphics.DrawLine(minMaxValue, 32 + markerX, 0, 36 + markerX, 0);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 0, 36 + markerX, 18);
+                e.Graphics.DrawLine(minMaxValue, 32 + markerX, 18, 38 + markerX, 18);
             }
             if (minValue > -1) {
                 int min = (int) Math.Round(minValue * Math.Pow(10, _decimalPlaces));
@@ -833,14 +833,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     min = (int) Math.Round((min - colorSlider.Minimum) * (double) colorSlider.Maximum / (colorSlider.Maximum - colorSlider.Minimum));
                 }
 
-                int temp = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * min, 0);
+                int markerX = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * min, 0);
                 if (colorSlider.StepSize > 1) {
-                    temp -= colorSlider.ThumbSize >> 1;
+                    markerX -= colorSlider.ThumbSize >> 1;
                 }
 
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 1, 40 + temp, 1);
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 0, 36 + temp, 18);
-                e.Graphics.DrawLine(minMaxValue, 35 + temp, 18, 40 + temp, 18);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 1, 40 + markerX, 1);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 0, 36 + markerX, 18);
+                e.Graphics.DrawLine(minMaxValue, 35 + markerX, 18, 40 + markerX, 18);
             }
         }
 
