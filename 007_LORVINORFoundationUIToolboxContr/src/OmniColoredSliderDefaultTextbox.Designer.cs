@@ -26,7 +26,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.colorSlider = new LORVINOR.Foundation.UI.ToolboxControls.ColorSlider();
             this.label_Default = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox_Value = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -38,7 +38,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 42F));
             this.tableLayoutPanel1.Controls.Add(this.colorSlider, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.label_Default, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.textBox1, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.textBox_Value, 2, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -61,7 +61,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             this.colorSlider.TabIndex = 2;
             this.colorSlider.Text = "colorSlider1";
             this.colorSlider.ThumbRoundRectSize = new System.Drawing.Size(8, 8);
-            this.colorSlider.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OmniColoredSlider_KeyUp);
+            this.colorSlider.KeyUp += new System.Windows.Forms.KeyEventHandler(this.colorSlider_KeyUp);
             // 
             // label_Default
             // 
@@ -75,17 +75,17 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             this.label_Default.Text = "0";
             this.label_Default.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // textBox1
+            // textBox_Value
             // 
-            this.textBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
-            this.textBox1.Location = new System.Drawing.Point(190, 2);
-            this.textBox1.Margin = new System.Windows.Forms.Padding(6, 2, 0, 2);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(36, 20);
-            this.textBox1.TabIndex = 3;
-            this.textBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.textBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
-            this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
+            this.textBox_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
+            this.textBox_Value.Location = new System.Drawing.Point(190, 2);
+            this.textBox_Value.Margin = new System.Windows.Forms.Padding(6, 2, 0, 2);
+            this.textBox_Value.Name = "textBox_Value";
+            this.textBox_Value.Size = new System.Drawing.Size(36, 20);
+            this.textBox_Value.TabIndex = 3;
+            this.textBox_Value.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox_Value.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_Value_KeyUp);
+            this.textBox_Value.Leave += new System.EventHandler(this.textBox_Value_Leave);
             // 
             // OmniColoredSliderDefaultTextbox
             // 
@@ -105,6 +105,6 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private ColorSlider colorSlider;
         private System.Windows.Forms.Label label_Default;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox textBox_Value;
     }
 }

@@ -153,10 +153,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// the text 30 gives 23.
         /// </summary>
         double GetValidValue() {
-            if (textBox1.Text == string.Empty) return Value;
+            if (textBox_Value.Text == string.Empty) return Value;
 
             double newVal = -1;
-            if (!double.TryParse(textBox1.Text, out newVal)) return Value;
+            if (!double.TryParse(textBox_Value.Text, out newVal)) return Value;
 
             if (newVal < Minimum) return Minimum;
             if (newVal > Maximum) return Maximum;
@@ -192,7 +192,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             // the slider and mouse args used by the other commit paths.
             if (ValueChangeCommitted != null) ValueChangeCommitted(sender, e);
 
-            textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+            textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
         }
 
         /// <summary>
@@ -200,13 +200,13 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// key is released. If the worker is already running, resetting the counter alone extends
         /// its wait, so a burst of typing produces one commit.
         /// </summary>
-        void textBox1_KeyDown(object sender, KeyEventArgs e) {
+        void textBox_Value_KeyUp(object sender, KeyEventArgs e) {
 
             _sendDelay = 0;
             if (!backgroundWorker.IsBusy) backgroundWorker.RunWorkerAsync();
         }
 
-        void textBox1_Leave(object sender, EventArgs e) {
+        void textBox_Value_Leave(object sender, EventArgs e) {
             // Ends a pending wait at the next 25 ms tick, so leaving the box commits at once. If
             // no wait is running, nothing is committed.
             _sendDelay = 100;
@@ -243,11 +243,11 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         void colorSlider_MouseUp(object sender, MouseEventArgs e) {
             if (MouseUp != null) {
                 MouseUp(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
             if (ValueChangeCommitted != null) {
                 ValueChangeCommitted(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -257,14 +257,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         void colorSlider_MouseMove(object sender, MouseEventArgs e) {
             if (MouseMove != null) {
                 MouseMove(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
         void colorSlider_MouseDown(object sender, MouseEventArgs e) {
             if (MouseDown != null) {
                 MouseDown(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -273,7 +273,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // Only the scroll type and the slider's own NewValue are forwarded, not this
                 // control's scaled Value.
                 Scroll(sender, new ScrollEventArgs(e.Type, e.NewValue));
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -281,7 +281,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             if (ValueChanged != null) {
                 // sender is the slider, not this control.
                 ValueChanged(sender, new EventArgs());
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
 
             // keyEventArgs and mouseEventArgs act as one-shot flags set by the KeyUp and
@@ -314,7 +314,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// <summary>
         /// Wired to the slider's KeyUp event in the designer.
         /// </summary>
-        void OmniColoredSlider_KeyUp(object sender, KeyEventArgs e) {
+        void colorSlider_KeyUp(object sender, KeyEventArgs e) {
             keyEventArgs = e;
         }
 
@@ -863,7 +863,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     // Commit comes last, after DefaultClicked.
                     ValueChanged(this, new EventArgs());
                 }
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
 
                 drawSliderColors();
 
