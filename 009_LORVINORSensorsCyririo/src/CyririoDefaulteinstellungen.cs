@@ -28,7 +28,7 @@ namespace LORVINOR.Sensors.Cyririo
             this.InitializeComponent();
 
             // register for language change
-            Language.languageChangedEvent += FormMain_languageChangedEvent;
+            Language.languageChangedEvent += Language_languageChangedEvent;
 
             // compareValues runs once, at construction, so the grid and command list reflect
             // CyririoParameters at that moment. Neither the grid nor _customCommands is cleared,
@@ -56,7 +56,7 @@ namespace LORVINOR.Sensors.Cyririo
         private void CyririoDefaulteinstellungen_Disposed(object sender, EventArgs e)
         {
             // language manager
-            Language.languageChangedEvent -= this.FormMain_languageChangedEvent;
+            Language.languageChangedEvent -= this.Language_languageChangedEvent;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace LORVINOR.Sensors.Cyririo
         /// Only the four column headers are retranslated. Row texts were translated when they were
         /// added and keep their language.
         /// </summary>
-        private void FormMain_languageChangedEvent(LanguageChangedEventArgs lcea)
+        private void Language_languageChangedEvent(LanguageChangedEventArgs lcea)
         {
                 this.dataGridView_NichtDefaultParameter.Columns[0].HeaderText= Language.getTranslation("parametername");
                 this.dataGridView_NichtDefaultParameter.Columns[1].HeaderText = Language.getTranslation("tab");
