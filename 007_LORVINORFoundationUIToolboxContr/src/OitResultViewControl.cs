@@ -207,7 +207,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
         private void RunTcp()
         {
             NetworkStream clientStream = _tcpClient.GetStream();
-            int recSz = 0, tot = 0;
+            int recSz = 0, bytesRead = 0;
             while (_readTcp)
             {
                 // A fresh buffer is needed for each telegram because the queued array is handed to
@@ -215,7 +215,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                 // in the queue.
                 byte[] message = new byte[BLOCKLENGTH];
                 recSz = 0;
-                tot = 0;
+                bytesRead = 0;
                 do
                 {
                     if (clientStream.CanRead)
@@ -224,9 +224,9 @@ namespace LORVINOR.Foundation.UI.ToolboxControls
                         {
                             // Read may return fewer bytes than asked, so the offset accumulates
                             // until all 34 bytes are in.
-                            tot = clientStream.Read(message, recSz, BLOCKLENGTH - recSz);
-                            recSz += tot;
-                            if (tot == 0)
+                            bytesRead = clientStream.Read(message, recSz, BLOCKLENGTH - recSz);
+                            recSz += bytesRead;
+                            if (bytesRead == 0)
                             {
                                 StopOnConnectionLoss();
                             }
