@@ -111,11 +111,11 @@ namespace LORVINOR.Sensors.Cyririo
                     // If the lookup in ComboBoxEntries throws, for example for an index outside
                     // the entry list, the catch shows the raw numbers instead. The same pattern is
                     // used for every option lookup below.
-                    this.addComlumn(Language.getTranslation("leseoptimierung"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.barcodes[CyririoParameters.Instance.barcodeOptimierung.Default].ToString(), ComboBoxEntries.barcodes[CyririoParameters.Instance.barcodeOptimierung.Value].ToString());
+                    this.addRow(Language.getTranslation("leseoptimierung"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.barcodes[CyririoParameters.Instance.barcodeOptimierung.Default].ToString(), ComboBoxEntries.barcodes[CyririoParameters.Instance.barcodeOptimierung.Value].ToString());
                 }
                 catch (Exception)
                 {
-                    this.addComlumn(Language.getTranslation("leseoptimierung"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.barcodeOptimierung.Default), Convert.ToString(CyririoParameters.Instance.barcodeOptimierung.Value));
+                    this.addRow(Language.getTranslation("leseoptimierung"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.barcodeOptimierung.Default), Convert.ToString(CyririoParameters.Instance.barcodeOptimierung.Value));
                 }
                 // One command per changed setting, added after the row whichever path the display
                 // took.
@@ -125,19 +125,19 @@ namespace LORVINOR.Sensors.Cyririo
             // 1D barcodes
             if (CyririoParameters.Instance.codeValues[1].Default != CyririoParameters.Instance.codeValues[1].Value)
             {
-                this.addComlumn(Language.getTranslation("codabar"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[1].Default), Convert.ToString(CyririoParameters.Instance.codeValues[1].Value));
+                this.addRow(Language.getTranslation("codabar"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[1].Default), Convert.ToString(CyririoParameters.Instance.codeValues[1].Value));
                 this._customCommands.Add(CyririoParameters.getCodabar());
             }
 
             if (CyririoParameters.Instance.codeValues[2].Default != CyririoParameters.Instance.codeValues[2].Value)
             {
-                this.addComlumn(Language.getTranslation("codablock_a"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[2].Default), Convert.ToString(CyririoParameters.Instance.codeValues[2].Value));
+                this.addRow(Language.getTranslation("codablock_a"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[2].Default), Convert.ToString(CyririoParameters.Instance.codeValues[2].Value));
                 this._customCommands.Add(CyririoParameters.getCodablockA());
             }
 
             if (CyririoParameters.Instance.codeValues[3].Default != CyririoParameters.Instance.codeValues[3].Value)
             {
-                this.addComlumn(Language.getTranslation("codablock_f"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[3].Default), Convert.ToString(CyririoParameters.Instance.codeValues[3].Value));
+                this.addRow(Language.getTranslation("codablock_f"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[3].Default), Convert.ToString(CyririoParameters.Instance.codeValues[3].Value));
                 this._customCommands.Add(CyririoParameters.getCodablockF());
             }
 
@@ -157,15 +157,15 @@ namespace LORVINOR.Sensors.Cyririo
                         // code11[3].
                         if ((CyririoParameters.Instance.code11Index.Value & 0x01) == 0x01)
                         {
-                            this.addComlumn(Language.getTranslation("code_11"),Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[1].ToString());
+                            this.addRow(Language.getTranslation("code_11"),Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[1].ToString());
                         }
                         if ((CyririoParameters.Instance.code11Index.Value & 0x02) == 0x02)
                         {
-                            this.addComlumn(Language.getTranslation("code_11"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[2].ToString());
+                            this.addRow(Language.getTranslation("code_11"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[2].ToString());
                         }
                         if ((CyririoParameters.Instance.code11Index.Value & 0x04) == 0x04)
                         {
-                            this.addComlumn(Language.getTranslation("code_11"),Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[3].ToString());
+                            this.addRow(Language.getTranslation("code_11"),Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code11[0].ToString(), ComboBoxEntries.code11[3].ToString());
                         }
                     }
                 }
@@ -173,7 +173,7 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     // If a lookup fails part-way, rows already added stay, and one more row with
                     // the raw numbers follows.
-                    this.addComlumn(Language.getTranslation("code_11"),
+                    this.addRow(Language.getTranslation("code_11"),
                           Language.getTranslation("codesymbologien1dcodes"),
                           Convert.ToString(CyririoParameters.Instance.code11Index.Default),
                           Convert.ToString(CyririoParameters.Instance.code11Index.Value));
@@ -187,13 +187,13 @@ namespace LORVINOR.Sensors.Cyririo
 
             if (CyririoParameters.Instance.codeValues[4].Default != CyririoParameters.Instance.codeValues[4].Value)
             {
-                this.addComlumn(Language.getTranslation("code_32"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[4].Default), Convert.ToString(CyririoParameters.Instance.codeValues[4].Value));
+                this.addRow(Language.getTranslation("code_32"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[4].Default), Convert.ToString(CyririoParameters.Instance.codeValues[4].Value));
                 transmitToPileOfCustomcommands = true;
             }
 
             if (CyririoParameters.Instance.codeValues[5].Default != CyririoParameters.Instance.codeValues[5].Value)
             {
-                this.addComlumn(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[5].Default), Convert.ToString(CyririoParameters.Instance.codeValues[5].Value));
+                this.addRow(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[5].Default), Convert.ToString(CyririoParameters.Instance.codeValues[5].Value));
                 transmitToPileOfCustomcommands = true;
             }
 
@@ -203,11 +203,11 @@ namespace LORVINOR.Sensors.Cyririo
             {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code39[CyririoParameters.Instance.code39Index.Default].ToString(), ComboBoxEntries.code39[CyririoParameters.Instance.code39Index.Value].ToString());
+                        this.addRow(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.code39[CyririoParameters.Instance.code39Index.Default].ToString(), ComboBoxEntries.code39[CyririoParameters.Instance.code39Index.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.code39Index.Default), Convert.ToString(CyririoParameters.Instance.code39Index.Value));
+                        this.addRow(Language.getTranslation("code_39"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.code39Index.Default), Convert.ToString(CyririoParameters.Instance.code39Index.Value));
                     }
                     transmitToPileOfCustomcommands = true;
             }
@@ -218,44 +218,44 @@ namespace LORVINOR.Sensors.Cyririo
 
             if (CyririoParameters.Instance.codeValues[6].Default != CyririoParameters.Instance.codeValues[6].Value)
             {
-                this.addComlumn(Language.getTranslation("code_39_extended_full_ascii"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[6].Default), Convert.ToString(CyririoParameters.Instance.codeValues[6].Value));
+                this.addRow(Language.getTranslation("code_39_extended_full_ascii"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[6].Default), Convert.ToString(CyririoParameters.Instance.codeValues[6].Value));
                 this._customCommands.Add(CyririoParameters.getCode39ExtendedFullAscii());
             }
 
             if (CyririoParameters.Instance.codeValues[7].Default != CyririoParameters.Instance.codeValues[7].Value)
             {
-                this.addComlumn(Language.getTranslation("code_39_short_margin"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[7].Default), Convert.ToString(CyririoParameters.Instance.codeValues[7].Value));
+                this.addRow(Language.getTranslation("code_39_short_margin"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[7].Default), Convert.ToString(CyririoParameters.Instance.codeValues[7].Value));
                 this._customCommands.Add(CyririoParameters.getCode39ShortMargin());
             }
 
 
             if (CyririoParameters.Instance.codeValues[9].Default != CyririoParameters.Instance.codeValues[9].Value)
             {
-                this.addComlumn(Language.getTranslation("code_93"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[9].Default), Convert.ToString(CyririoParameters.Instance.codeValues[9].Value));
+                this.addRow(Language.getTranslation("code_93"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[9].Default), Convert.ToString(CyririoParameters.Instance.codeValues[9].Value));
                 this._customCommands.Add(CyririoParameters.getCode93());
             }
 
             if (CyririoParameters.Instance.codeValues[10].Default != CyririoParameters.Instance.codeValues[10].Value)
             {
-                this.addComlumn(Language.getTranslation("code_128"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[10].Default), Convert.ToString(CyririoParameters.Instance.codeValues[10].Value));
+                this.addRow(Language.getTranslation("code_128"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[10].Default), Convert.ToString(CyririoParameters.Instance.codeValues[10].Value));
                 this._customCommands.Add(CyririoParameters.getCode128());
             }
 
             if (CyririoParameters.Instance.codeValues[11].Default != CyririoParameters.Instance.codeValues[11].Value)
             {
-                this.addComlumn(Language.getTranslation("code_128_short_margin"),  Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[11].Default), Convert.ToString(CyririoParameters.Instance.codeValues[11].Value));
+                this.addRow(Language.getTranslation("code_128_short_margin"),  Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[11].Default), Convert.ToString(CyririoParameters.Instance.codeValues[11].Value));
                 this._customCommands.Add(CyririoParameters.getCode128ShortMargin());
             }
 
             if (CyririoParameters.Instance.codeValues[21].Default != CyririoParameters.Instance.codeValues[21].Value)
             {
-                this.addComlumn(Language.getTranslation("straight_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[21].Default), Convert.ToString(CyririoParameters.Instance.codeValues[21].Value));
+                this.addRow(Language.getTranslation("straight_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[21].Default), Convert.ToString(CyririoParameters.Instance.codeValues[21].Value));
                 this._customCommands.Add(CyririoParameters.getIata());
             }
 
                 if (CyririoParameters.Instance.codeValues[30].Default != CyririoParameters.Instance.codeValues[30].Value)
                 {
-                    this.addComlumn(Language.getTranslation("interleaved_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[30].Default), Convert.ToString(CyririoParameters.Instance.codeValues[30].Value));
+                    this.addRow(Language.getTranslation("interleaved_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[30].Default), Convert.ToString(CyririoParameters.Instance.codeValues[30].Value));
                     this._customCommands.AddRange(CyririoParameters.getInterleaved2Of5());
                 }
 
@@ -265,11 +265,11 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.interleaved[CyririoParameters.Instance.interleaved2of5Index.Default].ToString(), ComboBoxEntries.interleaved[CyririoParameters.Instance.interleaved2of5Index.Value].ToString());
+                        this.addRow(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.interleaved[CyririoParameters.Instance.interleaved2of5Index.Default].ToString(), ComboBoxEntries.interleaved[CyririoParameters.Instance.interleaved2of5Index.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.interleaved2of5Index.Default), Convert.ToString(CyririoParameters.Instance.interleaved2of5Index.Value));
+                        this.addRow(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.interleaved2of5Index.Default), Convert.ToString(CyririoParameters.Instance.interleaved2of5Index.Value));
                     }
                     this._customCommands.AddRange(CyririoParameters.getInterleaved2Of5());
                 }
@@ -279,24 +279,24 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.interleavedDigits[CyririoParameters.Instance.interleaved2of5Digits.Default].ToString(), ComboBoxEntries.interleavedDigits[CyririoParameters.Instance.interleaved2of5Digits.Value].ToString());
+                        this.addRow(Language.getTranslation("interleaved_2_of_5"),  Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.interleavedDigits[CyririoParameters.Instance.interleaved2of5Digits.Default].ToString(), ComboBoxEntries.interleavedDigits[CyririoParameters.Instance.interleaved2of5Digits.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("interleaved_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.interleaved2of5Digits.Default), Convert.ToString(CyririoParameters.Instance.interleaved2of5Digits.Value));
+                        this.addRow(Language.getTranslation("interleaved_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.interleaved2of5Digits.Default), Convert.ToString(CyririoParameters.Instance.interleaved2of5Digits.Value));
                     }
                     this._customCommands.Add(CyririoParameters.getInterleavedDigits());
                 }
 
             if (CyririoParameters.Instance.codeValues[20].Default != CyririoParameters.Instance.codeValues[20].Value)
             {
-                this.addComlumn(Language.getTranslation("hongkong_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[20].Default), Convert.ToString(CyririoParameters.Instance.codeValues[20].Value));
+                this.addRow(Language.getTranslation("hongkong_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[20].Default), Convert.ToString(CyririoParameters.Instance.codeValues[20].Value));
                 this._customCommands.Add(CyririoParameters.getHonkongCode());
             }
 
             if (CyririoParameters.Instance.codeValues[16].Default != CyririoParameters.Instance.codeValues[16].Value)
             {
-                this.addComlumn(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[16].Default), Convert.ToString(CyririoParameters.Instance.codeValues[16].Value));
+                this.addRow(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[16].Default), Convert.ToString(CyririoParameters.Instance.codeValues[16].Value));
                 this._customCommands.Add(CyririoParameters.getMatrix2Of5());
             }
 
@@ -307,36 +307,36 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.matrix2of5[CyririoParameters.Instance.matrix2of5Index.Default].ToString(), ComboBoxEntries.matrix2of5[CyririoParameters.Instance.matrix2of5Index.Value].ToString());
+                        this.addRow(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.matrix2of5[CyririoParameters.Instance.matrix2of5Index.Default].ToString(), ComboBoxEntries.matrix2of5[CyririoParameters.Instance.matrix2of5Index.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.matrix2of5Index.Default), Convert.ToString(CyririoParameters.Instance.matrix2of5Index.Value));
+                        this.addRow(Language.getTranslation("matrix_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.matrix2of5Index.Default), Convert.ToString(CyririoParameters.Instance.matrix2of5Index.Value));
                     }
                     this._customCommands.Add(CyririoParameters.getMatrix2Of5());
                 }
 
             if (CyririoParameters.Instance.codeValues[17].Default != CyririoParameters.Instance.codeValues[17].Value)
             {
-                this.addComlumn(Language.getTranslation("msi_plessey"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[17].Default), Convert.ToString(CyririoParameters.Instance.codeValues[17].Value));
+                this.addRow(Language.getTranslation("msi_plessey"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[17].Default), Convert.ToString(CyririoParameters.Instance.codeValues[17].Value));
                 this._customCommands.Add(CyririoParameters.getMsiPlessey());
             }
 
             if (CyririoParameters.Instance.codeValues[18].Default != CyririoParameters.Instance.codeValues[18].Value)
             {
-                this.addComlumn(Language.getTranslation("nec_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[18].Default), Convert.ToString(CyririoParameters.Instance.codeValues[18].Value));
+                this.addRow(Language.getTranslation("nec_2_of_5"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[18].Default), Convert.ToString(CyririoParameters.Instance.codeValues[18].Value));
                 this._customCommands.Add(CyririoParameters.getNec2Of5());
             }
 
             if (CyririoParameters.Instance.codeValues[32].Default != CyririoParameters.Instance.codeValues[32].Value)
             {
-                this.addComlumn(Language.getTranslation("pharmacode"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[32].Default), Convert.ToString(CyririoParameters.Instance.codeValues[32].Value));
+                this.addRow(Language.getTranslation("pharmacode"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[32].Default), Convert.ToString(CyririoParameters.Instance.codeValues[32].Value));
                 this._customCommands.Add(CyririoParameters.getPharmacode());
             }
 
             if (CyririoParameters.Instance.codeValues[34].Default != CyririoParameters.Instance.codeValues[34].Value)
             {
-                this.addComlumn(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[34].Default), Convert.ToString(CyririoParameters.Instance.codeValues[34].Value));
+                this.addRow(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[34].Default), Convert.ToString(CyririoParameters.Instance.codeValues[34].Value));
                 this._customCommands.Add(CyririoParameters.getPostcode());
             }
 
@@ -344,67 +344,67 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.postcode[CyririoParameters.Instance.postcodeIndex.Default].ToString(), ComboBoxEntries.postcode[CyririoParameters.Instance.postcodeIndex.Value].ToString());
+                        this.addRow(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"), ComboBoxEntries.postcode[CyririoParameters.Instance.postcodeIndex.Default].ToString(), ComboBoxEntries.postcode[CyririoParameters.Instance.postcodeIndex.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.postcodeIndex.Default), Convert.ToString(CyririoParameters.Instance.postcodeIndex.Value));
+                        this.addRow(Language.getTranslation("postcode"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.postcodeIndex.Default), Convert.ToString(CyririoParameters.Instance.postcodeIndex.Value));
                     }
                     this._customCommands.Add(CyririoParameters.getPostcode());
                 }
 
             if (CyririoParameters.Instance.codeValues[33].Default != CyririoParameters.Instance.codeValues[33].Value)
             {
-                this.addComlumn(Language.getTranslation("plessey"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[33].Default), Convert.ToString(CyririoParameters.Instance.codeValues[33].Value));
+                this.addRow(Language.getTranslation("plessey"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[33].Default), Convert.ToString(CyririoParameters.Instance.codeValues[33].Value));
                 // Plessey uses the same command getter as MSI Plessey.
                 this._customCommands.Add(CyririoParameters.getMsiPlessey());
             }
 
             if (CyririoParameters.Instance.codeValues[36].Default != CyririoParameters.Instance.codeValues[36].Value)
             {
-                this.addComlumn(Language.getTranslation("rss"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[36].Default), Convert.ToString(CyririoParameters.Instance.codeValues[36].Value));
+                this.addRow(Language.getTranslation("rss"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[36].Default), Convert.ToString(CyririoParameters.Instance.codeValues[36].Value));
                 this._customCommands.Add(CyririoParameters.getRss());
             }
 
             if (CyririoParameters.Instance.codeValues[25].Default != CyririoParameters.Instance.codeValues[25].Value)
             {
-                this.addComlumn(Language.getTranslation("telepen"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[25].Default), Convert.ToString(CyririoParameters.Instance.codeValues[25].Value));
+                this.addRow(Language.getTranslation("telepen"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[25].Default), Convert.ToString(CyririoParameters.Instance.codeValues[25].Value));
                 this._customCommands.Add(CyririoParameters.getTelepen());
             }
 
             if (CyririoParameters.Instance.codeValues[26].Default != CyririoParameters.Instance.codeValues[26].Value)
             {
-                this.addComlumn(Language.getTranslation("trioptic"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[26].Default), Convert.ToString(CyririoParameters.Instance.codeValues[26].Value));
+                this.addRow(Language.getTranslation("trioptic"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[26].Default), Convert.ToString(CyririoParameters.Instance.codeValues[26].Value));
                 this._customCommands.Add(CyririoParameters.getTrioptic());
             }
 
             if (CyririoParameters.Instance.codeValues[27].Default != CyririoParameters.Instance.codeValues[27].Value)
             {
-                this.addComlumn(Language.getTranslation("upc"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[27].Default), Convert.ToString(CyririoParameters.Instance.codeValues[27].Value));
+                this.addRow(Language.getTranslation("upc"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[27].Default), Convert.ToString(CyririoParameters.Instance.codeValues[27].Value));
                 this._customCommands.Add(CyririoParameters.getUpc());
             }
 
             if (CyririoParameters.Instance.codeValues[29].Default != CyririoParameters.Instance.codeValues[29].Value)
             {
-                this.addComlumn(Language.getTranslation("upc_extension"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[29].Default), Convert.ToString(CyririoParameters.Instance.codeValues[29].Value));
+                this.addRow(Language.getTranslation("upc_extension"), Language.getTranslation("codesymbologien1dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[29].Default), Convert.ToString(CyririoParameters.Instance.codeValues[29].Value));
                 this._customCommands.Add(CyririoParameters.getUpcExtension());
             }
 
             if (CyririoParameters.Instance.codeValues[28].Default != CyririoParameters.Instance.codeValues[28].Value)
             {
-                this.addComlumn(Language.getTranslation("upc_short_margin"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[28].Default), Convert.ToString(CyririoParameters.Instance.codeValues[28].Value));
+                this.addRow(Language.getTranslation("upc_short_margin"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[28].Default), Convert.ToString(CyririoParameters.Instance.codeValues[28].Value));
                 this._customCommands.Add(CyririoParameters.getUpcShortMargin());
             }
 
             if (CyririoParameters.Instance.codeValues[37].Default != CyririoParameters.Instance.codeValues[37].Value)
             {
-                this.addComlumn(Language.getTranslation("upc_supplemental"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[37].Default), Convert.ToString(CyririoParameters.Instance.codeValues[37].Value));
+                this.addRow(Language.getTranslation("upc_supplemental"), Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[37].Default), Convert.ToString(CyririoParameters.Instance.codeValues[37].Value));
                 this._customCommands.Add(CyririoParameters.getUpcSupplemental());
             }
 
             if (CyririoParameters.Instance.helleIrLedsLinearcode.Default != CyririoParameters.Instance.helleIrLedsLinearcode.Value)
             {
-                this.addComlumn(Language.getTranslation("erhoehte_ir_leistung"),Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.helleIrLedsLinearcode.Default), Convert.ToString(CyririoParameters.Instance.helleIrLedsLinearcode.Value));
+                this.addRow(Language.getTranslation("erhoehte_ir_leistung"),Language.getTranslation("codesymbologien1dcodes"),  Convert.ToString(CyririoParameters.Instance.helleIrLedsLinearcode.Default), Convert.ToString(CyririoParameters.Instance.helleIrLedsLinearcode.Value));
                 this._customCommands.AddRange(CyririoParameters.getInfraredOptLinear());
             }
 
@@ -412,7 +412,7 @@ namespace LORVINOR.Sensors.Cyririo
             // 2D codes
             if (CyririoParameters.Instance.codeValues[0].Default != CyririoParameters.Instance.codeValues[0].Value)
             {
-                this.addComlumn(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[0].Default), Convert.ToString(CyririoParameters.Instance.codeValues[0].Value));
+                this.addRow(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[0].Default), Convert.ToString(CyririoParameters.Instance.codeValues[0].Value));
                 this._customCommands.Add(CyririoParameters.getAztekCode());
             }
 
@@ -420,18 +420,18 @@ namespace LORVINOR.Sensors.Cyririo
             {
                 try
                 {
-                    this.addComlumn(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.codeart[CyririoParameters.Instance.aztekIndex.Default].ToString(), ComboBoxEntries.codeart[CyririoParameters.Instance.aztekIndex.Value].ToString());
+                    this.addRow(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.codeart[CyririoParameters.Instance.aztekIndex.Default].ToString(), ComboBoxEntries.codeart[CyririoParameters.Instance.aztekIndex.Value].ToString());
                 }
                 catch (Exception)
                 {
-                    this.addComlumn(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.aztekIndex.Default), Convert.ToString(CyririoParameters.Instance.aztekIndex.Value));
+                    this.addRow(Language.getTranslation("aztek_code"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.aztekIndex.Default), Convert.ToString(CyririoParameters.Instance.aztekIndex.Value));
                 }
                 this._customCommands.Add(CyririoParameters.getAztekCode());
             }
 
             if (CyririoParameters.Instance.codeValues[12].Default != CyririoParameters.Instance.codeValues[12].Value)
             {
-                this.addComlumn(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[12].Default), Convert.ToString(CyririoParameters.Instance.codeValues[12].Value));
+                this.addRow(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[12].Default), Convert.ToString(CyririoParameters.Instance.codeValues[12].Value));
                 this._customCommands.AddRange(CyririoParameters.getComposite());
             }
 
@@ -439,25 +439,25 @@ namespace LORVINOR.Sensors.Cyririo
             {
                 try
                 {
-                    this.addComlumn(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.composite[CyririoParameters.Instance.compositeIndex.Default].ToString(), ComboBoxEntries.composite[CyririoParameters.Instance.compositeIndex.Value].ToString());
+                    this.addRow(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.composite[CyririoParameters.Instance.compositeIndex.Default].ToString(), ComboBoxEntries.composite[CyririoParameters.Instance.compositeIndex.Value].ToString());
                 }
                 catch (Exception)
                 {
-                    this.addComlumn(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.compositeIndex.Default), Convert.ToString(CyririoParameters.Instance.compositeIndex.Value));
+                    this.addRow(Language.getTranslation("composite"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.compositeIndex.Default), Convert.ToString(CyririoParameters.Instance.compositeIndex.Value));
                 }
                 this._customCommands.AddRange(CyririoParameters.getComposite());
             }
 
             if (CyririoParameters.Instance.dekodierZeitLimit.Default != CyririoParameters.Instance.dekodierZeitLimit.Value)
             {
-                this.addComlumn(Language.getTranslation("zeitintervall_zwischen_beiden_lesungen"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.dekodierZeitLimit.Default), Convert.ToString(CyririoParameters.Instance.dekodierZeitLimit.Value));
+                this.addRow(Language.getTranslation("zeitintervall_zwischen_beiden_lesungen"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.dekodierZeitLimit.Default), Convert.ToString(CyririoParameters.Instance.dekodierZeitLimit.Value));
                 this._customCommands.Add(CyririoParameters.getDekodierZeitLimit());
             }
 
 
                 if (CyririoParameters.Instance.codeValues[14].Default != CyririoParameters.Instance.codeValues[14].Value)
                 {
-                    this.addComlumn(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[14].Default), Convert.ToString(CyririoParameters.Instance.codeValues[14].Value));
+                    this.addRow(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.codeValues[14].Default), Convert.ToString(CyririoParameters.Instance.codeValues[14].Value));
                     this._customCommands.Add(CyririoParameters.getDataMatrix());
                 }
 
@@ -470,18 +470,18 @@ namespace LORVINOR.Sensors.Cyririo
                             // entry n-1. Example: Value 2 and Default 1 show codeart[1] against
                             // codeart[0]. A Default of 0 gives index -1, which throws, so the
                             // catch lists both raw numbers.
-                            this.addComlumn(Language.getTranslation("data_matrix"), Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.codeart[CyririoParameters.Instance.datamatrixIndex.Default - 1].ToString(), ComboBoxEntries.codeart[CyririoParameters.Instance.datamatrixIndex.Value - 1].ToString());
+                            this.addRow(Language.getTranslation("data_matrix"), Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.codeart[CyririoParameters.Instance.datamatrixIndex.Default - 1].ToString(), ComboBoxEntries.codeart[CyririoParameters.Instance.datamatrixIndex.Value - 1].ToString());
                         }
                         catch (Exception)
                         {
-                            this.addComlumn(Language.getTranslation("data_matrix"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.datamatrixIndex.Default), Convert.ToString(CyririoParameters.Instance.datamatrixIndex.Value));
+                            this.addRow(Language.getTranslation("data_matrix"), Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.datamatrixIndex.Default), Convert.ToString(CyririoParameters.Instance.datamatrixIndex.Value));
                         }
                         this._customCommands.Add(CyririoParameters.getDataMatrix());
                 }
 
             if (CyririoParameters.Instance.codeValues[13].Default != CyririoParameters.Instance.codeValues[13].Value)
             {
-                this.addComlumn(Language.getTranslation("data_matrix_rechteckig"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[13].Default), Convert.ToString(CyririoParameters.Instance.codeValues[13].Value));
+                this.addRow(Language.getTranslation("data_matrix_rechteckig"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[13].Default), Convert.ToString(CyririoParameters.Instance.codeValues[13].Value));
                 this._customCommands.Add(CyririoParameters.getDataMatrixRectangle());
             }
 
@@ -489,60 +489,60 @@ namespace LORVINOR.Sensors.Cyririo
                 {
                     try
                     {
-                        this.addComlumn(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.data_matrix_optimierung[CyririoParameters.Instance.dataMatrixOptimierung.Default].ToString(), ComboBoxEntries.data_matrix_optimierung[CyririoParameters.Instance.dataMatrixOptimierung.Value].ToString());
+                        this.addRow(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), ComboBoxEntries.data_matrix_optimierung[CyririoParameters.Instance.dataMatrixOptimierung.Default].ToString(), ComboBoxEntries.data_matrix_optimierung[CyririoParameters.Instance.dataMatrixOptimierung.Value].ToString());
                     }
                     catch (Exception)
                     {
-                        this.addComlumn(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.dataMatrixOptimierung.Default), Convert.ToString(CyririoParameters.Instance.dataMatrixOptimierung.Value));
+                        this.addRow(Language.getTranslation("data_matrix"),Language.getTranslation("codesymbologien2dcodes"), Convert.ToString(CyririoParameters.Instance.dataMatrixOptimierung.Default), Convert.ToString(CyririoParameters.Instance.dataMatrixOptimierung.Value));
                     }
                     this._customCommands.Add(CyririoParameters.getDataMatrixOptimierung());
                 }
 
             if (CyririoParameters.Instance.codeValues[19].Default != CyririoParameters.Instance.codeValues[19].Value)
             {
-                this.addComlumn(Language.getTranslation("han_xin_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[19].Default), Convert.ToString(CyririoParameters.Instance.codeValues[19].Value));
+                this.addRow(Language.getTranslation("han_xin_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[19].Default), Convert.ToString(CyririoParameters.Instance.codeValues[19].Value));
                 this._customCommands.Add(CyririoParameters.getHanXinCode());
             }
 
             if (CyririoParameters.Instance.codeValues[15].Default != CyririoParameters.Instance.codeValues[15].Value)
             {
-                this.addComlumn(Language.getTranslation("maxicode"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[15].Default), Convert.ToString(CyririoParameters.Instance.codeValues[15].Value));
+                this.addRow(Language.getTranslation("maxicode"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[15].Default), Convert.ToString(CyririoParameters.Instance.codeValues[15].Value));
                 this._customCommands.Add(CyririoParameters.getMaxicode());
             }
 
             if (CyririoParameters.Instance.codeValues[22].Default != CyririoParameters.Instance.codeValues[22].Value)
             {
-                this.addComlumn(Language.getTranslation("pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[22].Default), Convert.ToString(CyririoParameters.Instance.codeValues[22].Value));
+                this.addRow(Language.getTranslation("pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[22].Default), Convert.ToString(CyririoParameters.Instance.codeValues[22].Value));
                 this._customCommands.Add(CyririoParameters.getPdf417());
             }
 
             if (CyririoParameters.Instance.codeValues[24].Default != CyririoParameters.Instance.codeValues[24].Value)
             {
-                this.addComlumn(Language.getTranslation("macro_pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[24].Default), Convert.ToString(CyririoParameters.Instance.codeValues[24].Value));
+                this.addRow(Language.getTranslation("macro_pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[24].Default), Convert.ToString(CyririoParameters.Instance.codeValues[24].Value));
             }
 
             if (CyririoParameters.Instance.codeValues[23].Default != CyririoParameters.Instance.codeValues[23].Value)
             {
-                this.addComlumn(Language.getTranslation("micro_pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[23].Default), Convert.ToString(CyririoParameters.Instance.codeValues[23].Value));
+                this.addRow(Language.getTranslation("micro_pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[23].Default), Convert.ToString(CyririoParameters.Instance.codeValues[23].Value));
                 this._customCommands.Add(CyririoParameters.getMicroPdf417());
             }
 
 
             if (CyririoParameters.Instance.codeValues[35].Default != CyririoParameters.Instance.codeValues[35].Value)
             {
-                this.addComlumn(Language.getTranslation("qr_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[35].Default), Convert.ToString(CyririoParameters.Instance.codeValues[35].Value));
+                this.addRow(Language.getTranslation("qr_code"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[35].Default), Convert.ToString(CyririoParameters.Instance.codeValues[35].Value));
                 this._customCommands.Add(CyririoParameters.getQrCode());
             }
 
             if (CyririoParameters.Instance.qrChecksummeEin.Default != CyririoParameters.Instance.qrChecksummeEin.Value)
             {
-                this.addComlumn(Language.getTranslation("qr_code_checksumme"), Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.qrChecksummeEin.Default), Convert.ToString(CyririoParameters.Instance.qrChecksummeEin.Value));
+                this.addRow(Language.getTranslation("qr_code_checksumme"), Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.qrChecksummeEin.Default), Convert.ToString(CyririoParameters.Instance.qrChecksummeEin.Value));
                 this._customCommands.Add(CyririoParameters.getQrChecksum());
             }
 
             if (CyririoParameters.Instance.helleIrLedsDatamatrix.Default != CyririoParameters.Instance.helleIrLedsDatamatrix.Value)
             {
-                this.addComlumn(Language.getTranslation("erhoehte_ir_leistung_inverse_codes"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.helleIrLedsDatamatrix.Default), Convert.ToString(CyririoParameters.Instance.helleIrLedsDatamatrix.Value));
+                this.addRow(Language.getTranslation("erhoehte_ir_leistung_inverse_codes"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.helleIrLedsDatamatrix.Default), Convert.ToString(CyririoParameters.Instance.helleIrLedsDatamatrix.Value));
                 this._customCommands.AddRange(CyririoParameters.getInfraredOptDataMatrix());
             }
 
@@ -552,7 +552,7 @@ namespace LORVINOR.Sensors.Cyririo
 
     
 
-        public void addComlumn(string name, string tab, string defaultValue, string currentValue)
+        public void addRow(string name, string tab, string defaultValue, string currentValue)
         {
             // Convert.ToString on a bool gives "True" or "False" regardless of culture, so on/off
             // settings are caught here and shown as translated on/off text. Other strings, such as
