@@ -695,16 +695,16 @@ namespace LORVINOR.Sensors.Cyririo
             // The file goes out in 240-byte chunks. For example, a 600-byte file becomes packets
             // of 240, 240 and 120 bytes. Each chunk is decoded with Encoding.Default, the system
             // ANSI code page.
-            FileStream receivedCyririoFile = null;
+            FileStream javascriptFile = null;
             try
             {
-                receivedCyririoFile = new FileStream(tmpfolder + javatmp, FileMode.Open);
+                javascriptFile = new FileStream(tmpfolder + javatmp, FileMode.Open);
                 int sendreadvalue = 0;
-                byte[] date = new byte[240];
-                while (sendreadvalue < receivedCyririoFile.Length)
+                byte[] chunk = new byte[240];
+                while (sendreadvalue < javascriptFile.Length)
                 {
-                    int read = receivedCyririoFile.Read(date, 0, 240);
-                    string str = Encoding.Default.GetString(date, 0, read);
+                    int read = javascriptFile.Read(chunk, 0, 240);
+                    string str = Encoding.Default.GetString(chunk, 0, read);
                     Connection.SendCommandDataNonBlocking('2', str);
                     sendreadvalue += read;
                 }
@@ -717,8 +717,8 @@ namespace LORVINOR.Sensors.Cyririo
             catch{}
             finally
             {
-                if (receivedCyririoFile != null)
-                    receivedCyririoFile.Close();
+                if (javascriptFile != null)
+                    javascriptFile.Close();
             }
             try
             {
@@ -1385,9 +1385,9 @@ namespace LORVINOR.Sensors.Cyririo
             }
             // Special characters are replaced by display symbols only after all rules ran, so the
             // rules work on the unconverted text.
-            string foo = label_AusgabeText.Text;
-            FormSpecialSigns.ReplaceSpecialCharsWithSymbol(ref foo);
-            label_AusgabeText.Text = foo;
+            string outputText = label_AusgabeText.Text;
+            FormSpecialSigns.ReplaceSpecialCharsWithSymbol(ref outputText);
+            label_AusgabeText.Text = outputText;
         }
 
 
