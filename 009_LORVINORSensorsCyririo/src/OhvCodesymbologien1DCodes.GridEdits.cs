@@ -251,7 +251,7 @@ namespace LORVINOR.Sensors.Cyririo
                             CyririoParameters.Instance.code11Index.Value = 0;
                         }
 
-                        CyririoParameters.Instance.codeValues[31].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code11Ein].Value = (wert.Value.ToString() == "true");
                         sendCode11();
                         dataGridView_Codes_CellClick(sender, e);
                         break;
@@ -279,9 +279,9 @@ namespace LORVINOR.Sensors.Cyririo
                         omniCheckBox_Code39Extended.Checked = (wert.Value.ToString() == "true");
                         omniCheckBox_Code39ShortMargin.Checked = (wert.Value.ToString() == "true");
 
-                        CyririoParameters.Instance.codeValues[5].Value = (wert.Value.ToString() == "true");
-                        CyririoParameters.Instance.codeValues[6].Value = (wert.Value.ToString() == "true");
-                        CyririoParameters.Instance.codeValues[7].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code39Ein_Aus].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code39Extended].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code39ShortMargin].Value = (wert.Value.ToString() == "true");
 
                         sendCode39();
                         sendCode39ExtendedFullAscii();
@@ -295,8 +295,8 @@ namespace LORVINOR.Sensors.Cyririo
                         dataGridView_Codes_CellClick(sender, e);
                         break;
                     case CodeSymbologies1D.code_128:
-                        CyririoParameters.Instance.codeValues[10].Value = (wert.Value.ToString() == "true");
-                        CyririoParameters.Instance.codeValues[11].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code128StandardEin].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Code128ShortMarginEin].Value = (wert.Value.ToString() == "true");
 
                         omniCheckBox_Code128Standard.Checked = (wert.Value.ToString() == "true");
                         omniCheckBox_Code128ShortMargin.Checked = (wert.Value.ToString() == "true");
@@ -370,7 +370,7 @@ namespace LORVINOR.Sensors.Cyririo
                             CyririoParameters.Instance.nec2of5Index.Value = 0;
                         }
 
-                        CyririoParameters.Instance.codeValues[18].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.Nec2Of5Ein].Value = (wert.Value.ToString() == "true");
                         sendNec2Of5();
                         dataGridView_Codes_CellClick(sender, e);
                         break;
@@ -432,7 +432,7 @@ namespace LORVINOR.Sensors.Cyririo
                         dataGridView_Codes_CellClick(sender, e);
                         break;
                     case CodeSymbologies1D.trioptic:
-                        CyririoParameters.Instance.codeValues[26].Value = (wert.Value.ToString() == "true");
+                        CyririoParameters.Instance.codeValues[(int)INDEX_ARRAY_HOST_ACK_03.TriopticEin].Value = (wert.Value.ToString() == "true");
                         // Index 1 selects the standard quiet zone, which matches the checkbox
                         // states set below.
                         if (wert.Value.ToString() == "true")
