@@ -153,10 +153,10 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// the text 30 gives 23.
         /// </summary>
         double GetValidValue() {
-            if (textBox1.Text == string.Empty) return Value;
+            if (textBox_Value.Text == string.Empty) return Value;
 
             double newVal = -1;
-            if (!double.TryParse(textBox1.Text, out newVal)) return Value;
+            if (!double.TryParse(textBox_Value.Text, out newVal)) return Value;
 
             if (newVal < Minimum) return Minimum;
             if (newVal > Maximum) return Maximum;
@@ -192,7 +192,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             // the slider and mouse args used by the other commit paths.
             if (ValueChangeCommitted != null) ValueChangeCommitted(sender, e);
 
-            textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+            textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
         }
 
         /// <summary>
@@ -200,13 +200,13 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// key is released. If the worker is already running, resetting the counter alone extends
         /// its wait, so a burst of typing produces one commit.
         /// </summary>
-        void textBox1_KeyDown(object sender, KeyEventArgs e) {
+        void textBox_Value_KeyUp(object sender, KeyEventArgs e) {
 
             _sendDelay = 0;
             if (!backgroundWorker.IsBusy) backgroundWorker.RunWorkerAsync();
         }
 
-        void textBox1_Leave(object sender, EventArgs e) {
+        void textBox_Value_Leave(object sender, EventArgs e) {
             // Ends a pending wait at the next 25 ms tick, so leaving the box commits at once. If
             // no wait is running, nothing is committed.
             _sendDelay = 100;
@@ -243,11 +243,11 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         void colorSlider_MouseUp(object sender, MouseEventArgs e) {
             if (MouseUp != null) {
                 MouseUp(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
             if (ValueChangeCommitted != null) {
                 ValueChangeCommitted(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -257,14 +257,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         void colorSlider_MouseMove(object sender, MouseEventArgs e) {
             if (MouseMove != null) {
                 MouseMove(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
         void colorSlider_MouseDown(object sender, MouseEventArgs e) {
             if (MouseDown != null) {
                 MouseDown(sender, e);
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -273,7 +273,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // Only the scroll type and the slider's own NewValue are forwarded, not this
                 // control's scaled Value.
                 Scroll(sender, new ScrollEventArgs(e.Type, e.NewValue));
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
         }
 
@@ -281,7 +281,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
             if (ValueChanged != null) {
                 // sender is the slider, not this control.
                 ValueChanged(sender, new EventArgs());
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
             }
 
             // keyEventArgs and mouseEventArgs act as one-shot flags set by the KeyUp and
@@ -314,7 +314,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         /// <summary>
         /// Wired to the slider's KeyUp event in the designer.
         /// </summary>
-        void OmniColoredSlider_KeyUp(object sender, KeyEventArgs e) {
+        void colorSlider_KeyUp(object sender, KeyEventArgs e) {
             keyEventArgs = e;
         }
 
@@ -389,7 +389,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // The slider holds integers scaled by 10^DecimalPlaces. Formatting and parsing
                 // back yields the double nearest the decimal text, e.g. 1235 at two places reads
                 // 12.35. Both steps use the current culture, so the separator matches.
-                double value = colorSlider.Value / (double) Math.Pow(10, _decimalPlaces);;
+                double value = colorSlider.Value / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -449,7 +449,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set Slider minimal point")]
         public double Minimum {
             get {
-                double value = colorSlider.Minimum / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.Minimum / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -466,7 +466,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set Slider maximal point")]
         public double Maximum {
             get {
-                double value = colorSlider.Maximum / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.Maximum / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -483,7 +483,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's small change")]
         public double SmallChange {
             get {
-                double value = colorSlider.SmallChange / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.SmallChange / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -491,7 +491,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // Zero becomes one unit of the last decimal place, e.g. 0.01 at two places, stored
                 // as 1.
                 if (value == 0) {
-                    value = 1 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 1 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.SmallChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
@@ -505,7 +505,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's large change")]
         public double LargeChange {
             get {
-                double value = colorSlider.LargeChange / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.LargeChange / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
@@ -513,7 +513,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 if (value == 0) {
                     // Zero becomes five units of the last decimal place, e.g. 0.05 at two places,
                     // stored as 5.
-                    value = 5 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 5 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.LargeChange = (uint) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
@@ -528,14 +528,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
         [Description("Set trackbar's step value when moved")]
         public double StepSize {
             get {
-                double value = colorSlider.StepSize / (double) Math.Pow(10, _decimalPlaces);
+                double value = colorSlider.StepSize / Math.Pow(10, _decimalPlaces);
                 return Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
             }
             set {
                 value = Convert.ToDouble(string.Format("{0:F" + _decimalPlaces + "}", value));
                 if (value == 0) {
                     // Zero becomes one unit of the last decimal place, stored as 1.
-                    value = 1 / (double) Math.Pow(10, _decimalPlaces);
+                    value = 1 / Math.Pow(10, _decimalPlaces);
                 }
                 colorSlider.StepSize = (int) Math.Round(value * Math.Pow(10, _decimalPlaces));
             }
@@ -807,16 +807,16 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                 // The position scales to pixels across the slider width less 14. With width 147,
                 // Maximum 100 and limit 50, (133/100)*50 = 66.5, which Math.Round takes to 66
                 // (midpoint to even).
-                int temp = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * max, 0);
+                int markerX = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * max, 0);
                 if (colorSlider.StepSize > 1) {
                     // With stepping on, the marker shifts left by half the thumb, e.g. 7 px for a
                     // ThumbSize of 15.
-                    temp -= colorSlider.ThumbSize >> 1;
+                    markerX -= colorSlider.ThumbSize >> 1;
                 }
 
-                e.Graphics.DrawLine(minMaxValue, 32 + temp, 0, 36 + temp, 0);
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 0, 36 + temp, 18);
-                e.Graphics.DrawLine(minMaxValue, 32 + temp, 18, 38 + temp, 18);
+                e.Graphics.DrawLine(minMaxValue, 32 + markerX, 0, 36 + markerX, 0);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 0, 36 + markerX, 18);
+                e.Graphics.DrawLine(minMaxValue, 32 + markerX, 18, 38 + markerX, 18);
             }
             if (minValue > -1) {
                 int min = (int) Math.Round(minValue * Math.Pow(10, _decimalPlaces));
@@ -833,14 +833,14 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     min = (int) Math.Round((min - colorSlider.Minimum) * (double) colorSlider.Maximum / (colorSlider.Maximum - colorSlider.Minimum));
                 }
 
-                int temp = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * min, 0);
+                int markerX = (int) Math.Round(((colorSlider.Width - 14F) / colorSlider.Maximum) * min, 0);
                 if (colorSlider.StepSize > 1) {
-                    temp -= colorSlider.ThumbSize >> 1;
+                    markerX -= colorSlider.ThumbSize >> 1;
                 }
 
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 1, 40 + temp, 1);
-                e.Graphics.DrawLine(minMaxValue, 36 + temp, 0, 36 + temp, 18);
-                e.Graphics.DrawLine(minMaxValue, 35 + temp, 18, 40 + temp, 18);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 1, 40 + markerX, 1);
+                e.Graphics.DrawLine(minMaxValue, 36 + markerX, 0, 36 + markerX, 18);
+                e.Graphics.DrawLine(minMaxValue, 35 + markerX, 18, 40 + markerX, 18);
             }
         }
 
@@ -863,7 +863,7 @@ namespace LORVINOR.Foundation.UI.ToolboxControls {
                     // Commit comes last, after DefaultClicked.
                     ValueChanged(this, new EventArgs());
                 }
-                textBox1.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
+                textBox_Value.Text = string.Format("{0:F" + _decimalPlaces + "}", Value);
 
                 drawSliderColors();
 
