@@ -1,5 +1,5 @@
 // Stand-in for the event delegates of the sensor SDK LORVINOR.Foundation.VsxFactory, with the
-// signatures the handlers of the configurator (010, MainForm.7/8.cs, StatusBar.cs) and of the
+// signatures the handlers of the configurator (010, MainForm.VsxFactory.cs, MainForm.VsxSettings.cs, StatusBar.cs) and of the
 // SmartRunner wizard (011, SmartRunner.cs, StatusBar.cs) have.
 using System.Collections;
 using System.Drawing;
