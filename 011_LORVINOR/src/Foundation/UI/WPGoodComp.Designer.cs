@@ -412,7 +412,7 @@ namespace LORVINOR.Foundation.UI
             this.omniButtonTeachTrig.Text = "Teach Trigger";
             this.omniButtonTeachTrig.UseVisualStyleBackColor = true;
             this.omniButtonTeachTrig.Value = null;
-            this.omniButtonTeachTrig.Click += new System.EventHandler(this.omniButton4_Click);
+            this.omniButtonTeachTrig.Click += new System.EventHandler(this.omniButtonTeachTrig_Click);
             // 
             // omniButtonResetAll
             // 

@@ -240,7 +240,7 @@ namespace LORVINOR.Foundation.UI
         /// This is the Click handler of omniButtonTeachTrig. The designer wires that button to this
         /// method in both layouts.
         /// </summary>
-        private void omniButton4_Click(object sender, EventArgs e)
+        private void omniButtonTeachTrig_Click(object sender, EventArgs e)
         {
             // Teach is sent before the button is disabled, then trigger follows 100 ms later on
             // the UI thread. This is the same order used on forward activation.
@@ -733,9 +733,8 @@ namespace LORVINOR.Foundation.UI
             this.omniButtonTeachTrig.Text = "Teach Trigger";
             this.omniButtonTeachTrig.UseVisualStyleBackColor = true;
             this.omniButtonTeachTrig.Value = null;
-            // The handler name does not follow the button name. omniButton4_Click sends teach
-            // followed by trigger.
-            this.omniButtonTeachTrig.Click += new System.EventHandler(this.omniButton4_Click);
+            // omniButtonTeachTrig_Click sends teach followed by trigger.
+            this.omniButtonTeachTrig.Click += new System.EventHandler(this.omniButtonTeachTrig_Click);
             // 
             // omniButtonResetAll
             // 
