@@ -367,7 +367,7 @@ namespace LORVINOR.Foundation.UI
 		/// arrives in updateControls(Bitmap) and GetImageTimer re-enables it. If no image comes
 		/// back, it remains disabled.
 		/// </summary>
-		private void omniButton1_Click(object sender, EventArgs e)
+		private void omniButtonGetImage_Click(object sender, EventArgs e)
 		{
 			this.controlTriggerLine.UpdateValue();
 			this.omniButtonGetImage.Enabled = false;
@@ -718,7 +718,7 @@ namespace LORVINOR.Foundation.UI
             this.omniButtonGetImage.Text = "Bild aufnehmen";
             this.omniButtonGetImage.UseVisualStyleBackColor = true;
             this.omniButtonGetImage.Value = null;
-            this.omniButtonGetImage.Click += new EventHandler(this.omniButton1_Click);
+            this.omniButtonGetImage.Click += new EventHandler(this.omniButtonGetImage_Click);
             this.omniLabel1.AutoEllipsis = true;
             this.omniLabel1.AutoSize = true;
             this.omniLabel1.DefaultText = null;
@@ -1201,7 +1201,7 @@ namespace LORVINOR.Foundation.UI
 			this.omniButtonGetImage.Text = "Bild aufnehmen";
 			this.omniButtonGetImage.UseVisualStyleBackColor = true;
 			this.omniButtonGetImage.Value = null;
-			this.omniButtonGetImage.Click += new EventHandler(this.omniButton1_Click);
+			this.omniButtonGetImage.Click += new EventHandler(this.omniButtonGetImage_Click);
 			this.omniLabel1.AutoEllipsis = true;
 			this.omniLabel1.AutoSize = true;
 			this.omniLabel1.DefaultText = null;
