@@ -140,7 +140,7 @@ namespace LORVINOR.Products.VcConfig
         private OmniLabel omniLabel_Verbinden;
         private OmniComboBox omniComboBox_Baudrate;
         private OmniComboBox omniComboBox_Headadresse;
-        private OmniButton omniButton1;
+        private OmniButton omniButton_ComPortsAktualisieren;
         /// <summary>
         /// Both check dialogs start in .\data relative to the working directory, not the program
         /// folder. Their Tag is "Cancel".
@@ -295,7 +295,7 @@ namespace LORVINOR.Products.VcConfig
             this.omniLabel_Verbinden = new LORVINOR.Foundation.UI.ToolboxControls.OmniLabel();
             this.omniComboBox_Baudrate = new LORVINOR.Foundation.UI.ToolboxControls.OmniComboBox();
             this.omniComboBox_Headadresse = new LORVINOR.Foundation.UI.ToolboxControls.OmniComboBox();
-            this.omniButton1 = new LORVINOR.Foundation.UI.ToolboxControls.OmniButton();
+            this.omniButton_ComPortsAktualisieren = new LORVINOR.Foundation.UI.ToolboxControls.OmniButton();
             this.openFileDialog_Checks = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog_Checks = new System.Windows.Forms.SaveFileDialog();
             this.backgroundWorker_StatusBar = new System.ComponentModel.BackgroundWorker();
@@ -1129,7 +1129,7 @@ namespace LORVINOR.Products.VcConfig
             this.tableLayoutPanel1.Controls.Add(this.omniLabel_Verbinden, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniComboBox_Baudrate, 9, 0);
             this.tableLayoutPanel1.Controls.Add(this.omniComboBox_Headadresse, 11, 0);
-            this.tableLayoutPanel1.Controls.Add(this.omniButton1, 7, 0);
+            this.tableLayoutPanel1.Controls.Add(this.omniButton_ComPortsAktualisieren, 7, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // omniComboBox_ComPort
@@ -1225,19 +1225,19 @@ namespace LORVINOR.Products.VcConfig
             this.omniComboBox_Headadresse.FormattingEnabled = true;
             this.omniComboBox_Headadresse.Name = "omniComboBox_Headadresse";
             // 
-            // omniButton1
+            // omniButton_ComPortsAktualisieren
             // 
-            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton1)).AdjustImageLocation = new System.Drawing.Point(0, 0);
-            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton1)).BtnShape = enumType.BtnShape.Rectangle;
-            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton1)).BtnStyle = enumType.XPStyle.Custom;
-            this.omniButton1.DefaultText = "aktualisieren";
-            resources.ApplyResources(this.omniButton1, "omniButton1");
-            this.omniButton1.HelpText = null;
-            this.omniButton1.IsCancelButton = false;
-            this.omniButton1.Name = "omniButton1";
-            this.omniButton1.UseVisualStyleBackColor = true;
-            this.omniButton1.Value = null;
-            this.omniButton1.Click += new System.EventHandler(this.omniButton1_Click);
+            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton_ComPortsAktualisieren)).AdjustImageLocation = new System.Drawing.Point(0, 0);
+            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton_ComPortsAktualisieren)).BtnShape = enumType.BtnShape.Rectangle;
+            ((LORVINOR.Foundation.UI.ToolboxControls.XPStyleButton)(this.omniButton_ComPortsAktualisieren)).BtnStyle = enumType.XPStyle.Custom;
+            this.omniButton_ComPortsAktualisieren.DefaultText = "aktualisieren";
+            resources.ApplyResources(this.omniButton_ComPortsAktualisieren, "omniButton_ComPortsAktualisieren");
+            this.omniButton_ComPortsAktualisieren.HelpText = null;
+            this.omniButton_ComPortsAktualisieren.IsCancelButton = false;
+            this.omniButton_ComPortsAktualisieren.Name = "omniButton_ComPortsAktualisieren";
+            this.omniButton_ComPortsAktualisieren.UseVisualStyleBackColor = true;
+            this.omniButton_ComPortsAktualisieren.Value = null;
+            this.omniButton_ComPortsAktualisieren.Click += new System.EventHandler(this.omniButton_ComPortsAktualisieren_Click);
             // 
             // openFileDialog_Checks
             // 

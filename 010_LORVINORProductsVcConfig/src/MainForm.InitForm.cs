@@ -408,7 +408,7 @@ namespace LORVINOR.Products.VcConfig
             VCSettings.Instance.WindowPosition = this.DesktopBounds;
         }
 
-        private void omniButton1_Click(object sender, EventArgs e)
+        private void omniButton_ComPortsAktualisieren_Click(object sender, EventArgs e)
         {
             omniComboBox_ComPort.Items.Clear();
             // The list is refilled on each click, so ports added or removed since the last click

@@ -167,7 +167,7 @@ namespace LORVINOR.Tests
                     Thread.Sleep(50);
                 string[] args = VcConfigTests.Arguments("Rs485");
                 int reached = Run(args,
-                    Do(f => ((Button)Button(f, "omniButton1")).PerformClick(),
+                    Do(f => ((Button)Button(f, "omniButton_ComPortsAktualisieren")).PerformClick(),
                        f => ((ComboBox)Button(f, "omniComboBox_ComPort")).Items.Contains(port)));
                 Assert.True(1 == reached, State);
             }
