@@ -35,16 +35,16 @@ namespace LORVINOR.Products.VcConfig
 
         private void omniToolStripMenuItem_AlleParameterSaetzeSpeichern_Click(object sender, EventArgs e)
         {
-            int pixRes = -1;
-            // A Tag that does not parse leaves pixRes at 0, which falls into the success branch.
+            int commandCode = -1;
+            // A Tag that does not parse leaves commandCode at 0, which falls into the success branch.
             // Values outside the listed cases do nothing after the write.
-            Int32.TryParse((sender as OmniToolStripMenuItem).Tag.ToString(), out pixRes);
+            Int32.TryParse((sender as OmniToolStripMenuItem).Tag.ToString(), out commandCode);
             (_vsxFactory as PFVsxFactoryVC).setSingleData("1", "1", ParameterTypes.Toolbar.ToString(), "0xF30001", (sender as OmniToolStripMenuItem).Tag.ToString());
 
             // The Tag value is written to the sensor first and then drives the result: 0 to 2
             // reload all parameters and report success; 16 to 18 and 255 only report a parameter
             // index read/write status; 32 to 34 reload and report conditional success.
-            switch (pixRes)
+            switch (commandCode)
             {
                 case 0:
                 case 1:
@@ -150,7 +150,7 @@ namespace LORVINOR.Products.VcConfig
             {
                 // The dialog filter is shared with other actions, so it is saved here and restored
                 // after the update.
-                string tmp = openFileDialog_Checks.Filter;
+                string savedFilter = openFileDialog_Checks.Filter;
                 if (sender.Equals(omniToolStripMenuItem_FirmwareupdateCommon))
                 {
                     // The common update expects a double extension, for example name.part.PXX_hex,
@@ -212,13 +212,13 @@ namespace LORVINOR.Products.VcConfig
 
                             else if (sender.Equals(omniToolStripMenuItem_FirmwareupdateCommon))
                             {
-                                string[] tmp2 = filename.Split('.');
+                                string[] nameParts = filename.Split('.');
                                 // The common file name needs at least three dot-separated parts,
                                 // with the part before the extension at most 8 characters long.
-                                if (tmp2.Length < 3 || tmp2[tmp2.Length - 2].Length > 8)
+                                if (nameParts.Length < 3 || nameParts[nameParts.Length - 2].Length > 8)
                                 {
                                     MessageBoxExManager.Show(this, Language.getTranslation("ungueltiger_dateiname"), Language.getTranslation("fehler"), MessageBoxExButtons.OK, MessageBoxExIcon.Error);
-                                    openFileDialog_Checks.Filter = tmp;
+                                    openFileDialog_Checks.Filter = savedFilter;
                                     return;
                                 }
                                 else
@@ -253,7 +253,7 @@ namespace LORVINOR.Products.VcConfig
                         }
                     }
                 }
-                openFileDialog_Checks.Filter = tmp;
+                openFileDialog_Checks.Filter = savedFilter;
             }
         }
 
