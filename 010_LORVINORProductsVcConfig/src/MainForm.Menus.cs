@@ -242,8 +242,7 @@ namespace LORVINOR.Products.VcConfig
                             }
                             else
                             {
-                                string tmp3 = "<STATUS Type=\"UPDATE_ALL\" State=\"BUSY\">Sending file to device... Please do not switch off or disconnect device.</STATUS>";
-                                _formFirmwareUpdate.AddStatusLine(tmp3);
+                                _formFirmwareUpdate.AddStatusLine("<STATUS Type=\"UPDATE_ALL\" State=\"BUSY\">Sending file to device... Please do not switch off or disconnect device.</STATUS>");
                                 _formFirmwareUpdate.Show(this);
                             }
                         }
