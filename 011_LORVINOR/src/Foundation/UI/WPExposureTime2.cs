@@ -302,10 +302,10 @@ namespace LORVINOR.Foundation.UI
 
             foreach (PointF point in worldPoints)
             {
-                PointF tmp2 = transformMatrix.Multiply(new LORVINOR.Products.Wizard.PFVector3x1(point)).Point2D;
+                PointF imagePoint = transformMatrix.Multiply(new LORVINOR.Products.Wizard.PFVector3x1(point)).Point2D;
                 // The (int) casts truncate toward zero, so 12.9 becomes 12 and -0.7 becomes 0.
                 // Sub-pixel parts of the projected corners are dropped before drawing.
-                pointList.Add(new Point((int)(tmp2.X), (int)(tmp2.Y)));
+                pointList.Add(new Point((int)(imagePoint.X), (int)(imagePoint.Y)));
             } 
             _teachRoiImgCoord.PointList = pointList.ToArray();
             
@@ -422,8 +422,8 @@ namespace LORVINOR.Foundation.UI
             {
                 foreach (LORVINOR.Types.Coordinate coord in lines.Lines[j].Points)
                 {
-                    var tmp = _threeDto2DMatrix.Multiply(new LORVINOR.Products.Wizard.PFVector3x1(coord.WorldCoordinate));
-                    coord.ImageCoordinate = new Point2D(tmp.Point2D.X , tmp.Point2D.Y);
+                    var projected = _threeDto2DMatrix.Multiply(new LORVINOR.Products.Wizard.PFVector3x1(coord.WorldCoordinate));
+                    coord.ImageCoordinate = new Point2D(projected.Point2D.X , projected.Point2D.Y);
                 }
             }
 
