@@ -187,38 +187,38 @@ namespace LORVINOR.Products.VcConfig
                     char[]       featureListCharArray;
                     // The three states are kept apart because the first results panel depends on
                     // both the image state and the result state.
-                    MainForm.ControlState disabled  = MainForm.ControlState.INVISIBLE;
-                    MainForm.ControlState disabled2 = MainForm.ControlState.INVISIBLE;
-                    MainForm.ControlState disabled3 = MainForm.ControlState.INVISIBLE;
+                    MainForm.ControlState featureState = MainForm.ControlState.INVISIBLE;
+                    MainForm.ControlState imageState = MainForm.ControlState.INVISIBLE;
+                    MainForm.ControlState resultState = MainForm.ControlState.INVISIBLE;
 
                     if (featureList.Contains(Features.GetImage))
                     {
                         featureListCharArray = featureList[Features.GetImage].ToString().ToCharArray();
-                        disabled2 = this.getControlState(featureListCharArray);
+                        imageState = this.getControlState(featureListCharArray);
 
                         // The image and result features share panel 0. It stays visible if either
                         // one is not INVISIBLE, and it is computed again once the result state is
                         // known.
-                        _omniTabControl_Results.Panel[0].Visible = (disabled2 != MainForm.ControlState.INVISIBLE) ||
-                                                                   (disabled3 != MainForm.ControlState.INVISIBLE);
+                        _omniTabControl_Results.Panel[0].Visible = (imageState != MainForm.ControlState.INVISIBLE) ||
+                                                                   (resultState != MainForm.ControlState.INVISIBLE);
 
-                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ImageVisible = (disabled2 != MainForm.ControlState.INVISIBLE);
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ImageVisible = (imageState != MainForm.ControlState.INVISIBLE);
                     }
 
                     if (featureList.Contains(Features.GetResult))
                     {
                         featureListCharArray = featureList[Features.GetResult].ToString().ToCharArray();
-                        disabled3 = this.getControlState(featureListCharArray);
+                        resultState = this.getControlState(featureListCharArray);
 
-                        _omniTabControl_Results.Panel[0].Visible = (disabled2 != MainForm.ControlState.INVISIBLE) ||
-                                                                   (disabled3 != MainForm.ControlState.INVISIBLE);
+                        _omniTabControl_Results.Panel[0].Visible = (imageState != MainForm.ControlState.INVISIBLE) ||
+                                                                   (resultState != MainForm.ControlState.INVISIBLE);
 
-                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ResultVisible = (disabled3 != MainForm.ControlState.INVISIBLE);
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ResultVisible = (resultState != MainForm.ControlState.INVISIBLE);
 
                         // The user's saved image and result choices, and the selector, apply only
                         // when the sensor offers both image and result; otherwise each part
                         // follows its own feature.
-                        if (disabled2 != MainForm.ControlState.INVISIBLE && disabled3 != MainForm.ControlState.INVISIBLE)
+                        if (imageState != MainForm.ControlState.INVISIBLE && resultState != MainForm.ControlState.INVISIBLE)
                         {
                             (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ImageVisible = VCSettings.Instance.ShowImage;
                             (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).ResultVisible = VCSettings.Instance.ShowResults;
@@ -229,70 +229,70 @@ namespace LORVINOR.Products.VcConfig
                     if (featureList.Contains(Features.GetPerformance))
                     {
                         featureListCharArray = featureList[Features.GetPerformance].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
-                        _omniTabControl_Results.Panel[1].Visible = disabled != MainForm.ControlState.INVISIBLE;
+                        featureState = this.getControlState(featureListCharArray);
+                        _omniTabControl_Results.Panel[1].Visible = featureState != MainForm.ControlState.INVISIBLE;
                     }
 
                     if (featureList.Contains(Features.GetTrendPerformanceBuffer0))
                     {
                       featureListCharArray = featureList[Features.GetTrendPerformanceBuffer0].ToString().ToCharArray();
-                      disabled = this.getControlState(featureListCharArray);
-                      _omniTabControl_Results.Panel[2].Visible = disabled != MainForm.ControlState.INVISIBLE;
+                      featureState = this.getControlState(featureListCharArray);
+                      _omniTabControl_Results.Panel[2].Visible = featureState != MainForm.ControlState.INVISIBLE;
                     }
 
                     if (featureList.Contains(Features.GetTrendPerformanceBuffer1))
                     {
                       featureListCharArray = featureList[Features.GetTrendPerformanceBuffer1].ToString().ToCharArray();
-                      disabled = this.getControlState(featureListCharArray);
-                      _omniTabControl_Results.Panel[3].Visible = disabled != MainForm.ControlState.INVISIBLE;
+                      featureState = this.getControlState(featureListCharArray);
+                      _omniTabControl_Results.Panel[3].Visible = featureState != MainForm.ControlState.INVISIBLE;
                     }
 
                     if (featureList.Contains(Features.GetSettings))
                     {
                         featureListCharArray = featureList[Features.GetSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                         
-                        omniToolStripMenuItem_AktuelleXmlDatenAnzeigen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_AktuelleXmlDatenAnzeigen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_AktuelleXmlDatenAnzeigen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_AktuelleXmlDatenAnzeigen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.SetSettings))
                     {
                         featureListCharArray = featureList[Features.SetSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                         
-                        _omniTabControl_Checks.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        _omniTabControl_Checks.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        _omniTabControl_Checks.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        _omniTabControl_Checks.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.GetLog))
                     {
                         featureListCharArray = featureList[Features.GetLog].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        _formLogOutput.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        _formLogOutput.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        _formLogOutput.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        _formLogOutput.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     
-                        omniToolStripMenuItem_AngezeigteMeldungstypen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_AngezeigteMeldungstypen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_AngezeigteMeldungstypen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_AngezeigteMeldungstypen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.UpdateDspFirmware))
                     {
                         featureListCharArray = featureList[Features.UpdateDspFirmware].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_FirmwareupdateDsp.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_FirmwareupdateDsp.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_FirmwareupdateDsp.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_FirmwareupdateDsp.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.UpdateCommonFirmware))
                     {
                         featureListCharArray = featureList[Features.UpdateCommonFirmware].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_FirmwareupdateCommon.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_FirmwareupdateCommon.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_FirmwareupdateCommon.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_FirmwareupdateCommon.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.UpdateFirmware))
@@ -307,15 +307,15 @@ namespace LORVINOR.Products.VcConfig
                       {
                         featureListCharArray = featureList[Features.UpdateFirmware].ToString().ToCharArray();
                       }
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_Firmwareupdate.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_Firmwareupdate.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_Firmwareupdate.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_Firmwareupdate.Enabled = (featureState == MainForm.ControlState.ENABLED);
 
                         // The sensor status menu follows the firmware update feature, not a
                         // feature of its own.
-                        omniToolStripMenuItem_SensorstatusAnzeigen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_SensorstatusAnzeigen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_SensorstatusAnzeigen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_SensorstatusAnzeigen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     // The network settings menu is only handled for Ethernet connections; on other
@@ -324,161 +324,161 @@ namespace LORVINOR.Products.VcConfig
                       TheSensor.Instance.CurrentConnectionType == TheSensor.ConnectionType.Ethernet)
                     {
                         featureListCharArray = featureList[Features.SetNetworkSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_NetzwerkeinstellungenAendern.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_NetzwerkeinstellungenAendern.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_NetzwerkeinstellungenAendern.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_NetzwerkeinstellungenAendern.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.SaveJobOnPc))
                     {
                         featureListCharArray = featureList[Features.SaveJobOnPc].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                         
-                        omniButton_SpeichernPc.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_SpeichernPc.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_SpeichernPc.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_SpeichernPc.Enabled = (featureState == MainForm.ControlState.ENABLED);
 
-                        omniToolStripMenuItem_JobSpeichern.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_JobSpeichern.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_JobSpeichern.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_JobSpeichern.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.LoadJobFromPc))
                     {
                         featureListCharArray = featureList[Features.LoadJobFromPc].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                         
-                        omniButton_LadenPc.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_LadenPc.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_LadenPc.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_LadenPc.Enabled = (featureState == MainForm.ControlState.ENABLED);
 
-                        omniToolStripMenuItem_JobOeffnen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_JobOeffnen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_JobOeffnen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_JobOeffnen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.SaveSettings))
                     {
                         featureListCharArray = featureList[Features.SaveSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniButton_SpeichernSensor.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_SpeichernSensor.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_SpeichernSensor.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_SpeichernSensor.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     
-                        omniToolStripMenuItem_EinstellungenSpeichern.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_EinstellungenSpeichern.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_EinstellungenSpeichern.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_EinstellungenSpeichern.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.ParameterCommands))
                     {
                         featureListCharArray = featureList[Features.ParameterCommands].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniButton_ParameterKommandos.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_ParameterKommandos.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_ParameterKommandos.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_ParameterKommandos.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.LoadSettings))
                     {
                         featureListCharArray = featureList[Features.LoadSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniButton_LadenSensor.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_LadenSensor.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_LadenSensor.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_LadenSensor.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     
-                        omniToolStripMenuItem_EinstellungenLaden.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_EinstellungenLaden.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_EinstellungenLaden.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_EinstellungenLaden.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.ResetSettings))
                     {
                         featureListCharArray = featureList[Features.ResetSettings].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniButton_ResetSensor.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniButton_ResetSensor.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniButton_ResetSensor.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniButton_ResetSensor.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     
-                        omniToolStripMenuItem_SensorZuruecksetzen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_SensorZuruecksetzen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_SensorZuruecksetzen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_SensorZuruecksetzen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.DiagramDownload))
                     {
                         featureListCharArray = featureList[Features.DiagramDownload].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_BildHochladen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_BildHochladen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_BildHochladen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_BildHochladen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                         
-                        omniToolStripMenuItem_BildLaden.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_BildLaden.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_BildLaden.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_BildLaden.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.DiagramSave))
                     {
                         featureListCharArray = featureList[Features.DiagramSave].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
                        
-                        omniToolStripMenuItem_BildSpeichern.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_BildSpeichern.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_BildSpeichern.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_BildSpeichern.Enabled = (featureState == MainForm.ControlState.ENABLED);
 
-                        omniToolStripMenuItem_BildInZwischenablage.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_BildInZwischenablage.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_BildInZwischenablage.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_BildInZwischenablage.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     
-                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        (_omniTabControl_Results.AllControls["ResultView"] as PictureResultViewControl).Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.WhiteBalance))
                     {
                         featureListCharArray = featureList[Features.WhiteBalance].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniToolStripMenuItem_Weissabgleich.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_Weissabgleich.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_Weissabgleich.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_Weissabgleich.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.LedAdjust))
                     {
                         featureListCharArray = featureList[Features.LedAdjust].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniToolStripMenuItem_LedCalibration.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_LedCalibration.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_LedCalibration.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_LedCalibration.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.LedAdjustRun))
                     {
                         featureListCharArray = featureList[Features.LedAdjustRun].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniToolStripMenuItem_LedKalibrierungDpm.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_LedKalibrierungDpm.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_LedKalibrierungDpm.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_LedKalibrierungDpm.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.DeltaNearAdjust))
                     {
                         featureListCharArray = featureList[Features.DeltaNearAdjust].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniToolStripMenuItem_DeltaNearAdjust.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_DeltaNearAdjust.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_DeltaNearAdjust.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_DeltaNearAdjust.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.GetErrorStoreInfo))
                     {
                         featureListCharArray = featureList[Features.GetErrorStoreInfo].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
-                        omniToolStripMenuItem_FehlerspeicherAnzeigen.Visible = (disabled != MainForm.ControlState.INVISIBLE);
-                        omniToolStripMenuItem_FehlerspeicherAnzeigen.Enabled = (disabled == MainForm.ControlState.ENABLED);
+                        omniToolStripMenuItem_FehlerspeicherAnzeigen.Visible = (featureState != MainForm.ControlState.INVISIBLE);
+                        omniToolStripMenuItem_FehlerspeicherAnzeigen.Enabled = (featureState == MainForm.ControlState.ENABLED);
                     }
 
                     if (featureList.Contains(Features.MultiProfile))
                     {
                         featureListCharArray = featureList[Features.MultiProfile].ToString().ToCharArray();
-                        disabled = this.getControlState(featureListCharArray);
+                        featureState = this.getControlState(featureListCharArray);
 
                         // Multiprofile is only ever switched on here, never off, so the flag keeps
                         // its earlier value when the feature is invisible.
-                        if (disabled != MainForm.ControlState.INVISIBLE)
+                        if (featureState != MainForm.ControlState.INVISIBLE)
                         {
                             _extendedMultiprofile = true;
                         }
