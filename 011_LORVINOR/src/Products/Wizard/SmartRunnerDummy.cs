@@ -251,7 +251,7 @@ namespace LORVINOR.Products.Wizard
         {
             return true;
         }
-        public bool SetMultiprofile(string p, int p_2, bool p_3)
+        public bool SetMultiprofile(string filePath, int jobNumber, bool unzip)
         {
             // Raises only the begin event; no end event follows.
             DataBeginReceived(StatusDataType.SetMultiprofile);
@@ -259,7 +259,7 @@ namespace LORVINOR.Products.Wizard
         }
 
 
-        public void SetAllParameters(string p)
+        public void SetAllParameters(string filePath)
         {
             
         }
