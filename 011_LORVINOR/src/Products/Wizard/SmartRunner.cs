@@ -500,7 +500,7 @@ namespace LORVINOR.Products.Wizard
         {
             vc_DataBeginReceived(StatusDataType.SetMultiprofile);
             // Same 1..32 job range as saveToFile, with progress against MAXPROFILES (33).
-            for (int jobNumber = 1; jobNumber < 33; jobNumber++)
+            for (int jobNumber = 1; jobNumber < MAXPROFILES; jobNumber++)
             {
                 vc_DataProgressReceived(SRPROGRESSTYPE, jobNumber, MAXPROFILES);
                 if (SetMultiprofile(filePath, jobNumber,true) == false)
