@@ -166,11 +166,11 @@ namespace LORVINOR.Products.VcConfig
                 using (Graphics gp = this.CreateGraphics())
                 {
                     float dpi = gp.DpiX / 100;
-                    int l = 3;
+                    int rows = 3;
                     if (TheSensor.Instance.CurrentProtocolType == TheSensor.ProtocolType.PFCam2000)
-                        l = 2;
+                        rows = 2;
                     tableLayoutPanel_Main.RowStyles[tableLayoutPanel_Main.GetRow(panel_Sensordaten)].Height =
-                        (omniLabel_Sensortyp.Height + 5) * l + (int)(38.5 * dpi);
+                        (omniLabel_Sensortyp.Height + 5) * rows + (int)(38.5 * dpi);
                 }
             }
 
