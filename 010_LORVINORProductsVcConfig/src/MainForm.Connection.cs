@@ -530,7 +530,7 @@ namespace LORVINOR.Products.VcConfig
                     // DPI it becomes 36 * 1.44 = 51.84 px.
                     float dpi = gp.DpiX / 100;
                     // Panel_Verbinden einblenden
-                    tableLayoutPanel_Main.RowStyles[1].Height = (float) 36 * dpi;
+                    tableLayoutPanel_Main.RowStyles[1].Height = 36 * dpi;
 
                     //NEUE BREITEN FESTLEGEN
                     tableLayoutPanel1.ColumnStyles[0].Width = TheSensor.Instance.CurrentConnectionType ==
