@@ -469,7 +469,7 @@ namespace LORVINOR.Products.VcConfig
             // 
             // toolStripProgressBar1
             // 
-            this.toolStripProgressBar1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), _COMMUNICATION_DATA_BUFFER_SIZE, ((int)(((byte)(116)))));
+            this.toolStripProgressBar1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(100)))), ((int)(((byte)(116)))));
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             resources.ApplyResources(this.toolStripProgressBar1, "toolStripProgressBar1");
             // 
