@@ -166,11 +166,11 @@ namespace LORVINOR.Products.VcConfig
                 using (Graphics gp = this.CreateGraphics())
                 {
                     float dpi = gp.DpiX / 100;
-                    int l = 3;
+                    int rows = 3;
                     if (TheSensor.Instance.CurrentProtocolType == TheSensor.ProtocolType.PFCam2000)
-                        l = 2;
+                        rows = 2;
                     tableLayoutPanel_Main.RowStyles[tableLayoutPanel_Main.GetRow(panel_Sensordaten)].Height =
-                        (omniLabel_Sensortyp.Height + 5) * l + (int)(38.5 * dpi);
+                        (omniLabel_Sensortyp.Height + 5) * rows + (int)(38.5 * dpi);
                 }
             }
 
@@ -530,7 +530,7 @@ namespace LORVINOR.Products.VcConfig
                     // DPI it becomes 36 * 1.44 = 51.84 px.
                     float dpi = gp.DpiX / 100;
                     // Panel_Verbinden einblenden
-                    tableLayoutPanel_Main.RowStyles[1].Height = (float) 36 * dpi;
+                    tableLayoutPanel_Main.RowStyles[1].Height = 36 * dpi;
 
                     //NEUE BREITEN FESTLEGEN
                     tableLayoutPanel1.ColumnStyles[0].Width = TheSensor.Instance.CurrentConnectionType ==
