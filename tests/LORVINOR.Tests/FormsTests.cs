@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using LORVINOR.Foundation.Common;
 using LORVINOR.Foundation.UI.Forms;
 using LORVINOR.Foundation.UI.Forms.FormFirmwareupdatePxV;
 using LORVINOR.Foundation.UI.ToolboxControls;
@@ -22,17 +23,29 @@ namespace LORVINOR.Tests
     {
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "FormsTests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        // the control-code cards write their inputs to the settings when they close: a test's
+        // cards start with the functions and IP of first use, and the settings are given back
+        private readonly string _oldControlCodeText = VCSettings.Instance.ControlCodeText;
+        private readonly string _oldControlCodeIp = VCSettings.Instance.ControlCodeIp;
+        private readonly int _oldControlCodeMask = VCSettings.Instance.ControlCodeMask;
+        private readonly string _oldControlCodeFunction = VCSettings.Instance.ControlCodeFunction;
+        private readonly string _oldControlCodeFunctionPxV = VCSettings.Instance.ControlCodeFunctionPxV;
 
         public FormsTests()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _configHome);
+            VCSettings.Instance.ControlCodeIp = string.Empty;
+            VCSettings.Instance.ControlCodeFunction = string.Empty;
+            VCSettings.Instance.ControlCodeFunctionPxV = string.Empty;
         }
 
         public void Dispose()
         {
-            // the function controls save their settings when they are finalized
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            VCSettings.Instance.ControlCodeText = _oldControlCodeText;
+            VCSettings.Instance.ControlCodeIp = _oldControlCodeIp;
+            VCSettings.Instance.ControlCodeMask = _oldControlCodeMask;
+            VCSettings.Instance.ControlCodeFunction = _oldControlCodeFunction;
+            VCSettings.Instance.ControlCodeFunctionPxV = _oldControlCodeFunctionPxV;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
             if (Directory.Exists(_configHome))
                 Directory.Delete(_configHome, true);
@@ -110,11 +123,8 @@ namespace LORVINOR.Tests
         [Fact]
         public void Naming_form_makes_enable_function_and_save_cards_for_each_index_and_a_card_decodes_to_its_command()
         {
-            // the control-code card of a window that an earlier test never showed writes its empty
-            // inputs to the settings when it is finalized; the card reads the mask from there
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            LORVINOR.Foundation.Common.VCSettings.Instance.ControlCodeMask = 24;
+            // the card reads the mask from the settings
+            VCSettings.Instance.ControlCodeMask = 24;
             for (int index = 0; index < 3; index++)
             {
                 using (FormNamingControlCode form = new FormNamingControlCode(index))
@@ -135,7 +145,7 @@ namespace LORVINOR.Tests
                 }
             }
             // the card's entries are kept when the form goes
-            Assert.Equal("Line 4 reader", LORVINOR.Foundation.Common.VCSettings.Instance.ControlCodeText);
+            Assert.Equal("Line 4 reader", VCSettings.Instance.ControlCodeText);
         }
 
         [Fact]

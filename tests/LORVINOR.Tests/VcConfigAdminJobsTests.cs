@@ -38,8 +38,8 @@ namespace LORVINOR.Tests
         private readonly string _oldFilePath = VCSettings.Instance.FilePath;
         private readonly string _oldFirmwarePath = VCSettings.Instance.FirmwarePath;
         private readonly string _oldSensor = Environment.GetEnvironmentVariable(PFVsxFactory.SENSOR_SETTING);
-        // the control-code card of a main window that was never shown writes its empty inputs to
-        // the settings when it is finalized (ControlCodeOpx); they are given back after that
+        // the control-code card (ControlCodeOpx) writes its inputs to the settings when it
+        // closes; they are given back after that
         private readonly string _oldControlCodeText = VCSettings.Instance.ControlCodeText;
         private readonly string _oldControlCodeIp = VCSettings.Instance.ControlCodeIp;
         private readonly int _oldControlCodeMask = VCSettings.Instance.ControlCodeMask;
