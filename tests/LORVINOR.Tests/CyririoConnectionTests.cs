@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using LORVINOR.Foundation.Communication.Cyririo;
@@ -200,6 +201,50 @@ namespace LORVINOR.Tests
             Assert.True(restarted);
 
             Assert.Contains("(3A)#2", ParameterDump());
+        }
+
+        [Fact]
+        public void RawDataBlocking_TakesItsAnswerTypeAfterOthersAndAMarkerOfBufferedCodes()
+        {
+            // The stand-in answers the raw text with an 'e' packet, not the type asked for; a
+            // marker and then the answer are written onto the reader's line beside it.
+            string answer = null;
+            bool answered = false;
+            Thread request = new Thread(() => answered = Connection.SendRawDataBlocking("version?", 'd', out answer));
+            request.Start();
+            Thread.Sleep(500);
+            using (FileStream line = new FileStream(_line.ReaderPort, FileMode.Open, FileAccess.Write))
+            {
+                foreach (string packet in new[] { "gcomplete set", "d1.2.3" })
+                {
+                    byte[] typed = new byte[] { 0x01, 0x58, 0x1E, 0x61, 0x70, 0x2F }.Concat(Encoding.Default.GetBytes(packet)).Concat(new byte[] { 0x04 }).ToArray();
+                    line.Write(typed, 0, typed.Length);
+                    line.Flush();
+                    Thread.Sleep(300);
+                }
+            }
+
+            Assert.True(request.Join(15000));
+            Assert.True(answered);
+            Assert.Equal("1.2.3", answer);
+        }
+
+        [Fact]
+        public void Reconnect_EndsTheEarlierReadingThread()
+        {
+            OhvClient client = (OhvClient)Connection.GetCyririoClient();
+            FieldInfo readingThread = typeof(OhvClient).GetField("_readingThread", BindingFlags.NonPublic | BindingFlags.Instance);
+            List<Thread> earlier = new List<Thread>();
+            for (int i = 0; i < 20; i++)
+            {
+                earlier.Add((Thread)readingThread.GetValue(client));
+                Connection.Disconnect();
+                Connection.Connect();
+            }
+
+            Assert.All(earlier, thread => Assert.True(thread.Join(2000)));
+            // one reader of the line: the reader's answer reaches the request
+            ParameterDump();
         }
 
         [Fact]

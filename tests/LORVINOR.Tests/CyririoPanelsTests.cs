@@ -248,6 +248,7 @@ namespace LORVINOR.Tests
         public void DefaultSettingsPanel_ListsChangedSettingAndMakesItsControlCode()
         {
             Assert.True(Connection.SendCommandDataBlocking('P', "(0C)1"));
+            Assert.True(Connection.SendCommandDataBlocking('P', "(27)1"));
             ReadParameters();
             CyririoDefaulteinstellungen panel = Host(new CyririoDefaulteinstellungen());
 
@@ -268,6 +269,7 @@ namespace LORVINOR.Tests
             // reset first (the box is checked at start), a block per changed setting, save
             Assert.StartsWith("\x01X\x1D\x02J\x04", code);
             Assert.Contains("\x01X\x1D\x02(0C)1\x04", code);
+            Assert.Contains("\x01X\x1D\x02(27)1\x04", code);
             Assert.EndsWith("\x01X\x1D\x02W\x04", code);
         }
     }

@@ -28,6 +28,11 @@ namespace LORVINOR.SensorDevice
         /// </summary>
         DetectCallBackDef _detectCallback;
         /// <summary>
+        /// The terminal's data delegate, held in a field for the same reason: native code calls it
+        /// after Code_TerminalStart has returned.
+        /// </summary>
+        DataCallBackDef _dataCallback;
+        /// <summary>
         /// Not locked, so two threads that call GetInstance at the same time can each build an
         /// instance.
         /// </summary>
@@ -442,7 +447,8 @@ namespace LORVINOR.SensorDevice
 
             // The terminal is started so a reply from the reader reaches DataReceivedCallback,
             // then stopped after the switch.
-            Code_TerminalStart(_currentDevice, new DataCallBackDef(DataReceivedCallback), false);
+            _dataCallback = new DataCallBackDef(DataReceivedCallback);
+            Code_TerminalStart(_currentDevice, _dataCallback, false);
             Code_SwitchToKeyboard(_currentDevice);
             // The result is discarded and errCode is not updated, so this method reports true
             // whenever a device handle exists.

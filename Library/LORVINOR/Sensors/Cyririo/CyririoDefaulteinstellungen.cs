@@ -519,6 +519,7 @@ namespace LORVINOR.Sensors.Cyririo
             if (CyririoParameters.Instance.codeValues[24].Default != CyririoParameters.Instance.codeValues[24].Value)
             {
                 this.addRow(Language.getTranslation("macro_pdf_417"),Language.getTranslation("codesymbologien2dcodes"),  Convert.ToString(CyririoParameters.Instance.codeValues[24].Default), Convert.ToString(CyririoParameters.Instance.codeValues[24].Value));
+                this._customCommands.Add(CyririoParameters.getMacroPdf417());
             }
 
             if (CyririoParameters.Instance.codeValues[23].Default != CyririoParameters.Instance.codeValues[23].Value)

@@ -250,6 +250,7 @@ namespace LORVINOR.Sensors.Cyririo
         public static string getMaxicode() { return onOff("1E", codes[15].Value); }
         public static string getPdf417() { return onOff("25", codes[22].Value); }
         public static string getMicroPdf417() { return onOff("26", codes[23].Value); }
+        public static string getMacroPdf417() { return onOff("27", codes[24].Value); }
         public static string getQrCode() { return onOff("2C", codes[35].Value); }
         public static string getQrChecksum() { return onOff("2D", _instance.qrChecksummeEin.Value); }
 

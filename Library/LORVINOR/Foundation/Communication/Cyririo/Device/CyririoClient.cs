@@ -86,7 +86,8 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         /// </summary>
         public void Disconnect()
         {
-            // Pending commands are dropped, and the worker stops after its current pass.
+            // Pending commands are dropped, and the worker stops after its current pass, or, when
+            // Connect has started a new one by then, as it is no longer the worker thread.
             lock (this._packets)
             {
                 this._packets.Clear();
@@ -876,7 +877,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         private void Run()
         {
             CommandPair commandPair = null;
-            while (this._doThreadRun)
+            while (this._doThreadRun && this._workerThread == Thread.CurrentThread)
             {
                 try
                 {

@@ -119,7 +119,8 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         {
             _receivedPackets.Clear();
             // Only clears the flag; Listen ends after its current pass, and this method does not
-            // wait for it.
+            // wait for it. A Connect before then starts a new thread, and the old one ends as it
+            // is no longer the reading thread.
             _doThreadRun = false;
 
             this.Transport.Disconnect();
@@ -848,7 +849,7 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
         /// </summary>
         private void Listen()
         {
-            while (_doThreadRun)
+            while (_doThreadRun && _readingThread == Thread.CurrentThread)
             {
                 try
                 {
@@ -919,11 +920,11 @@ namespace LORVINOR.Foundation.Communication.Cyririo.Device
                 {
                     if (_receivedPackets.Peek().CommandType != 'z')
                     {
-                        // Marker packets are removed from the queue here, yet true is still
-                        // returned, so the caller's later dequeue takes the next packet or throws
-                        // on an empty queue and the exception is swallowed in Listen.
+                        // Marker packets are removed from the queue here; they answer no request,
+                        // so they are not reported as expected.
+                        int count = _receivedPackets.Count;
                         checkSpecialDataPackets(_receivedPackets.Peek());
-                        return true;
+                        return _receivedPackets.Count == count;
                     }
                     else if ((_currentMessage == null) && (collectReadData == true))
                     {
